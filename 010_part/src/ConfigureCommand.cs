@@ -1,0 +1,167 @@
+using System;
+
+/// <summary>
+/// Configure command 0x06 with an 8-byte payload.
+/// </summary>
+class ConfigureCommand
+{
+    public ChannelType Channel;
+    public HeaderInfo Switch;
+    public AlarmSettings SampleRate;
+    public Level Level;
+    public bool autoRange;
+    public bool filterEnabled;
+    public bool outputEnabled;
+    public bool testMode;
+    public FilterInfo Filter;
+    public bool lowPower;
+    public bool sleepEnabled;
+
+    public byte[] ToBytes()
+    {
+        byte[] data;
+        ResourceHolder holder = null;
+        byte[] messageBytes;
+        ResourceHolder created = new ResourceHolder();
+        bool success = false;
+        try
+        {
+            holder = created;
+            data = new byte[8];
+            data[0] = (byte) this.Channel;
+            data[1] = (byte) this.Switch;
+            data[2] = (byte) this.Level;
+            // Byte 3 flags: auto range 1, filter enabled 2, output 4, test mode 8, filter level in
+            // bits 4-5 (0x10 low, 0x20 medium, 0x30 high), low power 0x40, sleep 0x80.
+            data[3] = 0;
+            if (this.autoRange)
+            {
+                data[3] = (byte) (data[3] + 1);
+            }
+            if (this.filterEnabled)
+            {
+                data[3] = (byte) (data[3] + 2);
+            }
+            if (this.outputEnabled)
+            {
+                data[3] = (byte) (data[3] + 4);
+            }
+            if (this.testMode)
+            {
+                data[3] = (byte) (data[3] + 8);
+            }
+            if (this.Filter == FilterInfo.Low)
+            {
+                data[3] = (byte) (data[3] + 0x10);
+            }
+            if (this.Filter == FilterInfo.Medium)
+            {
+                data[3] = (byte) (data[3] + 0x20);
+            }
+            if (this.Filter == FilterInfo.High)
+            {
+                data[3] = (byte) (data[3] + 0x30);
+            }
+            if (this.lowPower)
+            {
+                data[3] = (byte) (data[3] + 0x40);
+            }
+            if (this.sleepEnabled)
+            {
+                data[3] = (byte) (data[3] + 0x80);
+            }
+            data[4] = 0;
+            data[5] = 0;
+            data[6] = 0;
+            data[7] = 0;
+            // Bytes 4-7 are two low/high pairs that the decoder matches back into a preset. Custom
+            // sends the same 1/75 pairs as Full. A value with no case sends zeros.
+            switch (this.SampleRate)
+            {
+                case AlarmSettings.Full:
+                    data[4] = 1;
+                    data[5] = 0x4b;
+                    data[6] = 1;
+                    data[7] = 0x4b;
+                    break;
+
+                case AlarmSettings.High:
+                    data[4] = 50;
+                    data[5] = 0x4b;
+                    data[6] = 50;
+                    data[7] = 0x4b;
+                    break;
+
+                case AlarmSettings.Medium:
+                    data[4] = 0x19;
+                    data[5] = 50;
+                    data[6] = 0x19;
+                    data[7] = 50;
+                    break;
+
+                case AlarmSettings.Low:
+                    data[4] = 1;
+                    data[5] = 0x19;
+                    data[6] = 1;
+                    data[7] = 0x19;
+                    break;
+
+                case AlarmSettings.Wide:
+                    data[4] = 0x19;
+                    data[5] = 0x4b;
+                    data[6] = 0x19;
+                    data[7] = 0x4b;
+                    break;
+
+                case AlarmSettings.Split:
+                    data[4] = 1;
+                    data[5] = 0x19;
+                    data[6] = 50;
+                    data[7] = 0x4b;
+                    break;
+
+                case AlarmSettings.LowerHalf:
+                    data[4] = 1;
+                    data[5] = 50;
+                    data[6] = 1;
+                    data[7] = 50;
+                    break;
+
+                case AlarmSettings.Custom:
+                    data[4] = 1;
+                    data[5] = 0x4b;
+                    data[6] = 1;
+                    data[7] = 0x4b;
+                    break;
+            }
+            messageBytes = holder.BuildMessage((byte) 6, data, 8);
+            success = true;
+        }
+        finally
+        {
+            if (!success && (holder != null))
+                ((IDisposable)holder).Dispose();
+        }
+        ((IDisposable)holder).Dispose();
+        return messageBytes;
+    }
+
+    /// <summary>
+    /// Defaults to all channels, switch on, the Full pairs, normal level, and auto range, filter
+    /// and output enabled.
+    /// </summary>
+    public ConfigureCommand()
+    {
+        this.Channel = ChannelType.All;
+        this.Switch = HeaderInfo.On;
+        this.SampleRate = AlarmSettings.Full;
+        this.Level = Level.Normal;
+        this.autoRange = true;
+        this.filterEnabled = true;
+        this.outputEnabled = true;
+        this.testMode = false;
+        this.Filter = 0;
+        this.lowPower = false;
+        this.sleepEnabled = false;
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+
+/// <summary>
+/// Command 0x10. Byte 0 is the profile, byte 1 is always zero, and byte 2 packs the options as 1, 2
+/// and 4.
+/// </summary>
+class FlagsCommand
+{
+    public byte Profile;
+    public bool optionOne;
+    public bool optionTwo;
+    public bool optionThree;
+
+    /// <summary>
+    /// Profile is left at its default of zero.
+    /// </summary>
+    public FlagsCommand()
+    {
+        this.optionOne = false;
+        this.optionTwo = false;
+        this.optionThree = false;
+    }
+
+    public byte[] ToBytes()
+    {
+        byte[] data;
+        ResourceHolder holder = null;
+
+        byte[] messageBytes;
+        ResourceHolder created = new ResourceHolder();
+        bool success = false;
+        try
+        {
+            holder = created;
+            data = new byte[3];
+            data[0] = this.Profile;
+            data[1] = 0;
+            data[2] = 0;
+            if (this.optionOne)
+            {
+                data[2] = 1;
+            }
+            if (this.optionTwo)
+            {
+                data[2] = (byte) (data[2] + 2);
+            }
+            if (this.optionThree)
+            {
+                data[2] = (byte) (data[2] + 4);
+            }
+            messageBytes = holder.BuildMessage((byte)0x10, data, 3);
+            success = true;
+        }
+        finally
+        {
+            if (!success && (holder != null))
+                ((IDisposable)holder).Dispose();
+        }
+        ((IDisposable)holder).Dispose();
+        return messageBytes;
+    }
+}

@@ -1,0 +1,88 @@
+using System;
+
+/// <summary>
+/// Label command 0x15 with a 9-byte payload.
+/// </summary>
+class LabelCommand : IDisposable
+{
+    public string Text;
+    public byte Index;
+
+    public LabelCommand()
+    {
+        this.Index = 0;
+        this.Text = "";
+    }
+
+    public byte[] ToBytes()
+    {
+        int theIndex;
+        int theCount;
+        int l;
+        byte[] msgData;
+        int thePosition;
+        byte[] @out;
+        ResourceHolder holder = null;
+        byte[] msgbytes;
+        ResourceHolder created = new ResourceHolder();
+        bool success = false;
+        try
+        {
+            holder = created;
+            // Byte 0 is the index and bytes 1-8 hold up to 8 chars. Shorter text is zero-padded.
+            // Longer text is cut to 8 characters.
+            msgData = new byte[9];
+            theCount = 0;
+            do
+            {
+                msgData[theCount] = 0;
+                theCount = theCount + 1;
+            }
+            while (theCount < 9);
+            msgData[0] = this.Index;
+            l = this.Text.Length;
+            if (l > 8)
+            {
+                l = 8;
+            }
+            theIndex = 0;
+            if (0 < l)
+            {
+                do
+                {
+                    // The payload index is one ahead of the text index because byte 0 holds Index.
+                    thePosition = theIndex + 1;
+                    msgData[thePosition] = (byte) this.Text[theIndex];
+                    theIndex = thePosition;
+                }
+                while (theIndex < l);
+            }
+            @out = holder.BuildMessage((byte) 0x15, msgData, 9);
+            msgbytes = @out;
+            success = true;
+        }
+        finally
+        {
+            if (!success && (holder != null))
+                ((IDisposable)holder).Dispose();
+        }
+        ((IDisposable)holder).Dispose();
+        return msgbytes;
+    }
+
+    void ReleaseManaged()
+    {
+    }
+
+    protected virtual void Dispose12([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool flag)
+    {
+        if (flag)
+            this.ReleaseManaged();
+    }
+
+    public void Dispose()
+    {
+        this.Dispose12(true);
+        GC.SuppressFinalize(this);
+    }
+}

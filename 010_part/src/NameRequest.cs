@@ -1,0 +1,60 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+internal class NameRequest
+{
+	public string Name;
+
+	/// <summary>
+	/// The payload is a fixed 13 bytes: a leading zero, then up to 12 name characters, with unused
+	/// bytes left zero.
+	/// </summary>
+	public byte[] Encode()
+	{
+		ResourceHolder holder = null;
+		byte[] result;
+		ResourceHolder created = new ResourceHolder();
+		bool flag = false;
+		byte[] result2;
+		try
+		{
+			holder = created;
+			result = new byte[13];
+			result[0] = 0;
+			// Longer names are cut to 12 characters; a null Name throws here.
+			int count = this.Name.Length;
+			if (count > 12)
+			{
+				count = 12;
+			}
+			int i = 0;
+			if (0 < count)
+			{
+				while (true)
+				{
+					int next = i + 1;
+					// Characters are written from index 1 onward because index 0 stays 0. Each
+					// char is truncated to its low byte.
+					result[next] = (byte)this.Name[i];
+					i = next;
+					if (i >= count)
+					{
+						break;
+					}
+				}
+			}
+			result2 = holder.a(25, result, 13);
+			flag = true;
+		}
+		finally
+		{
+			if (!flag)
+			{
+				((IDisposable)holder).Dispose();
+			}
+		}
+		((IDisposable)holder).Dispose();
+		return result2;
+	}
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+/// <summary>
+/// Request with no payload: a null buffer and zero length are passed under code 24.
+/// </summary>
+internal class QueryRequest
+{
+	public byte[] Encode()
+	{
+		ResourceHolder holder = null;
+		byte[] result;
+		ResourceHolder created = new ResourceHolder();
+		bool flag = false;
+		try
+		{
+			holder = created;
+			result = holder.a(24, null, 0);
+			flag = true;
+		}
+		finally
+		{
+			if (!flag)
+			{
+				((IDisposable)holder).Dispose();
+			}
+		}
+		((IDisposable)holder).Dispose();
+		return result;
+	}
+}

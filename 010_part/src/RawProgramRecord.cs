@@ -1,0 +1,14 @@
+/// <summary>
+/// Unformatted record fields, held by RecordQueue and rendered by ProgramRecordText.
+/// </summary>
+internal class RawProgramRecord
+{
+	public string Title;
+	public int FirstId;
+	public int SecondId;
+	public string Description;
+	public int Code;
+	public string Label;
+	public int Offset;
+	public int Length;
+}

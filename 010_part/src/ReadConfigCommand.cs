@@ -1,0 +1,28 @@
+using System;
+
+class ReadConfigCommand
+{
+    /// <summary>
+    /// Settings request, command 0x05 with no payload. The reply is directive 0x82, decoded into
+    /// Settings.
+    /// </summary>
+    public byte[] ToBytes()
+    {
+        ResourceHolder holder = null;
+        bool success = false;
+        byte[] messageBytes;
+        try
+        {
+            holder = new ResourceHolder();
+            messageBytes = holder.BuildMessage((byte)0x5, null, 0);
+            success = true;
+        }
+        finally
+        {
+            if (!success && (holder != null))
+                ((IDisposable)holder).Dispose();
+        }
+        ((IDisposable)holder).Dispose();
+        return messageBytes;
+    }
+}

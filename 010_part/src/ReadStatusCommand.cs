@@ -1,0 +1,53 @@
+using System;
+
+/// <summary>
+/// Status request, command 0x01 with no payload. The decoder recognizes its reply as directive
+/// 0x80.
+/// </summary>
+class ReadStatusCommand : IDisposable
+{
+    public ReadStatusCommand()
+    {
+    }
+
+    void ReleaseManaged()
+    {
+    }
+
+    protected virtual void Dispose11([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool flag)
+    {
+        if (flag)
+            this.ReleaseManaged();
+    }
+
+    public void Dispose()
+    {
+        this.Dispose11(true);
+        GC.SuppressFinalize(this);
+    }
+
+    /// <summary>
+    /// Builds the empty status request. The finally block disposes the holder only when building
+    /// fails, so it is disposed once.
+    /// </summary>
+    public byte[] ToBytes()
+    {
+        ResourceHolder holder = null;
+        byte[] @out;
+        ResourceHolder created = new ResourceHolder();
+        bool success = false;
+        try
+        {
+            holder = created;
+            @out = holder.BuildMessage((byte)0x1, null, 0);
+            success = true;
+        }
+        finally
+        {
+            if (!success && (holder != null))
+                ((IDisposable)holder).Dispose();
+        }
+        ((IDisposable)holder).Dispose();
+        return @out;
+    }
+}

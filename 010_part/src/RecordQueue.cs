@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Threading;
+
+/// <summary>
+/// A list of records guarded by locking on the list itself; every member takes that lock.
+/// </summary>
+internal class RecordQueue : IDisposable
+{
+	private List<RawProgramRecord> records;
+
+	private void Insert(int index, RawProgramRecord record)
+	{
+		Monitor.Enter(this.records);
+		try
+		{
+			this.records.Insert(index, record);
+		}
+		finally
+		{
+			Monitor.Exit(this.records);
+		}
+	}
+
+	public RecordQueue()
+	{
+		this.records = new List<RawProgramRecord>();
+	}
+
+	private void ReleaseRecords()
+	{
+		Monitor.Enter(this.records);
+		try
+		{
+			if (this.records.Count > 0)
+			{
+				this.records.Clear();
+			}
+		}
+		finally
+		{
+			Monitor.Exit(this.records);
+		}
+	}
+
+	public RawProgramRecord TakeFirst()
+	{
+		Monitor.Enter(this.records);
+		RawProgramRecord result;
+		try
+		{
+			RawProgramRecord record = null;
+			if (this.records.Count > 0)
+			{
+				record = this.records[0];
+				this.records.RemoveAt(0);
+			}
+			result = record;
+		}
+		finally
+		{
+			Monitor.Exit(this.records);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Throws if the queue is empty, unlike TakeFirst, which returns null.
+	/// </summary>
+	public RawProgramRecord PeekFirst()
+	{
+		Monitor.Enter(this.records);
+		RawProgramRecord result;
+		try
+		{
+			result = this.records[0];
+		}
+		finally
+		{
+			Monitor.Exit(this.records);
+		}
+		return result;
+	}
+
+	public void Enqueue(RawProgramRecord record)
+	{
+		Monitor.Enter(this.records);
+		try
+		{
+			this.records.Add(record);
+		}
+		finally
+		{
+			Monitor.Exit(this.records);
+		}
+	}
+
+	public void Clear()
+	{
+		Monitor.Enter(this.records);
+		try
+		{
+			this.records.Clear();
+		}
+		finally
+		{
+			Monitor.Exit(this.records);
+		}
+	}
+
+	/// <summary>
+	/// Enter and Exit hold the lock across several calls. Each Enter needs a matching Exit on the
+	/// same thread, and the other members re-enter the same lock.
+	/// </summary>
+	public void Enter()
+	{
+		Monitor.Enter(this.records);
+	}
+
+	public void RemoveAt(int index)
+	{
+		Monitor.Enter(this.records);
+		try
+		{
+			this.records.RemoveAt(index);
+		}
+		finally
+		{
+			Monitor.Exit(this.records);
+		}
+	}
+
+	public void Exit()
+	{
+		Monitor.Exit(this.records);
+	}
+
+	public RawProgramRecord GetAt(int index)
+	{
+		Monitor.Enter(this.records);
+		try
+		{
+			// Returns null for indexes past the end; a negative index throws.
+			if (index < this.records.Count)
+			{
+				return this.records[index];
+			}
+		}
+		finally
+		{
+			Monitor.Exit(this.records);
+		}
+		return null;
+	}
+
+	public int GetCount()
+	{
+		Monitor.Enter(this.records);
+		int count = 0;
+		try
+		{
+			count = this.records.Count;
+		}
+		finally
+		{
+			Monitor.Exit(this.records);
+		}
+		return count;
+	}
+
+	/// <summary>
+	/// Only a call with disposing set to true empties the list.
+	/// </summary>
+	protected virtual void Dispose4([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			this.ReleaseRecords();
+		}
+	}
+
+	public void Dispose()
+	{
+		this.Dispose4(true);
+		GC.SuppressFinalize(this);
+	}
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+internal class SetpointRequest
+{
+	public int Temperature;
+
+	public bool Override;
+
+	public SetpointRequest()
+	{
+		this.Temperature = 0;
+		this.Override = false;
+	}
+
+	public byte[] Encode()
+	{
+		ResourceHolder holder = null;
+		byte[] array;
+		ResourceHolder created = new ResourceHolder();
+		bool flag = false;
+		byte[] result;
+		try
+		{
+			holder = created;
+			// Temperature is split into a hundreds byte and a remainder. For example, 250 gives 2
+			// and 50. The boundaries are strict, so exactly 200 gives 1 and 100.
+			array = new byte[3];
+			byte hundreds = 0;
+			int temperature = this.Temperature;
+			if (temperature > 100)
+			{
+				hundreds = 1;
+			}
+			if (temperature > 200)
+			{
+				hundreds = 2;
+			}
+			if (temperature > 300)
+			{
+				hundreds = 3;
+			}
+			if (temperature > 400)
+			{
+				hundreds = 4;
+			}
+			array[0] = hundreds;
+			array[1] = (byte)(this.Temperature - hundreds * 100);
+			if (this.Override)
+			{
+				array[2] = 1;
+			}
+			else
+			{
+				array[2] = 0;
+			}
+			result = holder.a(33, array, 3);
+			flag = true;
+		}
+		finally
+		{
+			if (!flag)
+			{
+				((IDisposable)holder).Dispose();
+			}
+		}
+		((IDisposable)holder).Dispose();
+		return result;
+	}
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+internal class SlotBatchRequest
+{
+	public byte Flags;
+
+	public readonly List<ConfigEntry> Slots = new List<ConfigEntry>();
+
+	public SlotBatchRequest()
+	{
+		this.Flags = 0;
+	}
+
+	/// <summary>
+	/// The same 23-byte slot layout as ScheduleRequest, but it walks Slots by index for count
+	/// entries. Slots must hold at least count items.
+	/// </summary>
+	public byte[] Encode(int count, int unused)
+	{
+		byte[] result;
+		ResourceHolder holder = null;
+		ResourceHolder created = new ResourceHolder();
+		bool flag = false;
+		try
+		{
+			holder = created;
+			int length = count * 23 + 2;
+			byte[] array = new byte[length];
+			int i = 0;
+			if (0 < length)
+			{
+				do
+				{
+					array[i] = 0;
+					i++;
+				}
+				while (i < length);
+			}
+			array[0] = (byte)count;
+			array[1] = 0;
+			int offset = 2;
+			int slot = 0;
+			if (0 < count)
+			{
+				do
+				{
+					array[offset] = (byte)this.Slots[slot].FirstCode;
+					offset++;
+					array[offset] = (byte)this.Slots[slot].SecondCode;
+					offset++;
+					int j = 0;
+					if (0 < this.Slots[slot].Label.Length)
+					{
+						do
+						{
+							if (this.Slots[slot].Label[j] == '@')
+							{
+								array[offset] = 0;
+								offset++;
+							}
+							else
+							{
+								array[offset] = (byte)this.Slots[slot].Label[j];
+								offset++;
+							}
+							if (this.Slots[slot].Label[j] == '\r')
+							{
+								// Applied after the write, so '\r' is replaced by 143 at the
+								// position just written.
+								array[offset - 1] = 143;
+							}
+							j++;
+						}
+						while (j < this.Slots[slot].Label.Length);
+					}
+					if (this.Slots[slot].Label.Length < 19)
+					{
+						offset = 19 - this.Slots[slot].Label.Length + offset;
+					}
+					array[offset] = (byte)this.Slots[slot].ThirdCode;
+					offset++;
+					array[offset] = (byte)(this.Slots[slot].FourthCode & 0x1F);
+					if (this.Slots[slot].IsActive)
+					{
+						array[offset] = (byte)unchecked(array[offset] + 64);
+					}
+					if (this.Slots[slot].IsVisible)
+					{
+						array[offset] = (byte)unchecked(array[offset] + 128);
+					}
+					offset++;
+					slot++;
+				}
+				while (slot < count);
+			}
+			result = holder.a(28, array, length);
+			flag = true;
+		}
+		finally
+		{
+			if (!flag)
+			{
+				((IDisposable)holder).Dispose();
+			}
+		}
+		((IDisposable)holder).Dispose();
+		return result;
+	}
+}

@@ -1,0 +1,62 @@
+using System;
+
+/// <summary>
+/// Timing command 0x0F: count, divisor and scale, each one byte, sent as they are.
+/// </summary>
+class TimingCommand : IDisposable
+{
+    public byte Count;
+    public byte Divisor;
+    public byte Scale;
+
+    public TimingCommand()
+    {
+        // The default is 8, 3, 3.
+        this.Count = 8;
+        this.Divisor = 3;
+        this.Scale = 3;
+    }
+
+    public byte[] ToBytes()
+    {
+        byte[] data;
+        ResourceHolder holder = null;
+
+        byte[] messageBytes;
+        ResourceHolder created = new ResourceHolder();
+        bool success = false;
+        try
+        {
+            holder = created;
+            data = new byte[3];
+            data[0] = this.Count;
+            data[1] = this.Divisor;
+            data[2] = this.Scale;
+            messageBytes = holder.BuildMessage((byte) 0xf, data, 3);
+            success = true;
+        }
+        finally
+        {
+            if (!success && (holder != null))
+                ((IDisposable)holder).Dispose();
+        }
+        ((IDisposable)holder).Dispose();
+        return messageBytes;
+    }
+
+    void ReleaseManaged()
+    {
+    }
+
+    protected virtual void Dispose2([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool flag)
+    {
+        if (flag)
+            this.ReleaseManaged();
+    }
+
+    public void Dispose()
+    {
+        this.Dispose2(true);
+        GC.SuppressFinalize(this);
+    }
+}

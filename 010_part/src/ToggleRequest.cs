@@ -1,0 +1,46 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+/// <summary>
+/// Same one-byte on/off payload as EnableRequest, framed under code 23 instead of 22.
+/// </summary>
+internal class ToggleRequest
+{
+	public bool Enabled;
+
+	public ToggleRequest()
+	{
+		this.Enabled = false;
+	}
+
+	public byte[] Encode()
+	{
+		ResourceHolder holder = null;
+		byte[] array;
+		ResourceHolder created = new ResourceHolder();
+		bool flag = false;
+		byte[] result;
+		try
+		{
+			holder = created;
+			array = new byte[1];
+			array[0] = 0;
+			if (this.Enabled)
+			{
+				array[0] = 1;
+			}
+			result = holder.a(23, array, 1);
+			flag = true;
+		}
+		finally
+		{
+			if (!flag)
+			{
+				((IDisposable)holder).Dispose();
+			}
+		}
+		((IDisposable)holder).Dispose();
+		return result;
+	}
+}

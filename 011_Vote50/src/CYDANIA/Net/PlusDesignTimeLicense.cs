@@ -1,0 +1,26 @@
+using System;
+using System.ComponentModel;
+
+namespace CYDANIA.Net
+{
+    public class PlusDesignTimeLicense : License
+    {
+
+        private void InitializeLicense()
+        {
+        }
+
+        protected virtual void Dispose(bool b)
+        {
+        }
+
+        /// <summary>
+        /// Sealed so that derived licenses can add cleanup only by overriding Dispose(bool).
+        /// </summary>
+        public override sealed void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
