@@ -1,13 +1,13 @@
 using System;
 
 /// <summary>
-/// Channel options packed into MeasureCommand data[3].
+/// Channel options packed into TMTC3 data[3].
 /// </summary>
 class ChannelConfig
 {
-    public bool enabled;
-    public ChannelInfo polarity;
-    public Range range;
+    public bool PowerOn;
+    public TOpMethod OpMethod;
+    public TOnTimer OnTimer;
 
     public ChannelConfig()
     {

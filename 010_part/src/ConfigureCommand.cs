@@ -5,24 +5,24 @@ using System;
 /// </summary>
 class ConfigureCommand
 {
-    public ChannelType Channel;
-    public HeaderInfo Switch;
-    public AlarmSettings SampleRate;
-    public Level Level;
+    public TBasePowerLevel Channel;
+    public TAddressMode Switch;
+    public TBand SampleRate;
+    public TMenuAccess Level;
     public bool autoRange;
     public bool filterEnabled;
     public bool outputEnabled;
     public bool testMode;
-    public FilterInfo Filter;
+    public TPingTimer Filter;
     public bool lowPower;
     public bool sleepEnabled;
 
     public byte[] ToBytes()
     {
         byte[] data;
-        ResourceHolder holder = null;
+        TWRS970 holder = null;
         byte[] messageBytes;
-        ResourceHolder created = new ResourceHolder();
+        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
@@ -50,15 +50,15 @@ class ConfigureCommand
             {
                 data[3] = (byte) (data[3] + 8);
             }
-            if (this.Filter == FilterInfo.Low)
+            if (this.Filter == TPingTimer.pt2Secs)
             {
                 data[3] = (byte) (data[3] + 0x10);
             }
-            if (this.Filter == FilterInfo.Medium)
+            if (this.Filter == TPingTimer.pt5Secs)
             {
                 data[3] = (byte) (data[3] + 0x20);
             }
-            if (this.Filter == FilterInfo.High)
+            if (this.Filter == TPingTimer.pt10Secs)
             {
                 data[3] = (byte) (data[3] + 0x30);
             }
@@ -78,63 +78,63 @@ class ConfigureCommand
             // sends the same 1/75 pairs as Full. A value with no case sends zeros.
             switch (this.SampleRate)
             {
-                case AlarmSettings.Full:
+                case TBand.b74_76:
                     data[4] = 1;
                     data[5] = 0x4b;
                     data[6] = 1;
                     data[7] = 0x4b;
                     break;
 
-                case AlarmSettings.High:
+                case TBand.b74_76cyan:
                     data[4] = 50;
                     data[5] = 0x4b;
                     data[6] = 50;
                     data[7] = 0x4b;
                     break;
 
-                case AlarmSettings.Medium:
+                case TBand.b74_76magenta:
                     data[4] = 0x19;
                     data[5] = 50;
                     data[6] = 0x19;
                     data[7] = 50;
                     break;
 
-                case AlarmSettings.Low:
+                case TBand.b74_76red:
                     data[4] = 1;
                     data[5] = 0x19;
                     data[6] = 1;
                     data[7] = 0x19;
                     break;
 
-                case AlarmSettings.Wide:
+                case TBand.b74_76cyanmagenta:
                     data[4] = 0x19;
                     data[5] = 0x4b;
                     data[6] = 0x19;
                     data[7] = 0x4b;
                     break;
 
-                case AlarmSettings.Split:
+                case TBand.b74_76cyanred:
                     data[4] = 1;
                     data[5] = 0x19;
                     data[6] = 50;
                     data[7] = 0x4b;
                     break;
 
-                case AlarmSettings.LowerHalf:
+                case TBand.b74_76magentared:
                     data[4] = 1;
                     data[5] = 50;
                     data[6] = 1;
                     data[7] = 50;
                     break;
 
-                case AlarmSettings.Custom:
+                case TBand.b74_76cyanmagentared:
                     data[4] = 1;
                     data[5] = 0x4b;
                     data[6] = 1;
                     data[7] = 0x4b;
                     break;
             }
-            messageBytes = holder.BuildMessage((byte) 6, data, 8);
+            messageBytes = holder.FormatSend((byte) 6, data, 8);
             success = true;
         }
         finally
@@ -152,10 +152,10 @@ class ConfigureCommand
     /// </summary>
     public ConfigureCommand()
     {
-        this.Channel = ChannelType.All;
-        this.Switch = HeaderInfo.On;
-        this.SampleRate = AlarmSettings.Full;
-        this.Level = Level.Normal;
+        this.Channel = TBasePowerLevel.plHigh75mW;
+        this.Switch = TAddressMode.amStatic;
+        this.SampleRate = TBand.b74_76;
+        this.Level = TMenuAccess.maLimited;
         this.autoRange = true;
         this.filterEnabled = true;
         this.outputEnabled = true;

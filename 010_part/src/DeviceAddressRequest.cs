@@ -27,9 +27,9 @@ internal class DeviceAddressRequest
 	public byte[] Encode()
 	{
 		byte[] array;
-		ResourceHolder holder = null;
+		TWRS970 holder = null;
 		byte[] result;
-		ResourceHolder created = new ResourceHolder();
+		TWRS970 created = new TWRS970();
 		bool flag = false;
 		try
 		{
@@ -44,7 +44,7 @@ internal class DeviceAddressRequest
 			array[3] = this.Group;
 			array[4] = this.Channel;
 			array[5] = (byte)(this.Active ? 1 : 0);
-			result = holder.a(34, array, 6);
+			result = holder.FormatSend(34, array, 6);
 			flag = true;
 		}
 		finally

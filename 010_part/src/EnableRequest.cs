@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Packet whose single data byte is 1 when Enabled is set and 0 otherwise, framed by
-/// ResourceHolder.a under code 22.
+/// TWRS970.a under code 22.
 /// </summary>
 internal class EnableRequest
 {
@@ -17,9 +17,9 @@ internal class EnableRequest
 
 	public byte[] Encode()
 	{
-		ResourceHolder holder = null;
+		TWRS970 holder = null;
 		byte[] array;
-		ResourceHolder created = new ResourceHolder();
+		TWRS970 created = new TWRS970();
 		bool flag = false;
 		byte[] result;
 		try
@@ -32,7 +32,7 @@ internal class EnableRequest
 				array[0] = 1;
 			}
 			// The holder is disposed on both the success and failure paths.
-			result = holder.a(22, array, 1);
+			result = holder.FormatSend(22, array, 1);
 			flag = true;
 		}
 		finally

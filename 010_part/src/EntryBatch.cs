@@ -5,14 +5,14 @@ using System.Windows.Forms;
 
 internal class EntryBatch
 {
-	private List<StatusRecord> entries;
+	private List<TMessages> entries;
 
 	public EntryBatch()
 	{
-		this.entries = new List<StatusRecord>();
+		this.entries = new List<TMessages>();
 	}
 
-	public void Add(StatusRecord record)
+	public void Add(TMessages record)
 	{
 		this.entries.Add(record);
 	}
@@ -20,9 +20,9 @@ internal class EntryBatch
 	/// <summary>
 	/// Returns null for indexes past the end; a negative index throws.
 	/// </summary>
-	public StatusRecord GetEntry(int index)
+	public TMessages GetEntry(int index)
 	{
-		StatusRecord result = null;
+		TMessages result = null;
 		if (index < this.entries.Count)
 		{
 			result = this.entries[index];
@@ -32,9 +32,9 @@ internal class EntryBatch
 
 	public byte[] Encode(int count)
 	{
-		ResourceHolder holder = null;
+		TWRS970 holder = null;
 		byte[] result;
-		ResourceHolder created = new ResourceHolder();
+		TWRS970 created = new TWRS970();
 		bool flag = false;
 		try
 		{
@@ -44,33 +44,33 @@ internal class EntryBatch
 			byte[] array = new byte[length];
 			array[0] = (byte)count;
 			int offset = 2;
-			List<StatusRecord>.Enumerator enumerator = this.entries.GetEnumerator();
+			List<TMessages>.Enumerator enumerator = this.entries.GetEnumerator();
 			if (enumerator.MoveNext())
 			{
 				do
 				{
-					StatusRecord current = enumerator.Current;
-					array[offset - 1] = current.Code;
+					TMessages current = enumerator.Current;
+					array[offset - 1] = current.FGroup;
 					// Level shares its position with the first Message character, which overwrites
 					// it whenever Message is not empty.
-					array[offset] = current.Level;
+					array[offset] = current.FAddress;
 					int i = 0;
-					if (0 < current.Message.Length)
+					if (0 < current.FMessage.Length)
 					{
 						do
 						{
 							// Messages are not truncated, so more than 14 characters spill into
 							// the next entry or past the buffer.
-							array[offset + i] = (byte)current.Message[i];
+							array[offset + i] = (byte)current.FMessage[i];
 							i++;
 						}
-						while (i < current.Message.Length);
+						while (i < current.FMessage.Length);
 					}
 					offset += 14;
 				}
 				while (enumerator.MoveNext());
 			}
-			result = holder.a(27, array, length);
+			result = holder.FormatSend(27, array, length);
 			flag = true;
 		}
 		finally

@@ -24,10 +24,10 @@ class FlagsCommand
     public byte[] ToBytes()
     {
         byte[] data;
-        ResourceHolder holder = null;
+        TWRS970 holder = null;
 
         byte[] messageBytes;
-        ResourceHolder created = new ResourceHolder();
+        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
@@ -48,7 +48,7 @@ class FlagsCommand
             {
                 data[2] = (byte) (data[2] + 4);
             }
-            messageBytes = holder.BuildMessage((byte)0x10, data, 3);
+            messageBytes = holder.FormatSend((byte)0x10, data, 3);
             success = true;
         }
         finally

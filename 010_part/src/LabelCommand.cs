@@ -22,9 +22,9 @@ class LabelCommand : IDisposable
         byte[] msgData;
         int thePosition;
         byte[] @out;
-        ResourceHolder holder = null;
+        TWRS970 holder = null;
         byte[] msgbytes;
-        ResourceHolder created = new ResourceHolder();
+        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
@@ -57,7 +57,7 @@ class LabelCommand : IDisposable
                 }
                 while (theIndex < l);
             }
-            @out = holder.BuildMessage((byte) 0x15, msgData, 9);
+            @out = holder.FormatSend((byte) 0x15, msgData, 9);
             msgbytes = @out;
             success = true;
         }

@@ -5,112 +5,112 @@ using System.Linq;
 /// Measure command 0x03. The payload is channel, a fixed 1, an invert byte, channel config bits and
 /// enable/mode bits.
 /// </summary>
-class MeasureCommand
+class TMTC3
 {
-    public ChannelConfig config;
-    public byte channel;
-    public bool invert;
-    public bool enableA;
-    public bool enableB;
-    public bool enableC;
-    public bool enableD;
-    public DeviceInfo Mode;
+    public ChannelConfig BackLight;
+    public byte BaseID;
+    public bool Login;
+    public bool DigitEcho;
+    public bool KeypadOutOfRange;
+    public bool SecureLogin;
+    public bool LockedKeyDisplay;
+    public TPowerTimer PadTimer;
 
-    public MeasureCommand()
+    public TMTC3()
     {
         ChannelConfig config = new ChannelConfig();
-        this.config = config;
-        config.polarity = 0;
-        config.range = Range.Low;
-        config.enabled = false;
-        this.invert = false;
-        this.Mode = 0;
-        this.enableA = false;
-        this.enableC = false;
-        this.enableB = false;
-        this.enableD = false;
-        this.channel = 0;
+        this.BackLight = config;
+        config.OpMethod = 0;
+        config.OnTimer = TOnTimer.otThreeSeconds;
+        config.PowerOn = false;
+        this.Login = false;
+        this.PadTimer = 0;
+        this.DigitEcho = false;
+        this.SecureLogin = false;
+        this.KeypadOutOfRange = false;
+        this.LockedKeyDisplay = false;
+        this.BaseID = 0;
     }
 
-    public byte[] ToBytes()
+    public byte[] GetSendBytes()
     {
         byte[] data;
-        ResourceHolder holder = null;
+        TWRS970 holder = null;
         byte[] messageBytes;
-        ResourceHolder created = new ResourceHolder();
+        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
             holder = created;
             data = new byte[5];
-            data[0] = this.channel;
+            data[0] = this.BaseID;
             data[1] = 1;
             data[2] = 0;
-            if (this.invert)
+            if (this.Login)
             {
                 data[2] = 1;
             }
             data[3] = 0;
-            if (this.config.enabled)
+            if (this.BackLight.PowerOn)
             {
                 data[3] = 1;
             }
             // Bit 0 is enabled, bits 1-2 are polarity (2 positive, 4 negative) and bits 3-4 are
             // range (8 low, 0x10 medium, 0x18 high). Other enum values add nothing.
-            if (this.config.polarity == ChannelInfo.Positive)
+            if (this.BackLight.OpMethod == TOpMethod.omOnKeypress)
             {
                 data[3] = (byte) (data[3] + 2);
             }
-            if (this.config.polarity == ChannelInfo.Negative)
+            if (this.BackLight.OpMethod == TOpMethod.omOnAcknowledged)
             {
                 data[3] = (byte) (data[3] + 4);
             }
-            if (this.config.range == Range.Low)
+            if (this.BackLight.OnTimer == TOnTimer.otThreeSeconds)
             {
                 data[3] = (byte) (data[3] + 8);
             }
-            if (this.config.range == Range.Medium)
+            if (this.BackLight.OnTimer == TOnTimer.otFourSeconds)
             {
                 data[3] = (byte) (data[3] + 0x10);
             }
-            if (this.config.range == Range.High)
+            if (this.BackLight.OnTimer == TOnTimer.otFiveSeconds)
             {
                 data[3] = (byte) (data[3] + 0x18);
             }
             data[4] = 0;
             // The enable bits are not in declaration order: A is 1, C is 2, B is 4 and D is 8.
-            if (this.enableA)
+            if (this.DigitEcho)
             {
                 data[4] = 1;
             }
-            if (this.enableC)
+            if (this.SecureLogin)
             {
                 data[4] = (byte) (data[4] + 2);
             }
-            if (this.enableB)
+            if (this.KeypadOutOfRange)
             {
                 data[4] = (byte) (data[4] + 4);
             }
-            if (this.enableD)
+            if (this.LockedKeyDisplay)
             {
                 data[4] = (byte) (data[4] + 8);
             }
-            if (this.Mode == DeviceInfo.First)
+            if (this.PadTimer == TPowerTimer.pwTwenty)
             {
                 data[4] = (byte) (data[4] + 0x10);
             }
-            if (this.Mode == DeviceInfo.Second)
+            if (this.PadTimer == TPowerTimer.pwThirty)
             {
                 data[4] = (byte) (data[4] + 0x20);
             }
             // Both sets bits 4 and 5 together (0x30). The decoder reads this as the value 3 in the
             // 2-bit field.
-            if (this.Mode == DeviceInfo.Both)
+            if (this.PadTimer == TPowerTimer.pwForty)
             {
                 data[4] = (byte) (data[4] + 0x10);
                 data[4] = (byte) (data[4] + 0x20);
             }
-            messageBytes = holder.BuildMessage((byte) 3, data, 5);
+            messageBytes = holder.FormatSend((byte) 3, data, 5);
             success = true;
         }
         finally

@@ -1,23 +1,23 @@
 using System;
 
-class ModeCommand
+class TMTC1A
 {
-    public ModeValue Mode;
+    public TStartSymbol Symbol;
 
     /// <summary>
     /// Mode request 0x1A with a one-byte payload holding the mode value.
     /// </summary>
-    public byte[] ToBytes()
+    public byte[] GetSendBytes()
     {
-        ResourceHolder holder = null;
+        TWRS970 holder = null;
         bool success = false;
         byte[] messageBytes;
         try
         {
-            holder = new ResourceHolder();
+            holder = new TWRS970();
             byte[] txBytes = new byte[1];
-            txBytes[0] = (byte)Mode;
-            messageBytes = holder.BuildMessage((byte)0x1a, txBytes, (int)txBytes.Length);
+            txBytes[0] = (byte)Symbol;
+            messageBytes = holder.FormatSend((byte)0x1a, txBytes, (int)txBytes.Length);
             success = true;
         }
         finally
@@ -31,8 +31,8 @@ class ModeCommand
         return messageBytes;
     }
 
-    public ModeCommand()
+    public TMTC1A()
     {
-        this.Mode = 0;
+        this.Symbol = 0;
     }
 }

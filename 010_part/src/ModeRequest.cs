@@ -4,21 +4,21 @@ using System.Windows.Forms;
 
 internal class ModeRequest
 {
-	public PowerState Mode;
+	public TTrainingMode Mode;
 
-	public ChannelType Level;
+	public TBasePowerLevel Level;
 
 	public ModeRequest()
 	{
-		this.Mode = default(PowerState);
+		this.Mode = default(TTrainingMode);
 	}
 
 	public byte[] Encode()
 	{
 		byte[] array;
-		ResourceHolder holder = null;
+		TWRS970 holder = null;
 		byte[] result;
-		ResourceHolder created = new ResourceHolder();
+		TWRS970 created = new TWRS970();
 		bool flag = false;
 		try
 		{
@@ -26,17 +26,17 @@ internal class ModeRequest
 			// Byte 0 is 1 for On_Debit, 2 for On_Deposit and otherwise 0.
 			array = new byte[2];
 			array[0] = 0;
-			if (this.Mode == PowerState.On_Debit)
+			if (this.Mode == TTrainingMode.tmTerminate)
 			{
 				array[0] = (byte)unchecked(array[0] + 1);
 			}
-			if (this.Mode == PowerState.On_Deposit)
+			if (this.Mode == TTrainingMode.tmGoTraining)
 			{
 				array[0] = (byte)unchecked(array[0] + 2);
 			}
 			array[1] = (byte)this.Level;
 			// Only a length of 1 is passed, so the Level byte in array[1] may not be framed.
-			result = holder.a(35, array, 1);
+			result = holder.FormatSend(35, array, 1);
 			flag = true;
 		}
 		finally

@@ -23,9 +23,9 @@ class NameCommand : IDisposable
         byte[] msgData;
         int l;
         int theCount;
-        ResourceHolder holder = null;
+        TWRS970 holder = null;
         byte[] msgbytes;
-        ResourceHolder created = new ResourceHolder();
+        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
@@ -65,7 +65,7 @@ class NameCommand : IDisposable
                 }
                 while (theIndex < l);
             }
-            @out = holder.BuildMessage((byte) 0x14, msgData, 0x18);
+            @out = holder.FormatSend((byte) 0x14, msgData, 0x18);
             msgbytes = @out;
             success = true;
         }

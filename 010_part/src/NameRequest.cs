@@ -12,9 +12,9 @@ internal class NameRequest
 	/// </summary>
 	public byte[] Encode()
 	{
-		ResourceHolder holder = null;
+		TWRS970 holder = null;
 		byte[] result;
-		ResourceHolder created = new ResourceHolder();
+		TWRS970 created = new TWRS970();
 		bool flag = false;
 		byte[] result2;
 		try
@@ -44,7 +44,7 @@ internal class NameRequest
 					}
 				}
 			}
-			result2 = holder.a(25, result, 13);
+			result2 = holder.FormatSend(25, result, 13);
 			flag = true;
 		}
 		finally

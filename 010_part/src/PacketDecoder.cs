@@ -19,19 +19,19 @@ class PacketDecoder : IDisposable
     public bool isModeTwo;
     public bool hasPortData;
     public bool hasQueueData;
-    public NamedRecord DeviceInfo;
-    public ConfigurationBlock Settings;
-    public ExtendedRecord Reading;
-    public BytePair StatusInfo;
-    public RecordInfo PortData;
-    public CodeRecord QueueData;
-    public TaggedRecord ErrorInfo;
+    public TBasePropertiesSaved DeviceInfo;
+    public TBaseProperties Settings;
+    public TKeypadData Reading;
+    public TBaseAcknowledge StatusInfo;
+    public TTrainingData PortData;
+    public TTrainingAck QueueData;
+    public TError ErrorInfo;
     public bool ReservedFlagA;
     public bool ReservedFlagB;
 
     public void ParseResponse(byte[] packet)
     {
-        ExtendedRecord reading;
+        TKeypadData reading;
         int labelIndex;
         int headerLength;
         int position;
@@ -100,18 +100,18 @@ class PacketDecoder : IDisposable
         length = (int) packet[2];
         if (this.hasStatus)
         {
-            this.StatusInfo.First = packet[3];
-            this.StatusInfo.Second = packet[4];
+            this.StatusInfo.lastMTC = packet[3];
+            this.StatusInfo.acceptedMsgs = packet[4];
         }
         if (this.hasVersion)
         {
-            this.DeviceInfo.Kind = packet[3];
+            this.DeviceInfo.productID = packet[3];
             // Three big-endian bytes form a 24-bit serial. For example, 0x01 0x02 0x0A gives
             // 0x01020A, shown as "01020A". PadLeft keeps the six digits when the high byte is
             // zero.
             uint versionSerial = ((((uint) packet[4]) << 8) | packet[5]) << 8 | packet[6];
-            this.DeviceInfo.Name = versionSerial.ToString("X").PadLeft(6, '0');
-            this.DeviceInfo.Value = "";
+            this.DeviceInfo.BaseSerial = versionSerial.ToString("X").PadLeft(6, '0');
+            this.DeviceInfo.BaseName = "";
             // The payload holds the kind byte and three serial bytes ahead of the text, hence
             // length - 4. A length below 4 makes this allocation throw.
             chars = new char[length - 4];
@@ -135,164 +135,164 @@ class PacketDecoder : IDisposable
             // Cuts the buffer down to the characters actually read, so no trailing NUL chars reach
             // the string.
             Array.Resize(ref chars, count);
-            this.DeviceInfo.Value = new string(chars);
+            this.DeviceInfo.BaseName = new string(chars);
         }
         if (this.hasSettings)
         {
-            this.Settings.Kind = packet[3];
-            this.Settings.Level = packet[4];
+            this.Settings.BaseID = packet[3];
+            this.Settings.BaseAddress = packet[4];
             byte settingsMinor = (byte) packet[6];
             byte settingsMajor = (byte) packet[5];
             // Version label is major.minor, with minor padded to two digits. For example, 1 and 5
             // give "1.05".
-            this.Settings.Label = settingsMajor.ToString() + '.' + settingsMinor.ToString().PadLeft(2, '0');
-            this.Settings.Flags = new bool[5];
+            this.Settings.FirmwareVersion = settingsMajor.ToString() + '.' + settingsMinor.ToString().PadLeft(2, '0');
+            this.Settings.PollingGroup = new bool[5];
             flagIndex = 0;
             do
             {
-                this.Settings.Flags[flagIndex] = false;
+                this.Settings.PollingGroup[flagIndex] = false;
                 flagIndex = flagIndex + 1;
             }
             while (flagIndex < 5);
             if ((packet[7] & 1) == 1)
-                this.Settings.Flags[0] = true;
+                this.Settings.PollingGroup[0] = true;
             if ((packet[7] & 2) == 2)
-                this.Settings.Flags[1] = true;
+                this.Settings.PollingGroup[1] = true;
             if ((packet[7] & 4) == 4)
-                this.Settings.Flags[2] = true;
+                this.Settings.PollingGroup[2] = true;
             if ((packet[7] & 8) == 8)
-                this.Settings.Flags[3] = true;
+                this.Settings.PollingGroup[3] = true;
             if ((packet[7] & 16) == 16)
-                this.Settings.Flags[4] = true;
-            this.Settings.Primary = AlarmSettings.Full;
+                this.Settings.PollingGroup[4] = true;
+            this.Settings.AvoidWifi = TBand.PMB_BAND_NONE;
             // Bytes 9 to 12 are two low/high pairs. Each known pair pattern maps to one preset,
             // and any other combination stays Full. These patterns must match the ones
             // ConfigureCommand sends.
             if ((packet[9] == 50 && packet[10] == 75) && (packet[11] == 50 && packet[12] == 75))
-                this.Settings.Primary = AlarmSettings.High;
+                this.Settings.AvoidWifi = TBand.PMB_LOWER_BAND;
             if ((packet[9] == 25 && packet[10] == 50) && (packet[11] == 25 && packet[12] == 50))
-                this.Settings.Primary = AlarmSettings.Medium;
+                this.Settings.AvoidWifi = TBand.PMB_UPPER_BAND;
             if ((packet[9] == 1 && packet[10] == 25) && (packet[11] == 1 && packet[12] == 25))
-                this.Settings.Primary = AlarmSettings.Low;
+                this.Settings.AvoidWifi = TBand.PMB_MIDDLE_BAND;
             if ((packet[9] == 25 && packet[10] == 75) && (packet[11] == 25 && packet[12] == 75))
-                this.Settings.Primary = AlarmSettings.Wide;
+                this.Settings.AvoidWifi = TBand.PMB_LOWER_MIDDLE;
             if ((packet[9] == 1 && packet[10] == 25) && (packet[11] == 50 && packet[12] == 75))
-                this.Settings.Primary = AlarmSettings.Split;
+                this.Settings.AvoidWifi = TBand.PMB_NOT_LOWER_MIDDLE;
             if ((packet[9] == 1 && packet[10] == 50) && (packet[11] == 1 && packet[12] == 50))
-                this.Settings.Primary = AlarmSettings.LowerHalf;
+                this.Settings.AvoidWifi = TBand.PMB_UPPER_MIDDLE;
             if (packet[13] == 1)
-                this.Settings.Secondary = HeaderInfo.On;
+                this.Settings.AddrMode = TAddressMode.PMB_ADDRESS_MODE_MANUAL;
             else
-                this.Settings.Secondary = HeaderInfo.Off;
+                this.Settings.AddrMode = TAddressMode.PMB_ADDRESS_MODE_AUTOMATIC;
             if (packet[14] == 1)
-                this.Settings.IsEnabled = true;
+                this.Settings.Login = true;
             else
-                this.Settings.IsEnabled = false;
-            this.Settings.Timing = (ChannelType) packet[15];
-            this.Settings.Status = (Level) packet[16];
+                this.Settings.Login = false;
+            this.Settings.RFPowerLevel = (TBasePowerLevel) packet[15];
+            this.Settings.MenuAccessLevel = (TMenuAccess) packet[16];
             if ((packet[17] & 1) == 1)
-                this.Settings.IsActive = true;
+                this.Settings.BackLightPower = true;
             else
-                this.Settings.IsActive = false;
+                this.Settings.BackLightPower = false;
             // Byte 17 packs an active bit at bit 0, a 2-bit channel at bits 1-2 and a 2-bit sensor
             // range at bits 3-4.
-            this.Settings.Channel = (ChannelInfo) ((packet[17] >> 1) & 3);
-            this.Settings.Sensor = (Range) ((packet[17] >> 3) & 3);
+            this.Settings.BackLightOperation = (TOpMethod) ((packet[17] >> 1) & 3);
+            this.Settings.BackLightOnTimer = (TOnTimer) ((packet[17] >> 3) & 3);
             if ((packet[18] & 1) == 1)
-                this.Settings.IsLocked = true;
+                this.Settings.MaskKey = true;
             else
-                this.Settings.IsLocked = false;
+                this.Settings.MaskKey = false;
             if ((packet[18] & 2) == 2)
-                this.Settings.IsReady = true;
+                this.Settings.SecureLogin = true;
             else
-                this.Settings.IsReady = false;
+                this.Settings.SecureLogin = false;
             if ((packet[18] & 4) == 4)
-                this.Settings.IsPaused = true;
+                this.Settings.KeypadOutOfRange = true;
             else
-                this.Settings.IsPaused = false;
+                this.Settings.KeypadOutOfRange = false;
             if ((packet[18] & 8) == 8)
-                this.Settings.IsRecording = true;
+                this.Settings.KeylockFeedBack = true;
             else
-                this.Settings.IsRecording = false;
+                this.Settings.KeylockFeedBack = false;
             // Bits 4-5 of byte 18 hold a 2-bit value, the same layout MeasureCommand uses for its
             // Mode bits in data[4].
-            this.Settings.Device = (DeviceInfo) ((packet[18] >> 4) & 3);
+            this.Settings.PadPowerTimer = (TPowerTimer) ((packet[18] >> 4) & 3);
             if ((packet[19] & 1) == 1)
-                this.Settings.IsMuted = true;
+                this.Settings.ReceiveArrowFlash = true;
             else
-                this.Settings.IsMuted = false;
+                this.Settings.ReceiveArrowFlash = false;
             if ((packet[19] & 2) == 2)
-                this.Settings.IsHidden = true;
+                this.Settings.ShowReceived = true;
             else
-                this.Settings.IsHidden = false;
+                this.Settings.ShowReceived = false;
             if ((packet[19] & 4) == 4)
-                this.Settings.IsSaved = true;
+                this.Settings.ShowSending = true;
             else
-                this.Settings.IsSaved = false;
+                this.Settings.ShowSending = false;
             if ((packet[19] & 8) == 8)
-                this.Settings.IsDirty = true;
+                this.Settings.AutoConnect = true;
             else
-                this.Settings.IsDirty = false;
-            this.Settings.Filter = (FilterInfo) ((packet[19] >> 4) & 3);
+                this.Settings.AutoConnect = false;
+            this.Settings.PingTimer = (TPingTimer) ((packet[19] >> 4) & 3);
             // The trailer holds a version byte and an 8-byte ASCII title at bytes 21-28. It is
             // read only when the payload is longer than 20.
             if (length > 20)
             {
-                this.Settings.Version = packet[20];
-                this.Settings.Title = string.Empty;
-                this.Settings.Title = this.encoding.GetString(packet, 21, 8);
+                this.Settings.BaseGroup = packet[20];
+                this.Settings.BaseSession = string.Empty;
+                this.Settings.BaseSession = this.encoding.GetString(packet, 21, 8);
             }
         }
         if (this.hasReading || this.hasExtendedReading)
         {
-            this.Reading.Kind = packet[3];
-            // ExtendedRecord is a class here (the constructor builds it with new), so writes
+            this.Reading.PacketType = packet[3];
+            // TKeypadData is a class here (the constructor builds it with new), so writes
             // through this alias land on this.Reading.
             reading = this.Reading;
-            if (reading.Kind == 1)
+            if (reading.PacketType == 1)
             {
                 // Kinds 1 and 2 are reported through isModeOne or isModeTwo instead of hasReading.
                 // hasExtendedReading is left as it was.
                 this.isModeOne = true;
                 this.hasReading = false;
             }
-            if (reading.Kind == 2)
+            if (reading.PacketType == 2)
             {
                 this.isModeTwo = true;
                 this.hasReading = false;
             }
             uint readingSerial = ((((uint) packet[4]) << 8) | packet[5]) << 8 | packet[6];
-            reading.Serial = readingSerial;
-            this.Reading.Level = packet[7];
-            this.Reading.Code = packet[8];
-            this.Reading.Size = packet[10];
+            reading.SerialNumber = readingSerial;
+            this.Reading.KeypadGroup = packet[7];
+            this.Reading.KeypadAddress = packet[8];
+            this.Reading.TimeStamp = packet[10];
             reading = this.Reading;
             // Size is big-endian bytes 9-10 times 50. For example, 0x01 0x02 gives 258 * 50 =
             // 12900.
-            reading.Size = (packet[9] * 256) + reading.Size;
+            reading.TimeStamp = (packet[9] * 256) + reading.TimeStamp;
             reading = this.Reading;
-            reading.Size = reading.Size * 50;
-            this.Reading.Mode = packet[11];
+            reading.TimeStamp = reading.TimeStamp * 50;
+            this.Reading.BatteryLevel = packet[11];
             byte readingMinor = (byte) packet[13];
             byte readingMajor = (byte) packet[12];
-            this.Reading.Text = readingMajor.ToString() + '.' + readingMinor.ToString().PadLeft(2, '0');
-            this.Reading.IsOpen = false;
-            this.Reading.IsReady = false;
+            this.Reading.FirmwareVersion = readingMajor.ToString() + '.' + readingMinor.ToString().PadLeft(2, '0');
+            this.Reading.Ping = false;
+            this.Reading.MsgAck = false;
             if (packet[14] == 2)
-                this.Reading.IsOpen = true;
+                this.Reading.Ping = true;
             if (packet[14] == 3)
-                this.Reading.IsReady = true;
+                this.Reading.MsgAck = true;
             // The label starts after the fixed header, at byte headerLength + 2. Extended readings
             // carry four extra header bytes.
             headerLength = 13;
             if (this.hasExtendedReading)
             {
-                this.Reading.Priority = packet[15];
-                this.Reading.Group = (byte) (packet[16] & 127);
-                this.Reading.IsLocked = false;
+                this.Reading.QuestionNumber = packet[15];
+                this.Reading.PacketNumber = (byte) (packet[16] & 127);
+                this.Reading.LastTransmission = false;
                 if ((packet[16] & 128) == 128)
-                    this.Reading.IsLocked = true;
-                this.Reading.Status = packet[17];
+                    this.Reading.LastTransmission = true;
+                this.Reading.KeypadType = packet[17];
                 headerLength = 17;
             }
             if (0 <= packet[2] - headerLength)
@@ -303,7 +303,7 @@ class PacketDecoder : IDisposable
                 // or once the index passes the payload length.
                 while (packet[labelIndex] != 0)
                 {
-                    this.Reading.Label = this.Reading.Label + this.encoding.GetString(packet, labelIndex, 1);
+                    this.Reading.UserData = this.Reading.UserData + this.encoding.GetString(packet, labelIndex, 1);
                     labelIndex = labelIndex + 1;
                     if ((bias + labelIndex) > (packet[2] - headerLength))
                         break;
@@ -317,30 +317,30 @@ class PacketDecoder : IDisposable
             if (this.hasPortData)
             {
                 uint portSerial = ((((uint) packet[3]) << 8) | packet[4]) << 8 | packet[5];
-                this.PortData.Title = portSerial.ToString("X").PadLeft(6, '0');
-                this.PortData.Kind = packet[6];
+                this.PortData.SerialNumber = portSerial.ToString("X").PadLeft(6, '0');
+                this.PortData.BatteryLevel = packet[6];
                 byte portMinor = (byte) packet[8];
                 byte portMajor = (byte) packet[7];
-                this.PortData.Label = portMajor.ToString() + '.' + portMinor.ToString().PadLeft(2, '0');
-                this.PortData.Level = packet[9];
-                this.PortData.Mode = packet[10];
-                this.PortData.Height = packet[11];
-                this.PortData.Width = packet[12];
+                this.PortData.FirmwareVersion = portMajor.ToString() + '.' + portMinor.ToString().PadLeft(2, '0');
+                this.PortData.RequestedBaseID = packet[9];
+                this.PortData.CurrentBaseID = packet[10];
+                this.PortData.Group = packet[11];
+                this.PortData.Address = packet[12];
             }
             if (this.hasQueueData)
             {
                 uint queueSerial = ((((uint) packet[3]) << 8) | packet[4]) << 8 | packet[5];
-                this.QueueData.Name = queueSerial.ToString("X").PadLeft(6, '0');
-                this.QueueData.Kind = packet[6];
+                this.QueueData.SerialNumber = queueSerial.ToString("X").PadLeft(6, '0');
+                this.QueueData.BatteryLevel = packet[6];
                 byte queueMinor = (byte) packet[8];
                 byte queueMajor = (byte) packet[7];
-                this.QueueData.Value = queueMajor.ToString() + '.' + queueMinor.ToString().PadLeft(2, '0');
-                this.QueueData.Level = packet[9];
+                this.QueueData.FirmwareVersion = queueMajor.ToString() + '.' + queueMinor.ToString().PadLeft(2, '0');
+                this.QueueData.BaseID = packet[9];
                 // Queue size is decimal-weighted, byte 10 as hundreds plus byte 11. For example, 3
                 // and 7 give 307, not 0x0307.
                 size = packet[10] * 100;
                 size = packet[11] + size;
-                this.QueueData.Size = size;
+                this.QueueData.KeypadID = size;
             }
         }
         catch (Exception caught)
@@ -350,34 +350,34 @@ class PacketDecoder : IDisposable
         }
         if (this.hasError)
         {
-            this.ErrorInfo.Kind = packet[3];
-            this.ErrorInfo.Level = packet[4];
+            this.ErrorInfo.LastMTC = packet[3];
+            this.ErrorInfo.ErrorCode = packet[4];
             // Error codes are 0x10-0x14 and 0x20. Any other code leaves Text holding its previous
             // value.
             switch (packet[4] - 16)
             {
                 case 0:
-                    this.ErrorInfo.Text = "Incomplete packet";
+                    this.ErrorInfo.ErrorDescription = "Incomplete packet";
                     break;
 
                 case 1:
-                    this.ErrorInfo.Text = "Invalid CRC";
+                    this.ErrorInfo.ErrorDescription = "Invalid CRC";
                     break;
 
                 case 2:
-                    this.ErrorInfo.Text = "Invalid STX";
+                    this.ErrorInfo.ErrorDescription = "Invalid STX";
                     break;
 
                 case 3:
-                    this.ErrorInfo.Text = "Feature not supported";
+                    this.ErrorInfo.ErrorDescription = "Feature not supported";
                     break;
 
                 case 4:
-                    this.ErrorInfo.Text = "UART Overrun";
+                    this.ErrorInfo.ErrorDescription = "UART Overrun";
                     break;
 
                 case 16:
-                    this.ErrorInfo.Text = "Invalid Parameter";
+                    this.ErrorInfo.ErrorDescription = "Invalid Parameter";
                     break;
             }
         }
@@ -385,17 +385,17 @@ class PacketDecoder : IDisposable
 
     public PacketDecoder()
     {
-        ExtendedRecord record;
-        this.DeviceInfo = new NamedRecord();
-        this.Settings = new ConfigurationBlock();
+        TKeypadData record;
+        this.DeviceInfo = new TBasePropertiesSaved();
+        this.Settings = new TBaseProperties();
         // Label starts empty because reading decoding appends to it.
-        this.Reading = record = new ExtendedRecord();
-        record.Label = string.Empty;
-        this.StatusInfo = new BytePair();
-        this.PortData = new RecordInfo();
-        this.QueueData = new CodeRecord();
-        this.ErrorInfo = new TaggedRecord();
-        this.Settings.Flags = new bool[5];
+        this.Reading = record = new TKeypadData();
+        record.UserData = string.Empty;
+        this.StatusInfo = new TBaseAcknowledge();
+        this.PortData = new TTrainingData();
+        this.QueueData = new TTrainingAck();
+        this.ErrorInfo = new TError();
+        this.Settings.PollingGroup = new bool[5];
         this.encoding = new ASCIIEncoding();
     }
 

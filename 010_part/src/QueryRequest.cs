@@ -9,14 +9,14 @@ internal class QueryRequest
 {
 	public byte[] Encode()
 	{
-		ResourceHolder holder = null;
+		TWRS970 holder = null;
 		byte[] result;
-		ResourceHolder created = new ResourceHolder();
+		TWRS970 created = new TWRS970();
 		bool flag = false;
 		try
 		{
 			holder = created;
-			result = holder.a(24, null, 0);
+			result = holder.FormatSend(24, null, 0);
 			flag = true;
 		}
 		finally

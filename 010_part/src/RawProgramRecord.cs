@@ -1,5 +1,5 @@
 /// <summary>
-/// Unformatted record fields, held by RecordQueue and rendered by ProgramRecordText.
+/// Unformatted record fields, rendered by ProgramRecordText.
 /// </summary>
 internal class RawProgramRecord
 {

@@ -8,13 +8,13 @@ class ReadConfigCommand
     /// </summary>
     public byte[] ToBytes()
     {
-        ResourceHolder holder = null;
+        TWRS970 holder = null;
         bool success = false;
         byte[] messageBytes;
         try
         {
-            holder = new ResourceHolder();
-            messageBytes = holder.BuildMessage((byte)0x5, null, 0);
+            holder = new TWRS970();
+            messageBytes = holder.FormatSend((byte)0x5, null, 0);
             success = true;
         }
         finally

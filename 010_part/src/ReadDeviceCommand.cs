@@ -7,13 +7,13 @@ class ReadDeviceCommand
     /// </summary>
     public byte[] ToBytes()
     {
-        ResourceHolder holder = null;
+        TWRS970 holder = null;
         bool success = false;
         byte[] messageBytes;
         try
         {
-            holder = new ResourceHolder();
-            messageBytes = holder.BuildMessage((byte)0x13, null, 0);
+            holder = new TWRS970();
+            messageBytes = holder.FormatSend((byte)0x13, null, 0);
             success = true;
         }
         finally

@@ -32,14 +32,14 @@ class ReadStatusCommand : IDisposable
     /// </summary>
     public byte[] ToBytes()
     {
-        ResourceHolder holder = null;
+        TWRS970 holder = null;
         byte[] @out;
-        ResourceHolder created = new ResourceHolder();
+        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
             holder = created;
-            @out = holder.BuildMessage((byte)0x1, null, 0);
+            @out = holder.FormatSend((byte)0x1, null, 0);
             success = true;
         }
         finally

@@ -1,19 +1,19 @@
 using System;
 
-class ReadVersionCommand
+class TMTC2
 {
     /// <summary>
     /// Version request, command 0x02 with no payload. The reply is decoded as directive 0x81.
     /// </summary>
-    public byte[] ToBytes()
+    public byte[] GetSendBytes()
     {
-        ResourceHolder holder = null;
+        TWRS970 holder = null;
         bool success = false;
         byte[] messageBytes;
         try
         {
-            holder = new ResourceHolder();
-            messageBytes = holder.BuildMessage((byte)2, null, 0);
+            holder = new TWRS970();
+            messageBytes = holder.FormatSend((byte)2, null, 0);
             success = true;
         }
         finally

@@ -6,11 +6,11 @@ using System.Threading;
 /// <summary>
 /// A list of records guarded by locking on the list itself; every member takes that lock.
 /// </summary>
-internal class RecordQueue : IDisposable
+internal class ThreadSafeResponseList : IDisposable
 {
-	private List<RawProgramRecord> records;
+	private List<TKeypadResponse> records;
 
-	private void Insert(int index, RawProgramRecord record)
+	private void Insert(int index, TKeypadResponse record)
 	{
 		Monitor.Enter(this.records);
 		try
@@ -23,9 +23,9 @@ internal class RecordQueue : IDisposable
 		}
 	}
 
-	public RecordQueue()
+	public ThreadSafeResponseList()
 	{
-		this.records = new List<RawProgramRecord>();
+		this.records = new List<TKeypadResponse>();
 	}
 
 	private void ReleaseRecords()
@@ -44,13 +44,13 @@ internal class RecordQueue : IDisposable
 		}
 	}
 
-	public RawProgramRecord TakeFirst()
+	public TKeypadResponse TakeFirst()
 	{
 		Monitor.Enter(this.records);
-		RawProgramRecord result;
+		TKeypadResponse result;
 		try
 		{
-			RawProgramRecord record = null;
+			TKeypadResponse record = null;
 			if (this.records.Count > 0)
 			{
 				record = this.records[0];
@@ -68,10 +68,10 @@ internal class RecordQueue : IDisposable
 	/// <summary>
 	/// Throws if the queue is empty, unlike TakeFirst, which returns null.
 	/// </summary>
-	public RawProgramRecord PeekFirst()
+	public TKeypadResponse ReadNext()
 	{
 		Monitor.Enter(this.records);
-		RawProgramRecord result;
+		TKeypadResponse result;
 		try
 		{
 			result = this.records[0];
@@ -83,7 +83,7 @@ internal class RecordQueue : IDisposable
 		return result;
 	}
 
-	public void Enqueue(RawProgramRecord record)
+	public void Add(TKeypadResponse record)
 	{
 		Monitor.Enter(this.records);
 		try
@@ -118,7 +118,7 @@ internal class RecordQueue : IDisposable
 		Monitor.Enter(this.records);
 	}
 
-	public void RemoveAt(int index)
+	public void Delete(int index)
 	{
 		Monitor.Enter(this.records);
 		try
@@ -136,7 +136,7 @@ internal class RecordQueue : IDisposable
 		Monitor.Exit(this.records);
 	}
 
-	public RawProgramRecord GetAt(int index)
+	public TKeypadResponse GetAt(int index)
 	{
 		Monitor.Enter(this.records);
 		try
@@ -154,7 +154,7 @@ internal class RecordQueue : IDisposable
 		return null;
 	}
 
-	public int GetCount()
+	public int Count()
 	{
 		Monitor.Enter(this.records);
 		int count = 0;

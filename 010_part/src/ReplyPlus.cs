@@ -196,20 +196,20 @@ internal class ByteQueue : IDisposable
 	}
 }
 //=============================
-// Class UsbChannel
-internal class UsbChannel
+// Class ReadUSB
+internal partial class ReadUSB
 {
-	public ByteQueue dataQueue;
-	public ByteQueue logQueue;
-	public ByteQueue eventQueue;
-	public unsafe void* handle;
-	public int timeout;
-	public bool eventEnabled;
-	public bool logEnabled;
-	public bool stopRequested;
+	public ThreadSafeArrayList MessageList;
+	public ThreadSafeArrayList ErrorList;
+	public ThreadSafeArrayList DebugList;
+	public unsafe void* ReadHandle;
+	public int CommTimeout;
+	public bool DebugEventsEnabled;
+	public bool ErrorEventsEnabled;
+	public bool Terminated;
 	private void LogError(string message, int code)
 	{
-		if (logEnabled)
+		if (ErrorEventsEnabled)
 		{
 			string text;
 			byte[] bytes;
@@ -217,30 +217,30 @@ internal class UsbChannel
 			text = message + "  Error: " + errorCode.ToString();
 			bytes = new byte[text.Length];
 			encoding.GetBytes(text, 0, text.Length, bytes, 0);
-			logQueue.EnqueuePacket(bytes);
+			ErrorList.Add(bytes);
 		}
 	}
 
 	private readonly ASCIIEncoding encoding = new ASCIIEncoding();
 
-	public UsbChannel()
+	public ReadUSB()
 	{
-		stopRequested = false;
-		dataQueue = new ByteQueue();
-		logQueue = new ByteQueue();
-		eventQueue = new ByteQueue();
+		Terminated = false;
+		MessageList = new ThreadSafeArrayList();
+		ErrorList = new ThreadSafeArrayList();
+		DebugList = new ThreadSafeArrayList();
 	}
 }
 //=============================
 // Class BaseStationLink
 internal partial class BaseStationLink : IDisposable
 {
-	private LinkType linkType;
+	private TCommType linkType;
 	private Socket tcpSocket;
 	private Thread tcpThread;
 	private Thread usbThread;
-	public UsbChannel usbChannel;
-	public TcpChannel tcpChannel;
+	public ReadUSB usbChannel;
+	public ReadTCP tcpChannel;
 	public unsafe void* usbHandle;
 	public bool isConnected;
 	public string deviceName;
@@ -260,13 +260,13 @@ internal partial class BaseStationLink : IDisposable
 			text = message + "  Error: " + errorCode.ToString();
 			bytes = new byte[text.Length];
 			encoding.GetBytes(text, 0, text.Length, bytes, 0);
-			if (linkType == LinkType.UsbDevice)
+			if (linkType == TCommType.USB)
 			{
-				this.usbChannel.logQueue.EnqueuePacket(bytes);
+				this.usbChannel.ErrorList.Add(bytes);
 			}
 			else
 			{
-				this.tcpChannel.logQueue.EnqueuePacket(bytes);
+				this.tcpChannel.ErrorList.Add(bytes);
 			}
 		}
 	}
@@ -307,8 +307,8 @@ internal partial class BaseStationLink : IDisposable
 		logEnabled = false;
 		tcpThread = null;
 		tcpSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-		tcpChannel = new TcpChannel();
-		usbChannel = new UsbChannel();
+		tcpChannel = new ReadTCP();
+		usbChannel = new ReadUSB();
 	}
 
 	private void ReleaseConnection()
@@ -319,19 +319,19 @@ internal partial class BaseStationLink : IDisposable
 		}
 	}
 
-	public unsafe void* Connect(LinkType type)
+	public unsafe void* Connect(TCommType type)
 	{
 		uint status;
 		if (!isConnected)
 		{
-			usbChannel.dataQueue.Clear();
-			tcpChannel.dataQueue.Clear();
-			usbChannel.eventQueue.Clear();
-			tcpChannel.eventQueue.Clear();
-			usbChannel.logQueue.Clear();
-			tcpChannel.logQueue.Clear();
+			usbChannel.MessageList.Clear();
+			tcpChannel.MessageList.Clear();
+			usbChannel.DebugList.Clear();
+			tcpChannel.DebugList.Clear();
+			usbChannel.ErrorList.Clear();
+			tcpChannel.ErrorList.Clear();
 			linkType = type;
-			if (type == LinkType.Network)
+			if (type == TCommType.TCP_IP)
 			{
 				try
 				{
@@ -345,11 +345,11 @@ internal partial class BaseStationLink : IDisposable
 						this.LogError("Failed to connect to socket.", 1);
 						return null;
 					}
-					this.tcpChannel.socket = tcpSocket;
-					this.tcpChannel.isConnected = this.isConnected;
-					this.tcpChannel.stopRequested = false;
-					this.tcpChannel.eventEnabled = this.eventsEnabled;
-					this.tcpChannel.logEnabled = this.logEnabled;
+					this.tcpChannel.TCPSocket = tcpSocket;
+					this.tcpChannel.Connected = this.isConnected;
+					this.tcpChannel.Terminated = false;
+					this.tcpChannel.DebugEventsEnabled = this.eventsEnabled;
+					this.tcpChannel.ErrorEventsEnabled = this.logEnabled;
 					Thread thread = new Thread(this.tcpChannel.Run);
 					tcpThread = thread;
 					thread.Start();
@@ -363,7 +363,7 @@ internal partial class BaseStationLink : IDisposable
 					return null;
 				}
 			}
-			else if (type == LinkType.UsbDevice)
+			else if (type == TCommType.USB)
 			{
 				try
 				{
@@ -395,11 +395,11 @@ internal partial class BaseStationLink : IDisposable
 							return null;
 						}
 						this.isConnected = true;
-						this.usbChannel.handle = this.usbHandle;
-						this.usbChannel.eventEnabled = this.eventsEnabled;
-						this.usbChannel.logEnabled = this.logEnabled;
-						this.usbChannel.timeout = this.timeoutMs;
-						this.usbChannel.stopRequested = false;
+						this.usbChannel.ReadHandle = this.usbHandle;
+						this.usbChannel.DebugEventsEnabled = this.eventsEnabled;
+						this.usbChannel.ErrorEventsEnabled = this.logEnabled;
+						this.usbChannel.CommTimeout = this.timeoutMs;
+						this.usbChannel.Terminated = false;
 						Thread thread = new Thread(this.usbChannel.Run);
 						usbThread = thread;
 						thread.Start();
@@ -427,34 +427,34 @@ internal partial class BaseStationLink : IDisposable
 		try
 		{
 			int status;
-			if (linkType == LinkType.Network)
+			if (linkType == TCommType.TCP_IP)
 			{
-				TcpChannel channel;
+				ReadTCP channel;
 				while (true)
 				{
 					channel = this.tcpChannel;
-					if (channel.stopRequested)
+					if (channel.Terminated)
 					{
 						break;
 					}
 
-					channel.stopRequested = true;
+					channel.Terminated = true;
 					this.tcpThread.Join();
 				}
 
-				if (this.tcpChannel.socket.Connected)
+				if (this.tcpChannel.TCPSocket.Connected)
 				{
-					this.tcpChannel.socket.Close();
+					this.tcpChannel.TCPSocket.Close();
 				}
 
 				this.isConnected = false;
 			}
 			else
 			{
-				UsbChannel channel = this.usbChannel;
-				if (!channel.stopRequested)
+				ReadUSB channel = this.usbChannel;
+				if (!channel.Terminated)
 				{
-					channel.stopRequested = true;
+					channel.Terminated = true;
 				}
 
 				void* handle;
@@ -498,7 +498,7 @@ internal partial class BaseStationLink : IDisposable
 		seed = random.Next(32);
 		length = 6 + command[2];
 		packet = new byte[length];
-		packet[0] = Scrambler.Encode((byte)seed, 0);
+		packet[0] = Utilities.EncryptByte((byte)seed, 0);
 		index = 0;
 		last = length - 1;
 		if (0 < last)
@@ -506,7 +506,7 @@ internal partial class BaseStationLink : IDisposable
 			int offset = seed - 1;
 			do
 			{
-				packet[index + 1] = Scrambler.Encode(command[index], (byte)(offset + (index + 1)));
+				packet[index + 1] = Utilities.EncryptByte(command[index], (byte)(offset + (index + 1)));
 				index = index + 1;
 			} while (index < last);
 		}
@@ -517,7 +517,7 @@ internal partial class BaseStationLink : IDisposable
 			return false;
 		}
 
-		if (linkType == LinkType.Network)
+		if (linkType == TCommType.TCP_IP)
 		{
 			sent = this.SendTcpMessage(packet, length);
 		}
@@ -531,14 +531,14 @@ internal partial class BaseStationLink : IDisposable
 
 	public int GetDataCount()
 	{
-		if (linkType == LinkType.UsbDevice)
+		if (linkType == TCommType.USB)
 		{
-			int count = this.usbChannel.dataQueue.GetPacketCount();
+			int count = this.usbChannel.MessageList.Count();
 			return count;
 		}
 		else 
 		{
-			int count2 = this.tcpChannel.dataQueue.GetPacketCount();
+			int count2 = this.tcpChannel.MessageList.Count();
 			return count2;
 		}
 	}
@@ -546,14 +546,14 @@ internal partial class BaseStationLink : IDisposable
 	public string ReadText()
 	{
 		byte[] data = null;
-		if (this.usbChannel.dataQueue.GetPacketCount() > 0)
+		if (this.usbChannel.MessageList.Count() > 0)
 		{
-			data = this.usbChannel.dataQueue.DequeuePacket();
+			data = this.usbChannel.MessageList.Get();
 		}
 
-		if (this.tcpChannel.dataQueue.GetPacketCount() > 0)
+		if (this.tcpChannel.MessageList.Count() > 0)
 		{
-			data = this.tcpChannel.dataQueue.DequeuePacket();
+			data = this.tcpChannel.MessageList.Get();
 		}
 
 		string text = encoding.GetString(data, 0, data.Length);
@@ -565,14 +565,14 @@ internal partial class BaseStationLink : IDisposable
 		byte[] data = null;
 		if (this.logEnabled)
 		{
-			if (this.usbChannel.logQueue.GetPacketCount() > 0)
+			if (this.usbChannel.ErrorList.Count() > 0)
 			{
-				data = this.usbChannel.logQueue.DequeuePacket();
+				data = this.usbChannel.ErrorList.Get();
 			}
 
-			if (this.tcpChannel.logQueue.GetPacketCount() > 0)
+			if (this.tcpChannel.ErrorList.Count() > 0)
 			{
-				data = this.tcpChannel.logQueue.DequeuePacket();
+				data = this.tcpChannel.ErrorList.Get();
 			}
 		}
 
@@ -585,14 +585,14 @@ internal partial class BaseStationLink : IDisposable
 		byte[] data = null;
 		if (this.eventsEnabled)
 		{
-			if (this.usbChannel.eventQueue.GetPacketCount() > 0)
+			if (this.usbChannel.DebugList.Count() > 0)
 			{
-				data = this.usbChannel.eventQueue.DequeuePacket();
+				data = this.usbChannel.DebugList.Get();
 			}
 
-			if (this.tcpChannel.eventQueue.GetPacketCount() > 0)
+			if (this.tcpChannel.DebugList.Count() > 0)
 			{
-				data = this.tcpChannel.eventQueue.DequeuePacket();
+				data = this.tcpChannel.DebugList.Get();
 			}
 		}
 
@@ -603,14 +603,14 @@ internal partial class BaseStationLink : IDisposable
 	public byte[] ReadPacketAt(int index)
 	{
 		byte[] packet = null;
-		if (this.usbChannel.dataQueue.GetPacketCount() > 0)
+		if (this.usbChannel.MessageList.Count() > 0)
 		{
-			packet = this.usbChannel.dataQueue.GetPacketAt(index);
+			packet = this.usbChannel.MessageList.Read(index);
 		}
 
-		if (this.tcpChannel.dataQueue.GetPacketCount() > 0)
+		if (this.tcpChannel.MessageList.Count() > 0)
 		{
-			packet = this.tcpChannel.dataQueue.GetPacketAt(index);
+			packet = this.tcpChannel.MessageList.Read(index);
 		}
 
 		return packet;
@@ -619,14 +619,14 @@ internal partial class BaseStationLink : IDisposable
 	public byte[] ReadPacket()
 	{
 		byte[] packet = null;
-		if (this.usbChannel.dataQueue.GetPacketCount() > 0)
+		if (this.usbChannel.MessageList.Count() > 0)
 		{
-			packet = this.usbChannel.dataQueue.PeekPacket();
+			packet = this.usbChannel.MessageList.ReadNext();
 		}
 
-		if (this.tcpChannel.dataQueue.GetPacketCount() > 0)
+		if (this.tcpChannel.MessageList.Count() > 0)
 		{
-			packet = this.tcpChannel.dataQueue.PeekPacket();
+			packet = this.tcpChannel.MessageList.ReadNext();
 		}
 
 		return packet;
@@ -634,28 +634,28 @@ internal partial class BaseStationLink : IDisposable
 
 	public void ClearData()
 	{
-		if (linkType == LinkType.UsbDevice)
+		if (linkType == TCommType.USB)
 		{
-			this.usbChannel.dataQueue.Clear();
+			this.usbChannel.MessageList.Clear();
 		}
 		else 
 		{
-			this.tcpChannel.dataQueue.Clear();
+			this.tcpChannel.MessageList.Clear();
 		}
 	}
 
 	public void RemoveDataAt(int index)
 	{
-		if (linkType == LinkType.UsbDevice)
+		if (linkType == TCommType.USB)
 		{
-			if (index < this.usbChannel.dataQueue.GetPacketCount())
+			if (index < this.usbChannel.MessageList.Count())
 			{
-				this.usbChannel.dataQueue.RemovePacketAt(index);
+				this.usbChannel.MessageList.Delete(index);
 			}
 		}
-		else if (index < this.tcpChannel.dataQueue.GetPacketCount())
+		else if (index < this.tcpChannel.MessageList.Count())
 		{
-			this.tcpChannel.dataQueue.RemovePacketAt(index);
+			this.tcpChannel.MessageList.Delete(index);
 		}
 	}
 
@@ -677,11 +677,22 @@ internal partial class BaseStationLink : IDisposable
 	}
 }
 //=============================
-// Class Scrambler
-internal class Scrambler
+// Class Utilities
+internal class Utilities
 {
-	public Scrambler()
+	public Utilities()
 	{
+	}
+
+	/// <summary>
+	/// Scrambles one byte of an outgoing frame: the value is XORed with the key and then rotated left by
+	/// the key's low three bits. Each key gives a one-to-one mapping, so the base station can invert it.
+	/// </summary>
+	public static byte EncryptByte(byte value, byte key)
+	{
+		int mixed = value ^ key;
+		int shift = key & 7;
+		return (byte)((mixed << shift) | (mixed >> (8 - shift)));
 	}
 }
 //=============================
@@ -839,6 +850,14 @@ public class PlusDesignTimeLicense : License, IDisposable
 
 	}
 
+	public override string LicenseKey
+	{
+		get
+		{
+			return string.Empty;
+		}
+	}
+
 	private void Release()
 	{
 
@@ -946,16 +965,16 @@ public class PlusLicenseProvider : LicFileLicenseProvider
 
 }
 //=============================
-// Class ConfigEntry
-internal class ConfigEntry
+// Class TLongMessages
+internal class TLongMessages
 {
-	public byte FirstCode;
-	public byte SecondCode;
-	public string Label;
-	public byte ThirdCode;
-	public byte FourthCode;
-	public bool IsActive;
-	public bool IsVisible;
+	public byte KeypadGroup;
+	public byte KeypadAddress;
+	public string Message;
+	public byte MessageCounter;
+	public byte PacketNumber;
+	public bool MorePackets;
+	public bool CodePacketNumber;
 }
 //=============================
 // Class ProfileInfo
@@ -978,12 +997,12 @@ internal class DateRecord
 	public bool IsFlagged;
 }
 //=============================
-// Class StatusRecord
-internal class StatusRecord
+// Class TMessages
+internal class TMessages
 {
-	public byte Code;
-	public byte Level;
-	public string Message;
+	public byte FGroup;
+	public byte FAddress;
+	public string FMessage;
 }
 //=============================
 // Class ResourceHolder
@@ -1014,95 +1033,95 @@ internal class ResourceHolder : IDisposable
 	}
 }
 //=============================
-// Class BytePair
-internal class BytePair
+// Class TBaseAcknowledge
+internal class TBaseAcknowledge
 {
-	public byte First;
-	public byte Second;
+	public byte lastMTC;
+	public byte acceptedMsgs;
 }
 //=============================
-// Class NamedRecord
-internal class NamedRecord
+// Class TBasePropertiesSaved
+internal class TBasePropertiesSaved
 {
-	public byte Kind;
-	public string Name;
-	public string Value;
+	public byte productID;
+	public string BaseSerial;
+	public string BaseName;
 }
 //=============================
-// Class ConfigurationBlock
-internal class ConfigurationBlock
+// Class TBaseProperties
+internal class TBaseProperties
 {
-	public byte Kind;
-	public byte Level;
-	public string Label;
-	public bool[] Flags;
-	public AlarmSettings Primary;
-	public HeaderInfo Secondary;
-	public bool IsEnabled;
-	public ChannelType Timing;
-	public Level Status;
-	public bool IsActive;
-	public ChannelInfo Channel;
-	public Range Sensor;
-	public bool IsLocked;
-	public bool IsReady;
-	public bool IsPaused;
-	public bool IsRecording;
-	public bool IsMuted;
-	public bool IsHidden;
-	public bool IsSaved;
-	public bool IsDirty;
-	public FilterInfo Filter;
-	public byte Version;
-	public string Title;
-	public DeviceInfo Device;
+	public byte BaseID;
+	public byte BaseAddress;
+	public string FirmwareVersion;
+	public bool[] PollingGroup;
+	public TBand AvoidWifi;
+	public TAddressMode AddrMode;
+	public bool Login;
+	public TBasePowerLevel RFPowerLevel;
+	public TMenuAccess MenuAccessLevel;
+	public bool BackLightPower;
+	public TOpMethod BackLightOperation;
+	public TOnTimer BackLightOnTimer;
+	public bool MaskKey;
+	public bool SecureLogin;
+	public bool KeypadOutOfRange;
+	public bool KeylockFeedBack;
+	public bool ReceiveArrowFlash;
+	public bool ShowReceived;
+	public bool ShowSending;
+	public bool AutoConnect;
+	public TPingTimer PingTimer;
+	public byte BaseGroup;
+	public string BaseSession;
+	public TPowerTimer PadPowerTimer;
 }
 //=============================
-// Class ExtendedRecord
-internal class ExtendedRecord
+// Class TKeypadData
+internal class TKeypadData
 {
-	public byte Kind;
-	public byte Level;
-	public byte Code;
-	public uint Serial;
-	public bool IsOpen;
-	public bool IsReady;
-	public int Size;
-	public byte Mode;
-	public string Text;
-	public byte Priority;
-	public byte Group;
-	public string Label;
-	public byte Status;
-	public bool IsLocked;
+	public byte PacketType;
+	public byte KeypadGroup;
+	public byte KeypadAddress;
+	public uint SerialNumber;
+	public bool Ping;
+	public bool MsgAck;
+	public int TimeStamp;
+	public byte BatteryLevel;
+	public string FirmwareVersion;
+	public byte QuestionNumber;
+	public byte PacketNumber;
+	public string UserData;
+	public byte KeypadType;
+	public bool LastTransmission;
 }
 //=============================
-// Class RecordInfo
-internal class RecordInfo
+// Class TTrainingData
+internal class TTrainingData
 {
-	public string Title;
-	public byte Kind;
-	public string Label;
-	public byte Level;
-	public byte Mode;
-	public int Width;
-	public int Height;
+	public string SerialNumber;
+	public byte BatteryLevel;
+	public string FirmwareVersion;
+	public byte RequestedBaseID;
+	public byte CurrentBaseID;
+	public int Address;
+	public int Group;
 }
 //=============================
-// Class CodeRecord
-internal class CodeRecord
+// Class TTrainingAck
+internal class TTrainingAck
 {
-	public string Name;
-	public byte Kind;
-	public string Value;
-	public byte Level;
-	public int Size;
+	public string SerialNumber;
+	public byte BatteryLevel;
+	public string FirmwareVersion;
+	public byte BaseID;
+	public int KeypadID;
 }
 //=============================
-// Class TaggedRecord
-internal class TaggedRecord
+// Class TError
+internal class TError
 {
-	public byte Kind;
-	public byte Level;
-	public string Text;
+	public byte LastMTC;
+	public byte ErrorCode;
+	public string ErrorDescription;
 }

@@ -28,9 +28,9 @@ internal class RouteRequest
 	public byte[] Encode()
 	{
 		byte[] array;
-		ResourceHolder holder = null;
+		TWRS970 holder = null;
 		byte[] result;
-		ResourceHolder created = new ResourceHolder();
+		TWRS970 created = new TWRS970();
 		bool flag = false;
 		try
 		{
@@ -43,7 +43,7 @@ internal class RouteRequest
 			array[3] = this.Group;
 			array[4] = this.Channel;
 			array[5] = this.Priority;
-			result = holder.a(36, array, 6);
+			result = holder.FormatSend(36, array, 6);
 			flag = true;
 		}
 		finally

@@ -9,7 +9,7 @@ internal class ScheduleRequest
 
 	public byte Code;
 
-	public List<ConfigEntry> Slots = new List<ConfigEntry>();
+	public List<TLongMessages> Slots = new List<TLongMessages>();
 
 	public ScheduleRequest()
 	{
@@ -23,9 +23,9 @@ internal class ScheduleRequest
 	/// </summary>
 	public byte[] Encode(int count)
 	{
-		ResourceHolder holder = null;
+		TWRS970 holder = null;
 		byte[] result;
-		ResourceHolder created = new ResourceHolder();
+		TWRS970 created = new TWRS970();
 		bool flag = false;
 		try
 		{
@@ -45,55 +45,55 @@ internal class ScheduleRequest
 			array[0] = (byte)count;
 			array[1] = 0;
 			int offset = 2;
-			List<ConfigEntry>.Enumerator enumerator = this.Slots.GetEnumerator();
+			List<TLongMessages>.Enumerator enumerator = this.Slots.GetEnumerator();
 			if (enumerator.MoveNext())
 			{
 				do
 				{
-					ConfigEntry current = enumerator.Current;
-					array[offset] = (byte)current.FirstCode;
+					TLongMessages current = enumerator.Current;
+					array[offset] = (byte)current.KeypadGroup;
 					offset++;
-					array[offset] = (byte)current.SecondCode;
+					array[offset] = (byte)current.KeypadAddress;
 					offset++;
 					int j = 0;
-					if (0 < current.Label.Length)
+					if (0 < current.Message.Length)
 					{
 						do
 						{
 							// '@' is written as byte 0, and '\r' is written as 143.
-							if (current.Label[j] == '@')
+							if (current.Message[j] == '@')
 							{
 								array[offset] = 0;
 							}
 							else
 							{
-								array[offset] = (byte)current.Label[j];
+								array[offset] = (byte)current.Message[j];
 							}
-							if (current.Label[j] == '\r')
+							if (current.Message[j] == '\r')
 							{
 								array[offset] = 143;
 							}
 							offset++;
 							j++;
 						}
-						while (j < current.Label.Length);
+						while (j < current.Message.Length);
 					}
 					// Labels shorter than 19 are padded by skipping ahead, so a 5-character label
 					// advances 14 zero bytes. Labels of 19 or more are not truncated.
-					if (current.Label.Length < 19)
+					if (current.Message.Length < 19)
 					{
-						offset = 19 - current.Label.Length + offset;
+						offset = 19 - current.Message.Length + offset;
 					}
-					array[offset] = (byte)current.ThirdCode;
+					array[offset] = (byte)current.MessageCounter;
 					offset++;
-					// The low 5 bits come from FourthCode, bit 6 marks IsActive and bit 7 marks
-					// IsVisible.
-					array[offset] = (byte)(current.FourthCode & 0x1F);
-					if (current.IsActive)
+					// The low 5 bits come from PacketNumber, bit 6 marks MorePackets and bit 7 marks
+					// CodePacketNumber.
+					array[offset] = (byte)(current.PacketNumber & 0x1F);
+					if (current.MorePackets)
 					{
 						array[offset] = (byte)unchecked(array[offset] + 64);
 					}
-					if (current.IsVisible)
+					if (current.CodePacketNumber)
 					{
 						array[offset] = (byte)unchecked(array[offset] + 128);
 					}
@@ -101,7 +101,7 @@ internal class ScheduleRequest
 				}
 				while (enumerator.MoveNext());
 			}
-			result = holder.a(29, array, length);
+			result = holder.FormatSend(29, array, length);
 			flag = true;
 		}
 		finally

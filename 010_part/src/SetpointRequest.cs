@@ -16,9 +16,9 @@ internal class SetpointRequest
 
 	public byte[] Encode()
 	{
-		ResourceHolder holder = null;
+		TWRS970 holder = null;
 		byte[] array;
-		ResourceHolder created = new ResourceHolder();
+		TWRS970 created = new TWRS970();
 		bool flag = false;
 		byte[] result;
 		try
@@ -55,7 +55,7 @@ internal class SetpointRequest
 			{
 				array[2] = 0;
 			}
-			result = holder.a(33, array, 3);
+			result = holder.FormatSend(33, array, 3);
 			flag = true;
 		}
 		finally

@@ -7,7 +7,7 @@ internal class SlotBatchRequest
 {
 	public byte Flags;
 
-	public readonly List<ConfigEntry> Slots = new List<ConfigEntry>();
+	public readonly List<TLongMessages> Slots = new List<TLongMessages>();
 
 	public SlotBatchRequest()
 	{
@@ -21,8 +21,8 @@ internal class SlotBatchRequest
 	public byte[] Encode(int count, int unused)
 	{
 		byte[] result;
-		ResourceHolder holder = null;
-		ResourceHolder created = new ResourceHolder();
+		TWRS970 holder = null;
+		TWRS970 created = new TWRS970();
 		bool flag = false;
 		try
 		{
@@ -47,26 +47,26 @@ internal class SlotBatchRequest
 			{
 				do
 				{
-					array[offset] = (byte)this.Slots[slot].FirstCode;
+					array[offset] = (byte)this.Slots[slot].KeypadGroup;
 					offset++;
-					array[offset] = (byte)this.Slots[slot].SecondCode;
+					array[offset] = (byte)this.Slots[slot].KeypadAddress;
 					offset++;
 					int j = 0;
-					if (0 < this.Slots[slot].Label.Length)
+					if (0 < this.Slots[slot].Message.Length)
 					{
 						do
 						{
-							if (this.Slots[slot].Label[j] == '@')
+							if (this.Slots[slot].Message[j] == '@')
 							{
 								array[offset] = 0;
 								offset++;
 							}
 							else
 							{
-								array[offset] = (byte)this.Slots[slot].Label[j];
+								array[offset] = (byte)this.Slots[slot].Message[j];
 								offset++;
 							}
-							if (this.Slots[slot].Label[j] == '\r')
+							if (this.Slots[slot].Message[j] == '\r')
 							{
 								// Applied after the write, so '\r' is replaced by 143 at the
 								// position just written.
@@ -74,20 +74,20 @@ internal class SlotBatchRequest
 							}
 							j++;
 						}
-						while (j < this.Slots[slot].Label.Length);
+						while (j < this.Slots[slot].Message.Length);
 					}
-					if (this.Slots[slot].Label.Length < 19)
+					if (this.Slots[slot].Message.Length < 19)
 					{
-						offset = 19 - this.Slots[slot].Label.Length + offset;
+						offset = 19 - this.Slots[slot].Message.Length + offset;
 					}
-					array[offset] = (byte)this.Slots[slot].ThirdCode;
+					array[offset] = (byte)this.Slots[slot].MessageCounter;
 					offset++;
-					array[offset] = (byte)(this.Slots[slot].FourthCode & 0x1F);
-					if (this.Slots[slot].IsActive)
+					array[offset] = (byte)(this.Slots[slot].PacketNumber & 0x1F);
+					if (this.Slots[slot].MorePackets)
 					{
 						array[offset] = (byte)unchecked(array[offset] + 64);
 					}
-					if (this.Slots[slot].IsVisible)
+					if (this.Slots[slot].CodePacketNumber)
 					{
 						array[offset] = (byte)unchecked(array[offset] + 128);
 					}
@@ -96,7 +96,7 @@ internal class SlotBatchRequest
 				}
 				while (slot < count);
 			}
-			result = holder.a(28, array, length);
+			result = holder.FormatSend(28, array, length);
 			flag = true;
 		}
 		finally

@@ -1,31 +1,31 @@
 using System;
 
-class TextCommand
+class TMTC4
 {
-    public string Text;
+    public string BaseName;
 
     /// <summary>
     /// Sends each char's low byte, so non-ASCII characters are truncated. Empty text returns null
     /// instead of a message.
     /// </summary>
-    public byte[] ToBytes()
+    public byte[] GetSendBytes()
     {
-        ResourceHolder holder = null;
-        if (this.Text.Length < 1)
+        TWRS970 holder = null;
+        if (this.BaseName.Length < 1)
         {
             return null;
         }
-        byte[] messageData = new byte[this.Text.Length];
-        for (int i = 0; i < this.Text.Length; i++)
+        byte[] messageData = new byte[this.BaseName.Length];
+        for (int i = 0; i < this.BaseName.Length; i++)
         {
-            messageData[i] = (byte) this.Text[i];
+            messageData[i] = (byte) this.BaseName[i];
         }
         bool success = false;
         byte[] messageBytes;
         try
         {
-            holder = new ResourceHolder();
-            messageBytes = holder.BuildMessage((byte)4, messageData, this.Text.Length);
+            holder = new TWRS970();
+            messageBytes = holder.FormatSend((byte)4, messageData, this.BaseName.Length);
             success = true;
         }
         finally

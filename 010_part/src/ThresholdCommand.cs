@@ -8,9 +8,9 @@ class ThresholdCommand
     /// </summary>
     public byte[] ToBytes(string value)
     {
-        ResourceHolder holder = null;
+        TWRS970 holder = null;
         byte[] result;
-        ResourceHolder created = new ResourceHolder();
+        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
@@ -20,7 +20,7 @@ class ThresholdCommand
             {
                 data[0] = 1;
             }
-            result = holder.BuildMessage((byte) 7, data, 1);
+            result = holder.FormatSend((byte) 7, data, 1);
             success = true;
         }
         finally

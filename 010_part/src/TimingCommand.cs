@@ -20,10 +20,10 @@ class TimingCommand : IDisposable
     public byte[] ToBytes()
     {
         byte[] data;
-        ResourceHolder holder = null;
+        TWRS970 holder = null;
 
         byte[] messageBytes;
-        ResourceHolder created = new ResourceHolder();
+        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
@@ -32,7 +32,7 @@ class TimingCommand : IDisposable
             data[0] = this.Count;
             data[1] = this.Divisor;
             data[2] = this.Scale;
-            messageBytes = holder.BuildMessage((byte) 0xf, data, 3);
+            messageBytes = holder.FormatSend((byte) 0xf, data, 3);
             success = true;
         }
         finally

@@ -16,9 +16,9 @@ internal class ToggleRequest
 
 	public byte[] Encode()
 	{
-		ResourceHolder holder = null;
+		TWRS970 holder = null;
 		byte[] array;
-		ResourceHolder created = new ResourceHolder();
+		TWRS970 created = new TWRS970();
 		bool flag = false;
 		byte[] result;
 		try
@@ -30,7 +30,7 @@ internal class ToggleRequest
 			{
 				array[0] = 1;
 			}
-			result = holder.a(23, array, 1);
+			result = holder.FormatSend(23, array, 1);
 			flag = true;
 		}
 		finally

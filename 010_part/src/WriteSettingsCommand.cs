@@ -6,8 +6,8 @@ using System;
 class WriteSettingsCommand : IDisposable
 {
     public FeatureFlags Features;
-    public Timing Timing;
-    public Quality Quality;
+    public TAnswerType Timing;
+    public TLineOnePrompt Quality;
     public byte Level;
     public string Label;
     public bool extended;
@@ -46,10 +46,10 @@ class WriteSettingsCommand : IDisposable
         int thePosition;
         int l;
         int theIndex;
-        ResourceHolder holder = null;
+        TWRS970 holder = null;
         FeatureFlags features;
         byte[] msgbytes;
-        ResourceHolder created = new ResourceHolder();
+        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
@@ -162,7 +162,7 @@ class WriteSettingsCommand : IDisposable
                 }
                 while (thePosition < l);
             }
-            msgbytes = holder.BuildMessage((byte) 0x11, btxt, 0x12);
+            msgbytes = holder.FormatSend((byte) 0x11, btxt, 0x12);
             success = true;
         }
         finally

@@ -2562,20 +2562,11 @@ namespace CYDANIA
         }
 
         /// <summary>
-        /// Timer callback that sends queued per-keypad messages in batches of at most 15.
-        /// KeypadMsgs[i] belongs to keypad ID i + 1. A slot whose TimeSent equals InitTime is
-        /// queued and not yet sent. Any later time means the message is in flight since that time.
+        /// Requeues in-flight messages that got no keypad ack in time, and drops them after the last
+        /// retry. Both message senders call it.
         /// </summary>
-        private void sendKeypadMessages(object sender)
+        private void expireKeypadMessages()
         {
-            // Skips the tick, without stopping the timer, while another command waits for its
-            // acknowledge. This keeps the two exchanges from interleaving.
-            if (WaitingForAcknowledge)
-            {
-                return;
-            }
-            SendDataTimer.Change(-1, -1);
-
             for (int index = 0; index < 500; index++)
             {
                 TMessageRecord record = KeypadMsgs[index];
@@ -2602,6 +2593,24 @@ namespace CYDANIA
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Timer callback that sends queued per-keypad messages in batches of at most 15.
+        /// KeypadMsgs[i] belongs to keypad ID i + 1. A slot whose TimeSent equals InitTime is
+        /// queued and not yet sent. Any later time means the message is in flight since that time.
+        /// </summary>
+        private void sendKeypadMessages(object sender)
+        {
+            // Skips the tick, without stopping the timer, while another command waits for its
+            // acknowledge. This keeps the two exchanges from interleaving.
+            if (WaitingForAcknowledge)
+            {
+                return;
+            }
+            SendDataTimer.Change(-1, -1);
+
+            expireKeypadMessages();
 
             TMTC27 messages = new TMTC27();
             int pending = 0;

@@ -5,6 +5,10 @@ namespace CYDANIA.Net
 {
     public class PlusDesignTimeLicense : License
     {
+        public override string LicenseKey
+        {
+            get { return string.Empty; }
+        }
 
         private void InitializeLicense()
         {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace CYDANIA.Net
 {
-    class TWRS970 : IDisposable
+    partial class TWRS970 : IDisposable
     {
 
         private void InitializeComponent()
