@@ -17,7 +17,7 @@ using CYDANIA.Net;
 public class BaseStation
 {
     const string Help = @"Keypad commands, one a line (ID is the keypad ID 1-500, SERIAL its hex serial):
-  vote SERIAL ID DATA                 keypad data, e.g. a vote (0x90)
+  vote SERIAL ID DATA                 keypad data, e.g. a vote (0x90); DATA #0607 gives the bytes 6, 7
   long SERIAL ID QUESTION PACKET LAST DATA   one packet of a multi-packet vote (0x91), LAST 1 on the last
   ping SERIAL ID | alert SERIAL ID | ack SERIAL ID (message acknowledge)
   join SERIAL ID | login SERIAL ID PASSWORD
@@ -39,13 +39,20 @@ public class BaseStation
     public BaseStation(int port)
     {
         listener = new TcpListener(IPAddress.Loopback, port);
-        string[] firmware = (Environment.GetEnvironmentVariable("BASE_FIRMWARE") ?? "3.05").Split('.');
+        Firmware = Environment.GetEnvironmentVariable("BASE_FIRMWARE") ?? "3.05";
         properties[3] = 1;
-        properties[5] = byte.Parse(firmware[0]);
-        properties[6] = byte.Parse(firmware[1]);
         SetBytes(9, new byte[] { 1, 75, 1, 75 });
         properties[15] = 2;
         SetBytes(21, Encoding.ASCII.GetBytes("        "));
+    }
+
+    public string Firmware
+    {
+        set
+        {
+            properties[5] = byte.Parse(value.Split('.')[0]);
+            properties[6] = byte.Parse(value.Split('.')[1]);
+        }
     }
 
     public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
@@ -232,13 +239,20 @@ public class BaseStation
             case "long":
                 byte packet = (byte)(int.Parse(word[4]) + (word[5] == "1" ? 0x80 : 0));
                 Send(0x91, KeypadHeader(0, serial, group, address, 0).Concat(new[] { byte.Parse(word[3]), packet, (byte)1, (byte)0 })
-                    .Concat(Encoding.ASCII.GetBytes(word[6])).ToArray());
+                    .Concat(Data(word[6])).ToArray());
                 return;
         }
         byte type = (byte)(word[0] == "join" ? 1 : word[0] == "login" ? 2 : 0);
         byte status = (byte)(word[0] == "ping" ? 2 : word[0] == "ack" ? 3 : 0);
-        byte[] data = word[0] == "alert" ? new byte[] { 16 } : Encoding.ASCII.GetBytes(word.Length > 3 ? word[3] : "");
+        byte[] data = word[0] == "alert" ? new byte[] { 16 } : Data(word.Length > 3 ? word[3] : "");
         Send(0x90, KeypadHeader(type, serial, group, address, status).Concat(data).ToArray());
+    }
+
+    static byte[] Data(string text)
+    {
+        if (!text.StartsWith("#"))
+            return Encoding.ASCII.GetBytes(text);
+        return Enumerable.Range(0, text.Length / 2).Select(index => byte.Parse(text.Substring(1 + index * 2, 2), NumberStyles.HexNumber)).ToArray();
     }
 
     byte[] KeypadHeader(byte type, byte[] serial, byte group, byte address, byte status)

@@ -841,10 +841,10 @@ namespace CYDANIA
             }
 
             // Overwrite replaces the slot without re-checking where else this serial is listed.
-            // The count rises only when the slot was empty.
+            // The count rises only when the slot was empty or held a zero serial.
             if (overwrite)
             {
-                if (IntKeypadList[keypadID] == -1)
+                if (IntKeypadList[keypadID] <= 0)
                 {
                     NumberOfKeypads++;
                 }
@@ -1306,17 +1306,17 @@ namespace CYDANIA
                 else
                 {
                     TMessageRecord record = KeypadMsgs[FoundKeypadIndex - 1];
-                    // The message number cycles 0 to 7 and advances only when the text changes.
-                    // The stored text carries a trailing "\r", so the comparison adds it too.
-                    if (record.KeypadMsg != keypadMessage + "\r")
-                    {
-                        record.MsgNumber = (byte)((record.MsgNumber + 1) & 7);
-                    }
                     // Messages shorter than 12 characters are padded with spaces to 12. For
                     // example, "Hi" is stored as "Hi" plus 10 spaces, then "\r".
                     if (keypadMessage.Length < 12)
                     {
                         keypadMessage = keypadMessage.PadRight(12, ' ');
+                    }
+                    // The message number cycles 0 to 7 and advances only when the text changes.
+                    // The stored text carries a trailing "\r", so the comparison adds it too.
+                    if (record.KeypadMsg != keypadMessage + "\r")
+                    {
+                        record.MsgNumber = (byte)((record.MsgNumber + 1) & 7);
                     }
                     record.KeypadMsg = keypadMessage;
                     record.KeypadMsg = record.KeypadMsg + "\r";
@@ -1920,9 +1920,11 @@ namespace CYDANIA
             set
             {
                 FireDebug("Set ShowReceived: " + value.ToString());
+                bool previous = showReceived;
                 showReceived = value;
                 if (!updateBaseDefaultBehavior())
                 {
+                    showReceived = previous;
                     FireError("Unable to update show received!");
                 }
             }
@@ -2241,7 +2243,11 @@ namespace CYDANIA
                 // Applied through the scanning-range command, so it needs a connected base.
                 if (Communicator != null && Communicator.Connected)
                 {
-                    determineOptimalScanningRange(true);
+                    if (!determineOptimalScanningRange(true))
+                    {
+                        powerKeyDisabled = previous;
+                        FireError("Unable to update power key disabled!");
+                    }
                 }
                 else
                 {
@@ -2726,10 +2732,15 @@ namespace CYDANIA
                                 BaseToPC.BaseAcknowledgement = false;
                                 break;
                             }
-                            // A 255 reply also ends the wait, but the message stays in the queue.
+                            // A 255 reply ends the wait as a base error. It is decoded for the error
+                            // text and taken out of the queue, like an acknowledge.
                             if (message[1] == 255)
                             {
                                 WaitingForAcknowledge = false;
+                                BaseErrorMessage = true;
+                                BaseToPC.FormatData(message);
+                                Communicator.DeleteMessage(index);
+                                break;
                             }
                         }
                         stateTimer.Change(200, 200);
@@ -3071,6 +3082,7 @@ namespace CYDANIA
                                 FireDebug("Low battery received.");
                                 raise_OnLowBatteryWarning(baseSerial, serial, keypadID);
                             }
+                            BaseToPC.KeypadData.UserData = string.Empty;
                             // After more than 19 message acks in one pass, the loop stops to let
                             // the message sender run. Remaining data waits for the next tick.
                             if (acknowledgedMessages > 19)
@@ -3353,6 +3365,7 @@ namespace CYDANIA
                     BaseToPC.KeypadData.UserData = string.Empty;
                     return;
                 }
+                FoundKeypadIndex = address;
             }
             else if (!AddKeypad(serial))
             {
