@@ -31,4 +31,42 @@ public class VoteConnectionTests
         Assert.Equal(24, station.Received.Last()[0]);
         Assert.Empty(errors);
     }
+
+    [Fact]
+    public void V3_KeepAliveNoticesABaseThatStopsAnswering()
+    {
+        BaseStation station = StartBase();
+        List<string> errors = new List<string>();
+        CYDANIAControl control = ConnectedOverTcp(station, errors);
+        System.Threading.Thread.Sleep(5500);
+        Assert.Equal(2, station.Received.Last()[0]);
+        Assert.True(control.Connected);
+        station.Stop();
+        DateTime start = DateTime.Now;
+        while (control.Connected && DateTime.Now - start < TimeSpan.FromSeconds(20))
+            System.Threading.Thread.Sleep(50);
+        Assert.False(control.Connected);
+        Assert.Contains(errors, error => error.EndsWith("TCP Connection lost."));
+    }
+
+    [Fact]
+    public void V3_RefusesABadAddressOrPort()
+    {
+        List<string> errors = new List<string>();
+        CYDANIAControl control = BehindLicenceCheck();
+        control.ErrorsEnabled = true;
+        control.OnError += (serial, text) => errors.Add(text);
+        Assert.False(control.Connect("", 5000));
+        Assert.False(control.Connect("127.0.0.1", -1));
+        Assert.False(control.Connect("127.0.0.1", StartBaseAndStop()));
+        Assert.False(control.Connected);
+        Assert.Equal(2, errors.Count(error => error.EndsWith("Invalid address or port parameter.  Please correct and try again.")));
+    }
+
+    static int StartBaseAndStop()
+    {
+        BaseStation station = StartBase();
+        station.Stop();
+        return station.Port;
+    }
 }

@@ -25,7 +25,6 @@ namespace DSIGRAPHLib
         }
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }

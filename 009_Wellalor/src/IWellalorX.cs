@@ -12,7 +12,7 @@ namespace Wellalor
 	[TypeLibType(4160)]
 	[Guid("E0CF77F9-5557-4B4A-8322-283A1341A0EF")]
 	[ComImport]
-	public interface IWellalorX
+	public partial interface IWellalorX
 	{
 		/// <summary>
 		/// TypeLibFunc(64) marks these members hidden in the type library; they are control

@@ -13,7 +13,7 @@ namespace Wellalor
     [ComSourceInterfaces("Wellalor.IWellalorXEvents\0\0")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ComImport()]
-    public class WellalorXClass : IWellalorX, WellalorX, IWellalorXEvents_Event
+    public partial class WellalorXClass : IWellalorX, WellalorX, IWellalorXEvents_Event
     {
         /// <summary>
         /// Hidden members stay invisible to type-library browsers but remain callable; their

@@ -1121,9 +1121,21 @@ namespace Wellalor {
 
         public void Dispose()
         {
-            // Teardown is routed through Finalize. SuppressFinalize then keeps the garbage
-            // collector from running that same cleanup a second time.
-            Finalize();
+            // Teardown: unadvises every sink still advised and releases the connection point, as
+            // the remove of the last handler does, under the same lock as add and remove.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IWellalorXEvents_SinkHelper _SinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }

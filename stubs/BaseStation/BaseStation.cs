@@ -231,10 +231,10 @@ public class BaseStation
         switch (word[0])
         {
             case "train":
-                Send(0x92, serial.Concat(new[] { battery, properties[5], properties[6], byte.Parse(word[2]), byte.Parse(word[3]), group, address }).ToArray());
+                Send(0x92, serial.Concat(new[] { battery, (byte)1, (byte)2, byte.Parse(word[2]), byte.Parse(word[3]), group, address }).ToArray());
                 return;
             case "trained":
-                Send(0x93, serial.Concat(new[] { battery, properties[5], properties[6], byte.Parse(word[2]), (byte)(id / 100), (byte)(id % 100) }).ToArray());
+                Send(0x93, serial.Concat(new[] { battery, (byte)1, (byte)2, byte.Parse(word[2]), (byte)(id / 100), (byte)(id % 100) }).ToArray());
                 return;
             case "long":
                 byte packet = (byte)(int.Parse(word[4]) + (word[5] == "1" ? 0x80 : 0));
@@ -242,6 +242,8 @@ public class BaseStation
                     .Concat(Data(word[6])).ToArray());
                 return;
         }
+        if (!new[] { "vote", "ping", "alert", "ack", "join", "login" }.Contains(word[0]))
+            throw new ArgumentException("Unknown command " + word[0]);
         byte type = (byte)(word[0] == "join" ? 1 : word[0] == "login" ? 2 : 0);
         byte status = (byte)(word[0] == "ping" ? 2 : word[0] == "ack" ? 3 : 0);
         byte[] data = word[0] == "alert" ? new byte[] { 16 } : Data(word.Length > 3 ? word[3] : "");

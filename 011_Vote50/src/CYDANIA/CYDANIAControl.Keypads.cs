@@ -45,25 +45,30 @@ namespace CYDANIA
         /// <summary>
         /// Sends the scanning range (command 16): one polling bit for each block of 100 keypad IDs
         /// that holds a listed keypad, so the base scans only those groups, with the keypad power,
-        /// power-key and scrolling options. With waitForAcknowledge it returns whether the base
-        /// acknowledged. Without it, as after a keypad list change, it returns whether the command
-        /// was sent.
+        /// power-key and scrolling options. A keypad list change sends it only when the groups
+        /// change; forceUpdate sends it anyway, for a new connection or changed options. It returns
+        /// false when the base is not reached or does not acknowledge.
         /// </summary>
-        private bool determineOptimalScanningRange(bool waitForAcknowledge)
+        private bool determineOptimalScanningRange(bool forceUpdate)
         {
-            FireDebug("determineOptimalScanningRange(" + waitForAcknowledge.ToString() + ")");
+            FireDebug("determineOptimalScanningRange(" + forceUpdate.ToString() + ")");
             if (noConnection())
             {
                 return false;
             }
-            KeypadSession.PollingGroups = 0;
+            byte pollingGroups = 0;
             for (int index = 1; index <= 500; index++)
             {
                 if (IntKeypadList[index] != -1)
                 {
-                    KeypadSession.PollingGroups |= (byte)(1 << ((index - 1) / 100));
+                    pollingGroups |= (byte)(1 << ((index - 1) / 100));
                 }
             }
+            if (!forceUpdate && pollingGroups == KeypadSession.PollingGroups)
+            {
+                return true;
+            }
+            KeypadSession.PollingGroups = pollingGroups;
             KeypadSession.KeypadsOn = !keypadsPowerDown;
             KeypadSession.PowerKeyDisabled = powerKeyDisabled;
             KeypadSession.ScrollFaster = scrollFaster;
@@ -73,7 +78,7 @@ namespace CYDANIA
             {
                 return false;
             }
-            return !waitForAcknowledge || checkForResponse(TResponseType.rtAcknowledge) == TSendResult.srSuccess;
+            return checkForResponse(TResponseType.rtAcknowledge) == TSendResult.srSuccess;
         }
 
         /// <summary>
