@@ -143,11 +143,13 @@ public class VoteKeypadTests
         station.Keypad("vote 00A001 4 #010B");
         station.Keypad("battery 0");
         station.Keypad("vote 00A001 4 A");
-        station.Keypad("battery 3");
-        station.Keypad("vote 00A001 4 #06");
-        Assert.True(Eventually(() => events.Count == 7));
+        Assert.True(Eventually(() => events.Count == 6));
+        control.BeginQuestion(3, CYDANIAControl.AnswerType.SingleAlpha);
+        station.Keypad("vote 00A001 4 B");
+        Assert.True(Eventually(() => control.NumberOfKeypadVotes == 1));
+        Assert.Contains("|B|", control.GetNextKeypadVote());
         Assert.Equal(new[] { "ping 00A001 4", "alert 00A001 4", "duplicate 00B002 4", "ping 00B002 4",
-            "moment 00A001 4 -5,5", "battery 00A001 4", "moment 00A001 4 0" }, events);
+            "moment 00A001 4 -5,5", "battery 00A001 4" }, events);
         Assert.Empty(errors);
     }
 

@@ -92,4 +92,17 @@ public class VoteUsbTests
             "This base is a beta base and can not be used with this production API.",
             "This software is not compatible for the hardware provided." }, errors.Select(error => error.Substring(14)));
     }
+
+    [Fact]
+    public void V2_ABaseThatGoesAwayDropsTheConnection()
+    {
+        Environment.SetEnvironmentVariable("D2XX_DEVICES", null);
+        BaseStation station = BaseBehind("FT01", "Base 1");
+        List<string> errors = new List<string>();
+        CYDANIAControl control = Control(errors);
+        Assert.True(control.Connect("FT01"));
+        station.Stop();
+        Assert.True(Eventually(() => !control.Connected));
+        Assert.Contains(errors, error => error.Contains("Connection lost"));
+    }
 }
