@@ -8,6 +8,10 @@ using System.Threading;
 using System.Windows.Forms;
 using CYDANIA;
 
+// libgdiplus, under the WinForms controls, is not safe to use from several threads at once, and some
+// tests set process-wide settings: the test classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// Test helpers for the CYDANIA control: a control built behind its licence check, and a base
 /// station stand-in on a free port of this machine.

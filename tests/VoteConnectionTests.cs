@@ -38,8 +38,8 @@ public class VoteConnectionTests
         BaseStation station = StartBase();
         List<string> errors = new List<string>();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
-        System.Threading.Thread.Sleep(5500);
-        Assert.Equal(2, station.Received.Last()[0]);
+        System.Threading.Thread.Sleep(4000);
+        Assert.True(Eventually(() => station.Received.Last()[0] == 2));
         Assert.True(control.Connected);
         station.Stop();
         DateTime start = DateTime.Now;
