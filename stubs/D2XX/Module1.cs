@@ -103,8 +103,9 @@ public static unsafe class Module1
     /// </summary>
     public static uint FT_GetModemStatus(void* handle, ref uint modemStatus)
     {
-        modemStatus = Port(handle) == null ? 0u : 0x10u;
-        return Port(handle) == null ? FT_INVALID_HANDLE : FT_OK;
+        bool opened = Port(handle) != null;
+        modemStatus = opened ? 0x10u : 0u;
+        return opened ? FT_OK : FT_INVALID_HANDLE;
     }
 
     public static uint FT_Write(void* handle, byte[] buffer, uint bytesToWrite, ref uint bytesWritten)
