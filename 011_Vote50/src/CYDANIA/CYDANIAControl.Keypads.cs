@@ -106,11 +106,18 @@ namespace CYDANIA
         /// 3.00 on take per-keypad messages of up to 140 characters: each queued message is cut into
         /// 19-character packets, as CustomMessage does, and sent with command 28 in batches of at
         /// most 10 packets. MessageCounter carries the message number, which changes with the text,
-        /// so a keypad can tell a new message from a resend. Older bases take only the short
-        /// messages that sendKeypadMessages sends with command 27, so this timer starts that one and
-        /// stops. Retries and timeouts are the same for both senders (expireKeypadMessages).
+        /// so a keypad can tell a new message from a resend. Older bases take only messages of up to
+        /// 12 characters (SendMsgBySerial refuses longer ones), which sendKeypadMessages sends with
+        /// command 27 while such a base is connected, so this timer starts that one and stops.
+        /// Retries and timeouts are the same for both senders (expireKeypadMessages). One tick
+        /// runs at a time: a tick that finds another running returns at once.
         /// </summary>
         private void sendKeypadLongMessages(object sender)
+        {
+            runAlone(KeypadMsgs, () => sendLongMessageBatch());
+        }
+
+        private void sendLongMessageBatch()
         {
             if (noConnection() || WaitingForAcknowledge)
             {

@@ -593,14 +593,20 @@ namespace CYDANIA
         }
 
         /// <summary>
-        /// Sets the TCP target on the existing Communicator and then connects through the serial
-        /// overload. An empty serial is accepted there because the type is no longer USB.
+        /// Refuses a call while connected, leaving the connection as it is. Otherwise it sets the TCP
+        /// target on the existing Communicator and then connects through the serial overload. An
+        /// empty serial is accepted there because the type is no longer USB.
         /// Communicator must already exist, or the catch reports the null reference.
         /// </summary>
         public bool Connect(string IPAddress, int Port)
         {
             try
             {
+                if (!noConnection())
+                {
+                    FireError("Already connected to a base!");
+                    return false;
+                }
                 if (IPAddress.Length >= 1 && Port >= 0)
                 {
                     Communicator.TCPAddress = IPAddress;
@@ -887,7 +893,7 @@ namespace CYDANIA
         /// <summary>
         /// Registers a serial under an automatically chosen ID. In static mode it takes the
         /// serial's existing ID, or the first free slot, with overwrite. In dynamic mode it takes
-        /// the same slot without overwrite and fails when no slot below 501 is free. A serial that
+        /// the same slot without overwrite. Both fail when no slot below 501 is free. A serial that
         /// is already listed returns true with no change.
         /// </summary>
         public bool AddKeypad(string serialNumber)
@@ -918,7 +924,11 @@ namespace CYDANIA
             IsKeypadInList(serialNumber);
             if (AddressMode == AddrMode.Static)
             {
-                if (int.Parse(serialNumber, NumberStyles.HexNumber) != IntKeypadList[FoundKeypadIndex])
+                if (FoundKeypadIndex > 500)
+                {
+                    result = false;
+                }
+                else if (int.Parse(serialNumber, NumberStyles.HexNumber) != IntKeypadList[FoundKeypadIndex])
                 {
                     result = AddKeypad(serialNumber, FoundKeypadIndex, true);
                 }
@@ -1282,7 +1292,8 @@ namespace CYDANIA
 
         /// <summary>
         /// Queues a message for one keypad. Sending is done later by the timer callbacks. The
-        /// keypad must be in the list, because its list slot selects the message slot.
+        /// keypad must be in the list, because its list slot selects the message slot. A base below
+        /// 3.00 takes at most 12 characters, a newer one 140.
         /// </summary>
         public void SendMsgBySerial(string serialNumber, string keypadMessage)
         {
@@ -1302,6 +1313,10 @@ namespace CYDANIA
                 if (keypadMessage.Length > 140)
                 {
                     FireError("Messages to keypads may not exceed 140 characters.");
+                }
+                else if (keypadMessage.Length > 12 && double.Parse(baseVersion, CultureInfo.InvariantCulture) < 3d)
+                {
+                    FireError("Messages to keypads may not exceed 12 characters with a version 2.XX base!");
                 }
                 else
                 {
@@ -2615,6 +2630,12 @@ namespace CYDANIA
                 return;
             }
             SendDataTimer.Change(-1, -1);
+            // Only a connected base below 3.00 takes command 27. sendKeypadLongMessages starts
+            // this sender again for such a base.
+            if (noConnection() || double.Parse(baseVersion, CultureInfo.InvariantCulture) >= 3d)
+            {
+                return;
+            }
 
             expireKeypadMessages();
 
@@ -2679,13 +2700,41 @@ namespace CYDANIA
         }
 
         /// <summary>
-        /// Timer callback, also called directly by checkForResponse. It drains every queued base
-        /// message and dispatches each by kind: join or login requests, base properties, training,
-        /// errors, keypad votes, pings, message acks, alerts and moment-to-moment data. The state
-        /// timer is stopped on entry so that two timer ticks never overlap. Every exit path must
-        /// restart it at 200 ms, or incoming data stops being processed.
+        /// Timer callback, also called directly by checkForResponse. One pass runs at a time, as
+        /// all share the one decoded message in BaseToPC: a call that finds another thread's pass
+        /// running returns at once, while checkForResponse's calls nested in a pass go through.
         /// </summary>
         private void processKeypadData(object sender)
+        {
+            runAlone(BaseToPC, () => drainKeypadData(sender));
+        }
+
+        /// <summary>
+        /// Runs a timer callback's work unless another thread runs work under the same gate: then
+        /// it returns at once. The same thread's nested calls go through.
+        /// </summary>
+        private static void runAlone(object gate, Action work)
+        {
+            if (Monitor.TryEnter(gate))
+            {
+                try
+                {
+                    work();
+                }
+                finally
+                {
+                    Monitor.Exit(gate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Drains every queued base message and dispatches each by kind: join or login requests,
+        /// base properties, training, errors, keypad votes, pings, message acks, alerts and
+        /// moment-to-moment data. The state timer is stopped on entry. Every exit path must
+        /// restart it at 200 ms, or incoming data stops being processed.
+        /// </summary>
+        private void drainKeypadData(object sender)
         {
             TVote vote = new TVote();
             // Returns before stopping the timer, so the 200 ms polling keeps running while no base
@@ -3097,9 +3146,9 @@ namespace CYDANIA
         }
 
         /// <summary>
-        /// Timer callback, every 10 ms. It forwards transport errors as OnError. A USB "Connection
-        /// lost" error also drops the connection. The timer is stopped on entry and restarted at
-        /// the end.
+        /// Timer callback, 10 ms after the last one ended: the timer fires once and is armed again
+        /// at the end, so two ticks never overlap. It forwards transport errors as OnError. A USB
+        /// "Connection lost" error also drops the connection.
         /// </summary>
         private void processCommMessages(object sender)
         {
@@ -3140,7 +3189,7 @@ namespace CYDANIA
                     }
                 }
             }
-            CommTimer.Change(10, 10);
+            CommTimer.Change(10, -1);
         }
 
         /// <summary>
@@ -3581,7 +3630,7 @@ namespace CYDANIA
             timerDelegate = new TimerCallback(processKeypadData);
             stateTimer = new System.Threading.Timer(timerDelegate, reset, 200, 200);
             CommTimerDelegate = new TimerCallback(processCommMessages);
-            CommTimer = new System.Threading.Timer(CommTimerDelegate, reset, 10, 10);
+            CommTimer = new System.Threading.Timer(CommTimerDelegate, reset, 10, -1);
             timerDelegate = new TimerCallback(processTCPKeepAlive);
             TCPKeepAlive = new System.Threading.Timer(timerDelegate, reset, -1, -1);
 
