@@ -14,16 +14,21 @@ using CYDANIA;
 
 /// <summary>
 /// Test helpers for the CYDANIA control: a control built behind its licence check, and a base
-/// station stand-in on a free port of this machine.
+/// station stand-in on a free port of this machine. The test classes derive from it: after each
+/// test, the controls it built are disconnected and the base stand-ins it started are stopped, so
+/// that no test's timers reach into the next.
 /// </summary>
-static class ControlHarness
+public class ControlHarness : IDisposable
 {
+    readonly List<CYDANIAControl> controls = new List<CYDANIAControl>();
+    readonly List<BaseStation> stations = new List<BaseStation>();
+
     /// <summary>
     /// Builds the control exactly as its constructor does, minus CheckLicense: an uninitialised
     /// instance, UserControl's constructor run on it, its field initialisers set, then
     /// InitializeComponent, Visible = false and InitPlusBase. Its own timers then run.
     /// </summary>
-    public static CYDANIAControl BehindLicenceCheck()
+    public CYDANIAControl BehindLicenceCheck()
     {
         CYDANIAControl control = (CYDANIAControl)FormatterServices.GetUninitializedObject(typeof(CYDANIAControl));
         typeof(UserControl).GetConstructor(Type.EmptyTypes).Invoke(control, null);
@@ -31,7 +36,16 @@ static class ControlHarness
         Call(control, "InitializeComponent");
         control.Visible = false;
         Call(control, "InitPlusBase");
+        controls.Add(control);
         return control;
+    }
+
+    public void Dispose()
+    {
+        foreach (CYDANIAControl control in controls)
+            control.Disconnect();
+        foreach (BaseStation station in stations)
+            station.Stop();
     }
 
     public static FieldInfo Field(string name)
@@ -44,22 +58,23 @@ static class ControlHarness
         return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
     }
 
-    public static BaseStation StartBase()
+    public BaseStation StartBase()
     {
         BaseStation station = new BaseStation(0);
         station.Log = _ => { };
         station.Start();
+        stations.Add(station);
         return station;
     }
 
     /// <summary>
     /// A control connected over TCP to a new base stand-in, with its errors collected.
     /// </summary>
-    public static CYDANIAControl ConnectedOverTcp(BaseStation station, List<string> errors)
+    public CYDANIAControl ConnectedOverTcp(BaseStation station, LockedList errors)
     {
         CYDANIAControl control = BehindLicenceCheck();
         control.ErrorsEnabled = true;
-        control.OnError += (serial, text) => { lock (errors) errors.Add(text); };
+        control.OnError += (serial, text) => errors.Add(text);
         Xunit.Assert.True(control.Connect("127.0.0.1", station.Port), string.Join("\n", errors));
         return control;
     }
@@ -70,6 +85,22 @@ static class ControlHarness
     public static List<byte[]> Sent(BaseStation station, int code)
     {
         return station.Received.Where(frame => frame[0] == code).Select(frame => frame.Skip(2).ToArray()).ToList();
+    }
+
+    /// <summary>
+    /// Runs the action while the host keeps the thread pool and the processors busy for a while,
+    /// so that the control's timer ticks queue up and then run together; returns once the load
+    /// has ended.
+    /// </summary>
+    public static void WhileBusy(Action action)
+    {
+        using (CountdownEvent busy = new CountdownEvent(Environment.ProcessorCount * 16))
+        {
+            for (int index = 0; index < busy.InitialCount; index++)
+                ThreadPool.QueueUserWorkItem(_ => { for (DateTime end = DateTime.Now.AddMilliseconds(200); DateTime.Now < end; ) { } busy.Signal(); });
+            action();
+            busy.Wait();
+        }
     }
 
     /// <summary>
@@ -85,5 +116,39 @@ static class ControlHarness
             Thread.Sleep(10);
         }
         return true;
+    }
+}
+
+/// <summary>
+/// A list that event handlers fill from the control's timer and reader threads: each add and each
+/// read takes its lock, and a test reads a copy.
+/// </summary>
+public class LockedList : IEnumerable<string>
+{
+    readonly List<string> items = new List<string>();
+
+    public void Add(string item)
+    {
+        lock (items) items.Add(item);
+    }
+
+    public int Count
+    {
+        get { lock (items) return items.Count; }
+    }
+
+    public string this[int index]
+    {
+        get { lock (items) return items[index]; }
+    }
+
+    public IEnumerator<string> GetEnumerator()
+    {
+        lock (items) return items.ToList().GetEnumerator();
+    }
+
+    System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+    {
+        return GetEnumerator();
     }
 }

@@ -4,9 +4,8 @@ using System.ComponentModel;
 using System.Linq;
 using CYDANIA;
 using Xunit;
-using static ControlHarness;
 
-public class VoteConnectionTests
+public class VoteConnectionTests : ControlHarness
 {
     [Fact]
     public void V0_WithoutLicenceTheControlIsRefused()
@@ -18,7 +17,7 @@ public class VoteConnectionTests
     public void V3_ConnectsOverTcpReadsTheBaseAndSaysGoodbye()
     {
         BaseStation station = StartBase();
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
         Assert.True(control.Connected);
         Assert.Equal("012A03", control.BaseSerial);
@@ -36,7 +35,7 @@ public class VoteConnectionTests
     public void V3_KeepAliveNoticesABaseThatStopsAnswering()
     {
         BaseStation station = StartBase();
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
         System.Threading.Thread.Sleep(4000);
         Assert.True(Eventually(() => station.Received.Last()[0] == 2));
@@ -52,7 +51,7 @@ public class VoteConnectionTests
     [Fact]
     public void V3_RefusesABadAddressOrPort()
     {
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = BehindLicenceCheck();
         control.ErrorsEnabled = true;
         control.OnError += (serial, text) => errors.Add(text);
@@ -63,7 +62,7 @@ public class VoteConnectionTests
         Assert.Equal(2, errors.Count(error => error.EndsWith("Invalid address or port parameter.  Please correct and try again.")));
     }
 
-    static int StartBaseAndStop()
+    int StartBaseAndStop()
     {
         BaseStation station = StartBase();
         station.Stop();

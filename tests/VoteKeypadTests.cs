@@ -3,17 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using CYDANIA;
 using Xunit;
-using static ControlHarness;
 
-public class VoteKeypadTests
+public class VoteKeypadTests : ControlHarness
 {
     [Fact]
     public void V4_KeypadListChangesAndSendsTheScanningRange()
     {
         BaseStation station = StartBase();
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
-        List<string> duplicates = new List<string>();
+        LockedList duplicates = new LockedList();
         control.OnDuplicateID += (baseSerial, serial, id) => duplicates.Add(serial + " " + id);
 
         Assert.True(control.AddKeypad("00A001", 1, false));
@@ -46,7 +45,7 @@ public class VoteKeypadTests
     public void V4_RefusesBadSerialsAndIdsAndCountsAKeypadOverAZeroSerial()
     {
         BaseStation station = StartBase();
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
         Assert.False(control.AddKeypad("XYZ", 1, false));
         Assert.False(control.AddKeypad("00A001", 0, false));
@@ -58,23 +57,32 @@ public class VoteKeypadTests
         Assert.Equal(1, control.KeypadListCount);
         Assert.False(control.AddKeypad("00A002", 6, false));
         Assert.Equal(5, errors.Count);
+        control.MaxKeypadsAllowed = 500;
+        for (int id = 1; id <= 500; id++)
+            control.AddKeypad((0xB000 + id).ToString("X6"), id, true);
+        control.AddressMode = CYDANIAControl.AddrMode.Static;
+        Assert.False(control.AddKeypad("00C001"));
     }
 
     [Fact]
     public void V5_QuestionReachesTheBaseAndVotesComeBack()
     {
         BaseStation station = StartBase();
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
         control.BeginQuestion(CYDANIAControl.LineOnePrompt.PleaseVote, 7, CYDANIAControl.AnswerType.SingleAlpha, "B");
         Assert.Equal(new byte[] { 0, 0, 0, 0, 3, 7, (byte)'B' }, Sent(station, 17).Last().Take(7));
         control.ShowAnswer = true;
 
-        station.Keypad("vote 00A001 1 A");
-        station.Keypad("vote 00A002 2 C");
+        // Two keypads not yet listed vote at once while timer ticks queue up.
+        WhileBusy(() =>
+        {
+            station.Keypad("vote 00A001 1 A");
+            station.Keypad("vote 00A002 2 C");
+        });
         Assert.True(Eventually(() => control.NumberOfKeypadVotes == 2));
         Assert.Matches(@"^00A001\|1\|\d+\|1\.02\|3\|A\|0\|0$", control.GetNextKeypadVote());
-        Assert.StartsWith("00A002|2|", control.GetNextKeypadVote());
+        Assert.Matches(@"^00A002\|2\|\d+\|1\.02\|3\|C\|0\|0$", control.GetNextKeypadVote());
         Assert.Equal("", control.GetNextKeypadVote());
 
         control.SMSEntry = true;
@@ -102,7 +110,7 @@ public class VoteKeypadTests
     public void V5_RefusesInvalidQuestionsAndTimesOutAnIncompleteVote()
     {
         BaseStation station = StartBase();
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
         control.BeginQuestion(1, CYDANIAControl.AnswerType.MultiAlphaNumeric, "ABCDEFGHIJKLM");
         control.BeginQuestion(1, CYDANIAControl.AnswerType.CustomSoftKeys);
@@ -111,7 +119,7 @@ public class VoteKeypadTests
         Assert.Empty(Sent(station, 17));
         Assert.Equal(4, errors.Count);
 
-        List<string> timedOut = new List<string>();
+        LockedList timedOut = new LockedList();
         control.OnSMSVoteTimeout += (baseSerial, serial, question, data) => timedOut.Add(serial + " " + question + " " + data);
         control.SMSEntry = true;
         control.SMSVoteTimeout = 100;
@@ -126,9 +134,9 @@ public class VoteKeypadTests
     public void V11_KeypadEventsFireFromTheirPackets()
     {
         BaseStation station = StartBase();
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
-        List<string> events = new List<string>();
+        LockedList events = new LockedList();
         control.OnKeypadPing += (baseSerial, serial, id) => events.Add("ping " + serial + " " + id);
         control.OnKeypadAlert += (baseSerial, serial, id) => events.Add("alert " + serial + " " + id);
         control.OnDuplicateID += (baseSerial, serial, id) => events.Add("duplicate " + serial + " " + id);
@@ -157,7 +165,7 @@ public class VoteKeypadTests
     public void V11_ErrorsDebugAndExceptionsFollowTheirSwitches()
     {
         CYDANIAControl control = BehindLicenceCheck();
-        List<string> reported = new List<string>();
+        LockedList reported = new LockedList();
         control.OnError += (baseSerial, text) => reported.Add("error");
         control.OnDebug += (baseSerial, text) => reported.Add("debug " + text);
         control.RemoveKeypad(0);

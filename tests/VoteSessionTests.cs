@@ -4,9 +4,8 @@ using System.Linq;
 using System.Text;
 using CYDANIA;
 using Xunit;
-using static ControlHarness;
 
-public class VoteSessionTests
+public class VoteSessionTests : ControlHarness
 {
     static string Text(byte[] payload, int start, int length)
     {
@@ -17,9 +16,9 @@ public class VoteSessionTests
     public void V6_MessagesReachTheirKeypadsAndAKeypadAckIsReported()
     {
         BaseStation station = StartBase();
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
-        List<string> acks = new List<string>();
+        LockedList acks = new LockedList();
         control.OnMessageAck += (baseSerial, serial, id) => acks.Add(serial + " " + id);
         control.MsgAckEnabled = true;
         control.AddKeypad("00A001", 1, false);
@@ -48,9 +47,9 @@ public class VoteSessionTests
     public void V6_UnacknowledgedMessagesTimeOutAfterTheirRetriesAndBadOnesAreRefused()
     {
         BaseStation station = StartBase();
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
-        List<string> timeouts = new List<string>();
+        LockedList timeouts = new LockedList();
         control.OnKeypadMsgTimeout += (baseSerial, serial, id) => timeouts.Add(serial + " " + id);
         control.AddKeypad("00A001", 1, false);
         control.SendMsgBySerial("00A002", "Hello");
@@ -71,7 +70,7 @@ public class VoteSessionTests
     {
         BaseStation station = StartBase();
         station.Firmware = "2.10";
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
         control.AddKeypad("00A001", 101, false);
         control.SendMsgByID(101, "Hi");
@@ -80,14 +79,24 @@ public class VoteSessionTests
         control.CustomMessage = "Good morning";
         Assert.Equal("Good morning", Text(Sent(station, 20).Single(), 2, 12));
         control.CustomMessage = "Good morning, all";
-        Assert.Single(errors);
+        control.SendMsgByID(101, "Welcome to the meeting");
+        Assert.Equal(new[] { "Messages to keypads may not exceed 12 characters with a version 2.XX base!" }, errors.Select(error => error.Substring(14)).Distinct());
+        Assert.Equal(2, errors.Count);
+
+        // On a later base of 3.00 or more, only the command-28 sender takes a message.
+        control.Disconnect();
+        station.Firmware = "3.05";
+        Assert.True(control.Connect("127.0.0.1", station.Port));
+        control.SendMsgByID(101, "Hi");
+        Assert.True(Eventually(() => Sent(station, 28).Count == 1));
+        Assert.Single(Sent(station, 27));
     }
 
     [Fact]
     public void V7_SessionIsSentCentredAndAdoptedAfterAReconnect()
     {
         BaseStation station = StartBase();
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
         control.SetSession("Room", 3);
         Assert.Equal("  Room  ", control.SessionName);
@@ -105,9 +114,9 @@ public class VoteSessionTests
     public void V8_TrainingCommandsAreAcknowledgedAndKeypadTrainingRaisesEvents()
     {
         BaseStation station = StartBase();
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
-        List<string> events = new List<string>();
+        LockedList events = new LockedList();
         control.OnTrainingRequest += (baseSerial, serial, battery, version, requested, current, group, address) =>
             events.Add(string.Join(" ", "request", serial, battery, version, requested, current, group, address));
         control.OnTrainingAck += (baseSerial, serial, battery, version, baseID, keypadID) =>
@@ -129,9 +138,9 @@ public class VoteSessionTests
     public void V9_JoinAndLoginRequestsAreAnsweredAndUnlistedKeypadsLoggedOut()
     {
         BaseStation station = StartBase();
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
-        List<string> events = new List<string>();
+        LockedList events = new LockedList();
         control.OnKeypadLogin += (baseSerial, serial, password) => events.Add("login " + serial + " " + password);
         control.OnKeypadNotAuthorized += (baseSerial, serial) => events.Add("refused " + serial);
         control.KeypadLoginEnabled = true;
@@ -143,15 +152,18 @@ public class VoteSessionTests
         station.Keypad("login 00A001 1 secret");
         Assert.True(Eventually(() => events.Count == 1));
         control.KeypadLoginResult("00A001", true);
+        Assert.True(Eventually(() => Sent(station, 34).Count == 2));
         Assert.Equal(new byte[] { 0, 0xA0, 1, 0, 1, 1 }, Sent(station, 34).Last());
+        // The base's acknowledge of an unwaited command can end a later wait, so what the base
+        // received is waited for.
         control.LogoutKeypad(1);
         control.LogoutAllKeypads();
+        Assert.True(Eventually(() => Sent(station, 33).Count == 1 && Sent(station, 32).Count == 1));
         Assert.Equal(new byte[] { 0, 1, 0 }, Sent(station, 33).Single());
-        Assert.Single(Sent(station, 32));
 
         control.Authentication = true;
         station.Keypad("vote 00B009 9 A");
-        Assert.True(Eventually(() => events.Count == 2));
+        Assert.True(Eventually(() => events.Count == 2 && Sent(station, 33).Count == 2));
         Assert.Equal(new[] { "login 00A001 secret", "refused 00B009" }, events);
         Assert.Equal(new byte[] { 0, 9, 0 }, Sent(station, 33).Last());
         Assert.Equal("00A001 1", control.KeypadList);
@@ -162,7 +174,7 @@ public class VoteSessionTests
     public void V9_AStaticJoinIsConfirmedUnderTheIdTheKeypadAskedFor()
     {
         BaseStation station = StartBase();
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
         control.AddressMode = CYDANIAControl.AddrMode.Static;
         station.Keypad("join 00C003 7");
@@ -175,7 +187,7 @@ public class VoteSessionTests
     public void V10_SettingsReachTheBaseAndReadBackAfterAReconnect()
     {
         BaseStation station = StartBase();
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
         control.KeypadHideVote = true;
         control.KeypadLoginEnabled = true;
@@ -230,7 +242,7 @@ public class VoteSessionTests
     public void V10_RefusedAndOutOfRangeSettingsKeepTheirOldValues()
     {
         BaseStation station = StartBase();
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
         station.Keypad("refuse 3");
         station.Keypad("refuse 6");

@@ -3,15 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using CYDANIA;
 using Xunit;
-using static ControlHarness;
 
 /// <summary>
 /// USB through the D2XX stand-in, whose adapters the process-wide setting D2XX_DEVICES lists, so
 /// these tests run one after another in this class.
 /// </summary>
-public class VoteUsbTests
+public class VoteUsbTests : ControlHarness
 {
-    static BaseStation BaseBehind(string adapter, string name, byte product = 211, string serial = "012A03")
+    BaseStation BaseBehind(string adapter, string name, byte product = 211, string serial = "012A03")
     {
         BaseStation station = StartBase();
         station.Name = name;
@@ -21,11 +20,11 @@ public class VoteUsbTests
         return station;
     }
 
-    static CYDANIAControl Control(List<string> errors)
+    CYDANIAControl Control(LockedList errors)
     {
         CYDANIAControl control = BehindLicenceCheck();
         control.ErrorsEnabled = true;
-        control.OnError += (serial, text) => { lock (errors) errors.Add(text); };
+        control.OnError += (serial, text) => errors.Add(text);
         return control;
     }
 
@@ -35,7 +34,7 @@ public class VoteUsbTests
         Environment.SetEnvironmentVariable("D2XX_DEVICES", null);
         BaseStation first = BaseBehind("FT01", "Base 1");
         BaseStation second = BaseBehind("FT02", "Hall");
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         Assert.Equal("FT01-Base 1,FT02-Hall", Control(errors).GetAvailableBases());
         Assert.Equal(new[] { 2, 24 }, first.Received.Select(frame => (int)frame[0]));
         Assert.Empty(errors);
@@ -45,7 +44,7 @@ public class VoteUsbTests
     public void V1_FindsNothingWhenNoBaseAnswersOrOneIsAnotherProduct()
     {
         Environment.SetEnvironmentVariable("D2XX_DEVICES", "FT09=1");
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         Assert.Equal("No device found", Control(errors).GetAvailableBases());
 
         Environment.SetEnvironmentVariable("D2XX_DEVICES", null);
@@ -60,7 +59,7 @@ public class VoteUsbTests
     {
         Environment.SetEnvironmentVariable("D2XX_DEVICES", null);
         BaseStation station = BaseBehind("FT01", "Base 1");
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = Control(errors);
         Assert.True(control.Connect("FT01-Base 1"), string.Join("\n", errors));
         Assert.True(control.Connected);
@@ -81,7 +80,7 @@ public class VoteUsbTests
         Environment.SetEnvironmentVariable("D2XX_DEVICES", null);
         BaseBehind("FT01", "Beta", 211, "000100");
         BaseBehind("FT02", "Other", 99);
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = Control(errors);
         Assert.False(control.Connect(""));
         Assert.False(control.Connect("FT01"));
@@ -98,11 +97,12 @@ public class VoteUsbTests
     {
         Environment.SetEnvironmentVariable("D2XX_DEVICES", null);
         BaseStation station = BaseBehind("FT01", "Base 1");
-        List<string> errors = new List<string>();
+        LockedList errors = new LockedList();
         CYDANIAControl control = Control(errors);
         Assert.True(control.Connect("FT01"));
+        Assert.False(control.Connect("127.0.0.1", station.Port));
         station.Stop();
         Assert.True(Eventually(() => !control.Connected));
-        Assert.Contains(errors, error => error.Contains("Connection lost"));
+        Assert.True(Eventually(() => errors.Any(error => error.Contains("Connection lost"))));
     }
 }
