@@ -72,10 +72,17 @@ public class VoteSessionTests : ControlHarness
         station.Firmware = "2.10";
         LockedList errors = new LockedList();
         CYDANIAControl control = ConnectedOverTcp(station, errors);
+        LockedList acks = new LockedList();
+        control.OnMessageAck += (baseSerial, serial, id) => acks.Add(serial + " " + id);
+        control.MsgAckEnabled = true;
         control.AddKeypad("00A001", 101, false);
         control.SendMsgByID(101, "Hi");
         Assert.True(Eventually(() => Sent(station, 27).Count == 1));
         Assert.Equal(new byte[] { 1, 1, (byte)'H', (byte)'i' }, Sent(station, 27)[0].Take(4));
+        // Acks are matched on type only: the keypad's ack shows that the sender's own wait has
+        // ended, so that it cannot take the acknowledge of the next command.
+        station.Keypad("ack 00A001 101");
+        Assert.True(Eventually(() => acks.Count == 1));
         control.CustomMessage = "Good morning";
         Assert.Equal("Good morning", Text(Sent(station, 20).Single(), 2, 12));
         control.CustomMessage = "Good morning, all";
