@@ -37,6 +37,7 @@ namespace InclusionListCustomActions
         {
             RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Office\\PowerPoint\\Addins\\PowerCom");
             string manifestPath = key.GetValue("Manifest").ToString();
+            key.Close();
             // Cuts the manifest file name off the registered path, so the add-in config file is
             // looked up in the same folder as the manifest.
             manifestPath = manifestPath.Substring(0, manifestPath.LastIndexOf("\\"));
