@@ -31,4 +31,22 @@ public class DemoGraphTests
                 Assert.Contains(rows, y => px[y].TakeWhile(c => !Bluish(c)).Any(c => c.ToArgb() == text.ToArgb()));
         }
     }
+
+    [Fact] // D1: a label left unset is drawn blank, and a cell too low for a bar gets its percentage only
+    public void ShowGraph_DrawsWithUnsetLabelsAndCellsTooLowForABar()
+    {
+        foreach (int height in new[] { 400, 100 }) // 100: each of 9 rows is under 10 pixels high
+        {
+            var graph = new DemoClass { DisplayRect = new Rectangle(0, 0, 400, height), DemoNumber = 2, AnswerNumber = 9,
+                AllDemoLabel = new[] { "All" }, AllAnswerLabel = new[] { "A", "B" } };
+            graph.AllDemoData = new int[,] { { 1, 2, 3, 4, 5, 6, 7, 8, 9 }, { 9, 8, 7, 6, 5, 4, 3, 2, 1 } };
+            using (var bmp = new Bitmap(400, height))
+            {
+                using (var g = Graphics.FromImage(bmp)) { g.Clear(Color.White); graph.ShowGraph(g); }
+                var px = Enumerable.Range(0, height).SelectMany(y => Enumerable.Range(0, 400).Select(x => bmp.GetPixel(x, y))).ToArray();
+                if (height == 400) Assert.Contains(px, c => c.R > 200 && c.G < 60 && c.B < 60); // red bars where they fit
+                Assert.Contains(px.Skip(400 * height / 2), c => c.R < 60 && c.G < 60 && c.B < 60); // labels and percentages
+            }
+        }
+    }
 }

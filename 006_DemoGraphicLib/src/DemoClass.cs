@@ -133,8 +133,9 @@ namespace DemoGraphicLib
                 // Percentages are rounded to whole numbers, so a group's cells may not add up to
                 // exactly 100%.
                 string str = data.ToString("0") + "%";
-                // The bar keeps 5 pixels free above and below within the cell.
-                int sw = r.Width, sh = r.Height - 10;
+                // The bar keeps 5 pixels free above and below within the cell; a lower cell has no
+                // room for a bar.
+                int sw = r.Width, sh = Math.Max(r.Height - 10, 0);
                 Color c0 = barColor;
                 // The edge colour darkens by 1.5 per pixel of bar height on each channel, clamped
                 // at 0; e.g. sh 20 takes 30 off red, green and blue.
@@ -143,9 +144,10 @@ namespace DemoGraphicLib
                 int right = left + sw;
                 int wH = sh/4;
                 // Width left for the bar after reserving a cap of width wH and room for the widest
-                // label "100%"; if nothing is left only the percentage is drawn.
+                // label "100%"; if nothing is left, or the cell is too low for a cap, only the
+                // percentage is drawn.
                 int cw=sw-wH-szMax.Width;
-                if (cw > 0)
+                if (cw > 0 && wH > 0)
                 {
                     // Bar body length scales with the share, e.g. cw 200 and data 25 give bw 50.
                     int bw = (int)(cw * data / 100.0f);
@@ -186,7 +188,7 @@ namespace DemoGraphicLib
                     // The percentage sits just right of the end cap, so it follows the bar end
                     // rather than the cell edge.
                     Rectangle r1 = new Rectangle(left + bw + wH, top, szMax.Width + 5, sh);
-                    g.DrawString(str, dataFont, new SolidBrush(textColor), r1, sf);
+                    using (SolidBrush tb = new SolidBrush(textColor)) { g.DrawString(str, dataFont, tb, r1, sf); }
                     if (showBorder)
                     {
                         r1 = new Rectangle(left + bw + wH, top, szMax.Width, sh);
@@ -194,16 +196,20 @@ namespace DemoGraphicLib
                     }
                     gp1.Dispose();
                     gp2.Dispose();
+                    lb1.Dispose();
+                    lb2.Dispose();
+                    p1.Dispose();
+                    bh3.Dispose();
                 }
                 else
                 {
-                    // The cell is too narrow for a bar; the percentage is drawn only when the
-                    // widest label "100%" fits.
+                    // The cell is too narrow or too low for a bar; the percentage is drawn only when
+                    // the widest label "100%" fits.
                     if (sw >=szMax.Width)
                     {
                         sf.Alignment = StringAlignment.Center;
                         Rectangle r1 = new Rectangle(left, top, szMax.Width + 5, sh);
-                        g.DrawString(str, dataFont, new SolidBrush(textColor), r1, sf);
+                        using (SolidBrush tb = new SolidBrush(textColor)) { g.DrawString(str, dataFont, tb, r1, sf); }
                     }
                 }
             }
@@ -244,7 +250,7 @@ namespace DemoGraphicLib
             {
                 sf.Alignment = StringAlignment.Far;
                 Rectangle r1 = new Rectangle(xLeft, yTop + yHeight + i * yH, wAnswer + xBlank - 5, yH);
-                g.DrawString(answerLabel[i].ToString(), answerFont, new SolidBrush(textColor), r1, sf);
+                using (SolidBrush tb = new SolidBrush(textColor)) { g.DrawString(answerLabel[i], answerFont, tb, r1, sf); }
                 if (showBorder) { g.DrawRectangle(Pens.Black, new Rectangle(xLeft, yTop + yHeight + i * yH, wid - 2 * xBlank, yH)); }
             }
             if (showBorder) { g.DrawLine(Pens.Black, new Point(xLeft + wAnswer, yTop), new Point(xLeft + wAnswer, yTop + hei - 2 * yBlank)); }
@@ -254,7 +260,7 @@ namespace DemoGraphicLib
                 sf.Alignment = StringAlignment.Center;
                 Rectangle rDt = new Rectangle(xLeft + wAnswer + nDemo * xW, yTop, xW, yHeight);
                 if (alignment == 0) { sf.Alignment = StringAlignment.Far; } else { sf.Alignment = StringAlignment.Near; }
-                g.DrawString(demoLabel[nDemo].ToString(), demoFont, new SolidBrush(textColor), rDt, sf);
+                using (SolidBrush tb = new SolidBrush(textColor)) { g.DrawString(demoLabel[nDemo], demoFont, tb, rDt, sf); }
                 if (showBorder) { g.DrawLine(Pens.Black, new Point(xLeft + wAnswer + nDemo * xW, yTop), new Point(xLeft + wAnswer + nDemo * xW, yTop + hei - 2 * yBlank)); }
 
                 // Each group's percentages are of its own total over the shown answers only; a
@@ -308,7 +314,7 @@ namespace DemoGraphicLib
             {
                 sf.Alignment = StringAlignment.Far;
                 Rectangle r1 = new Rectangle(xLeft, yTop + yHeight + i * yH, wDemo + xBlank - 5, yH);
-                g.DrawString(demoLabel[i].ToString(), demoFont, new SolidBrush(textColor), r1, sf);
+                using (SolidBrush tb = new SolidBrush(textColor)) { g.DrawString(demoLabel[i], demoFont, tb, r1, sf); }
                 if (showBorder) { g.DrawRectangle(Pens.Black, new Rectangle(xLeft, yTop + yHeight + i * yH, wid - 2 * xBlank, yH)); }
 
                 float total = 0;
@@ -330,7 +336,7 @@ namespace DemoGraphicLib
                 sf.Alignment = StringAlignment.Center;
                 Rectangle rDt = new Rectangle(xLeft + wDemo + i * xW, yTop, xW, yHeight);
                 if (alignment == 0) { sf.Alignment = StringAlignment.Far; } else { sf.Alignment = StringAlignment.Near; }
-                g.DrawString(answerLabel[i].ToString(), answerFont, new SolidBrush(textColor), rDt, sf);
+                using (SolidBrush tb = new SolidBrush(textColor)) { g.DrawString(answerLabel[i], answerFont, tb, rDt, sf); }
                 if (showBorder) { g.DrawLine(Pens.Black, new Point(xLeft + wDemo + i * xW, yTop), new Point(xLeft + wDemo + i * xW, yTop + hei - 2 * yBlank)); }
             }
             if (showBorder) { g.DrawRectangle(Pens.Black, new Rectangle(xLeft, yTop, wid - 2 * xBlank, hei - 2 * yBlank)); }
