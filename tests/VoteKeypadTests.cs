@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using CYDANIA;
 using Xunit;
 
@@ -92,6 +93,11 @@ public class VoteKeypadTests : ControlHarness
         station.Keypad("long 00A001 1 8 1 1 World");
         Assert.True(Eventually(() => control.NumberOfKeypadVotes == 1));
         Assert.Matches(@"^00A001\|1\|\d+\|1\.02\|3\|HelloWorld\|8\|1$", control.GetNextKeypadVote());
+        // A Yes/No question turns the middle soft key (bit 32 of byte 1) off for itself only.
+        control.BeginQuestion(0, CYDANIAControl.AnswerType.YesNo);
+        Assert.Equal(32, Sent(station, 17).Last()[1]);
+        control.BeginQuestion(0, CYDANIAControl.AnswerType.SingleAlpha);
+        Assert.Equal(0, Sent(station, 17).Last()[1]);
 
         control.StartSymbol = CYDANIAControl.Symbol.ssColon;
         control.CustomSoftKeys = "Yes No Maybe";
@@ -175,5 +181,17 @@ public class VoteKeypadTests : ControlHarness
         Assert.Equal(new[] { "debug RemoveKeypad(0)", "error" }, reported);
         control.ExceptionsEnabled = true;
         Assert.Throws<Exception>(() => control.RemoveKeypad(0));
+
+        // A message from the base that cannot be decoded is reported, with exceptions on too, and
+        // dropped: the votes behind it still come in.
+        BaseStation station = StartBase();
+        LockedList errors = new LockedList();
+        CYDANIAControl connected = ConnectedOverTcp(station, errors);
+        connected.BeginQuestion(1, CYDANIAControl.AnswerType.SingleAlpha);
+        connected.ExceptionsEnabled = true;
+        typeof(BaseStation).GetMethod("Send", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(station, new object[] { (byte)0x70, new byte[] { 1 } });
+        station.Keypad("vote 00A001 1 A");
+        Assert.True(Eventually(() => connected.NumberOfKeypadVotes == 1));
+        Assert.Equal(new[] { "ProcessKeypadData() Error: Invalid directive received: 112" }, errors.Select(error => error.Substring(14)));
     }
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using CYDANIA;
 using Xunit;
 
@@ -78,14 +80,24 @@ public class VoteSessionTests : ControlHarness
         control.AddKeypad("00A001", 101, false);
         control.SendMsgByID(101, "Hi");
         Assert.True(Eventually(() => Sent(station, 27).Count == 1));
-        Assert.Equal(new byte[] { 1, 1, (byte)'H', (byte)'i' }, Sent(station, 27)[0].Take(4));
+        // Count, group 1 and address 1 of keypad 101, then the text padded to 12 characters.
+        Assert.Equal(new byte[] { 1, 1, 1 }.Concat(Encoding.ASCII.GetBytes("Hi          ")), Sent(station, 27)[0].Take(15));
         // Acks are matched on type only: the keypad's ack shows that the sender's own wait has
         // ended, so that it cannot take the acknowledge of the next command.
         station.Keypad("ack 00A001 101");
         Assert.True(Eventually(() => acks.Count == 1));
         control.CustomMessage = "Good morning";
         Assert.Equal("Good morning", Text(Sent(station, 20).Single(), 2, 12));
-        control.CustomMessage = "Good morning, all";
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE"); // "2.10" reads as 210 here
+        try
+        {
+            control.CustomMessage = "Good morning, all";
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
         control.SendMsgByID(101, "Welcome to the meeting");
         Assert.Equal(new[] { "Messages to keypads may not exceed 12 characters with a version 2.XX base!" }, errors.Select(error => error.Substring(14)).Distinct());
         Assert.Equal(2, errors.Count);

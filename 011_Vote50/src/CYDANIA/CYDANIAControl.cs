@@ -838,9 +838,9 @@ namespace CYDANIA
                 FireError("Keypad " + serialNumber + " is already in the list at address: " + FoundKeypadIndex.ToString() + ".");
                 return false;
             }
-            // The keypad limit is enforced only when a new non-zero serial would take an empty
-            // slot. Overwriting a slot that is already occupied does not change the count.
-            if (IntKeypadList[0] + 1 > maxKeypadsAllowed && serial != 0 && (!overwrite || IntKeypadList[keypadID] == -1))
+            // The keypad limit is enforced only when a new non-zero serial would take a slot that
+            // is empty or holds a zero serial. Overwriting a keypad does not change the count.
+            if (IntKeypadList[0] + 1 > maxKeypadsAllowed && serial != 0 && (!overwrite || IntKeypadList[keypadID] <= 0))
             {
                 FireError("Number of keypads exceeds the maximum number of keypads (" + maxKeypadsAllowed.ToString() + ").");
                 return false;
@@ -1208,8 +1208,9 @@ namespace CYDANIA
                 {
                     KeypadQuestionOptions.Keys.Alert = true;
                 }
-                // Yes/No and True/False questions turn off the middle soft key. The flag stays off
-                // in the shared options for later questions.
+                // Yes/No and True/False questions turn off the middle soft key for this question
+                // only. The shared options keep the key as it was for later questions.
+                bool softMid = KeypadQuestionOptions.Keys.SoftMid;
                 if (answerType == AnswerType.YesNo || answerType == AnswerType.TrueFalse)
                 {
                     KeypadQuestionOptions.Keys.SoftMid = false;
@@ -1217,6 +1218,7 @@ namespace CYDANIA
 
                 responseType[2] = false;
                 byte[] sendBytes = KeypadQuestionOptions.GetSendBytes();
+                KeypadQuestionOptions.Keys.SoftMid = softMid;
                 if (sendToBase(sendBytes))
                 {
                     checkForResponse(TResponseType.rtAcknowledge);
@@ -1992,10 +1994,9 @@ namespace CYDANIA
                     return;
                 }
 
-                // The base version is parsed with the current culture. Bases below 3 take a single
-                // message of at most 12 characters. Newer bases take up to 140 characters in
-                // packets.
-                if (double.Parse(baseVersion) < 3d)
+                // Bases below 3 take a single message of at most 12 characters. Newer bases take
+                // up to 140 characters in packets.
+                if (double.Parse(baseVersion, CultureInfo.InvariantCulture) < 3d)
                 {
                     if (value.Length > 12)
                     {
@@ -2554,32 +2555,37 @@ namespace CYDANIA
         /// <summary>
         /// Timer callback, once a second while SMS entry is on. Incomplete multi-packet votes older
         /// than sMSVoteTimeout ms, 40000 by default, are reported through OnSMSVoteTimeout and
-        /// dropped. The timer is stopped during the scan so ticks do not overlap.
+        /// dropped. The timer is stopped during the scan so ticks do not overlap. The scan runs
+        /// under the same gate as processKeypadData, which adds and removes stored votes: a tick
+        /// that finds a pass running is skipped.
         /// </summary>
         private void chkSMSVotes(object sender)
         {
-            SMSVoteTimer.Change(-1, -1);
-            List<int> expired = new List<int>();
-            int index = 0;
-            foreach (TVotes vote in MultiVotes)
+            runAlone(BaseToPC, () =>
             {
-                if (DateTime.Now.Subtract(vote.Received).TotalMilliseconds > sMSVoteTimeout)
+                SMSVoteTimer.Change(-1, -1);
+                List<int> expired = new List<int>();
+                int index = 0;
+                foreach (TVotes vote in MultiVotes)
                 {
-                    expired.Add(index);
-                    raise_OnSMSVoteTimeout(baseSerial, vote.SerialNumber, vote.QuestionNumber, vote.Data);
+                    if (DateTime.Now.Subtract(vote.Received).TotalMilliseconds > sMSVoteTimeout)
+                    {
+                        expired.Add(index);
+                        raise_OnSMSVoteTimeout(baseSerial, vote.SerialNumber, vote.QuestionNumber, vote.Data);
+                    }
+                    index++;
                 }
-                index++;
-            }
-            // Removal runs from the highest index down, so earlier removals do not shift the
-            // indices still to be removed.
-            for (int position = expired.Count - 1; position >= 0; position--)
-            {
-                if (MultiVotes.Count > 0)
+                // Removal runs from the highest index down, so earlier removals do not shift the
+                // indices still to be removed.
+                for (int position = expired.Count - 1; position >= 0; position--)
                 {
-                    MultiVotes.RemoveAt(expired[position]);
+                    if (MultiVotes.Count > 0)
+                    {
+                        MultiVotes.RemoveAt(expired[position]);
+                    }
                 }
-            }
-            SMSVoteTimer.Change(1000, 1000);
+                SMSVoteTimer.Change(1000, 1000);
+            });
         }
 
         /// <summary>
@@ -2696,6 +2702,12 @@ namespace CYDANIA
                         SendDataTimer.Change(0, 50);
                     }
                 }
+                else
+                {
+                    // A batch that could not be sent is retried through the 4000 ms expiry above,
+                    // like one that was not acknowledged.
+                    SendDataTimer.Change(0, 50);
+                }
             }
         }
 
@@ -2809,8 +2821,19 @@ namespace CYDANIA
                 }
                 catch (Exception ex)
                 {
-                    FireError("ProcessKeypadData() Error: " + ex.Message);
+                    // The message that could not be decoded is dropped, so that the next pass goes
+                    // on with the messages behind it.
+                    Communicator.DeleteMessage(0);
                     stateTimer.Change(200, 200);
+                    try
+                    {
+                        FireError("ProcessKeypadData() Error: " + ex.Message);
+                    }
+                    catch (Exception) when (sender != null)
+                    {
+                        // On the timer's thread no caller can take the exception: the error is
+                        // only reported through OnError.
+                    }
                     return;
                 }
 

@@ -87,7 +87,7 @@ namespace CYDANIA
             DebugEventsEnabled = false;
             ErrorEventsEnabled = false;
             TCPThread = null;
-            // Connect replaces this socket with a new one on every TCP connect.
+            // Connect closes this socket and replaces it with a new one on every TCP connect.
             ConnectSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             TCP = new ReadTCP();
             USB = new ReadUSB();
@@ -122,6 +122,7 @@ namespace CYDANIA
                 {
                     try
                     {
+                        ConnectSocket?.Close();
                         ConnectSocket = null;
                         Socket NewSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                         ConnectSocket = NewSocket;
@@ -151,6 +152,7 @@ namespace CYDANIA
                     }
                     catch (Exception connException)
                     {
+                        ConnectSocket?.Close();
                         ErrorMessage("General Error in creating socket and starting TCP thread: " + connException.Message, 2);
                         return null;
                     }    
@@ -183,6 +185,7 @@ namespace CYDANIA
                             btsReturned = Module1.FT_SetDataCharacteristics(DeviceHandle, 8, 0, 0);
                             if (btsReturned != 0u)
                             {
+                                Module1.FT_Close(DeviceHandle);
                                 ErrorMessage("Set_USB_Device_DataCharacteristics() failed!", (int)btsReturned);
                                 return null;
                             }
@@ -192,6 +195,7 @@ namespace CYDANIA
                             btsReturned = Module1.FT_SetFlowControl(DeviceHandle, 256, 17, 19);
                             if (btsReturned != 0u)
                             {
+                                Module1.FT_Close(DeviceHandle);
                                 ErrorMessage("FT_SetFlowControl() failed!", (int)btsReturned);
                                 return null;
                             }
@@ -245,8 +249,8 @@ namespace CYDANIA
                             TCPThread.Join();
                         }
                     }
-                    if (TCP.TCPSocket.Connected)
-                        TCP.TCPSocket.Close();
+                    // Closed even when the base has already dropped the connection.
+                    TCP.TCPSocket.Close();
                     Connected = false;
                     
                 }
@@ -339,9 +343,8 @@ namespace CYDANIA
         }
 
         /// <summary>
-        /// Call only when a message is queued. With both queues empty, Msg stays null and GetString
-        /// throws NullReferenceException. If both queues hold items, each loses its first item and
-        /// the TCP one is returned.
+        /// With both queues empty the text is empty. If both queues hold items, each loses its first
+        /// item and the TCP one is returned.
         /// </summary>
         public string GetMessage()
         {
@@ -354,11 +357,11 @@ namespace CYDANIA
             {
                 Msg = TCP.MessageList.Get();                
             }            
-            return Enc.GetString(Msg, 0, Msg.Length);
+            return Msg == null ? string.Empty : Enc.GetString(Msg, 0, Msg.Length);
         }
 
         /// <summary>
-        /// Msg also stays null, and the same throw follows, when ErrorEventsEnabled is false.
+        /// The text is also empty when ErrorEventsEnabled is false.
         /// </summary>
         public string GetErrorMessage()
         {
@@ -374,11 +377,11 @@ namespace CYDANIA
                     Msg = TCP.ErrorList.Get();
                 }
             }
-            return Enc.GetString(Msg, 0, Msg.Length);
+            return Msg == null ? string.Empty : Enc.GetString(Msg, 0, Msg.Length);
         }
 
         /// <summary>
-        /// Msg also stays null, and the same throw follows, when DebugEventsEnabled is false.
+        /// The text is also empty when DebugEventsEnabled is false.
         /// </summary>
         public string GetDebugMessage()
         {
@@ -394,7 +397,7 @@ namespace CYDANIA
                     Msg = TCP.DebugList.Get();
                 }
             }
-            return Enc.GetString(Msg, 0, Msg.Length);
+            return Msg == null ? string.Empty : Enc.GetString(Msg, 0, Msg.Length);
         }
 
         /// <summary>

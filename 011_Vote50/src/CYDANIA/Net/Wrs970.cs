@@ -336,7 +336,8 @@ namespace CYDANIA.Net
             }
 
             // Index errors in the training branches are shown in a message box and parsing
-            // continues, while the other branches let them propagate.
+            // continues with the training flags cleared, while the other branches let them
+            // propagate.
             try
             {
                 if (TrainingRequest)
@@ -368,6 +369,8 @@ namespace CYDANIA.Net
             }
             catch (Exception e)
             {
+                TrainingRequest = false;
+                KeypadTrainingAck = false;
                 MessageBox.Show("Error2: " + e.Message);
             }
             //Process the Error Response 

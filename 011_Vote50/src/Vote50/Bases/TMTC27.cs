@@ -26,7 +26,7 @@ namespace Vote50.Bases
 
         /// <summary>
         /// Each message takes 14 bytes after a count byte; group sits at y-1, address at y, and
-        /// text starts at y.
+        /// up to 12 characters of text start at y+1.
         /// </summary>
         public byte[] GetSendBytes(int numbOfMessages)
         {
@@ -49,11 +49,11 @@ namespace Vote50.Bases
                     aMessage = (TMessages)aTMessage;
                     b[y - 1] = aMessage.FGroup;
                     b[y] = aMessage.FAddress;
-                    for (z = 0; z < aMessage.FMessage.Length; z++)
+                    for (z = 0; z < aMessage.FMessage.Length && z < 12; z++)
                     {
-                        // The text starts at the address slot, so its first character overwrites
-                        // the address byte.
-                        b[y + 0 + z] = (byte)aMessage.FMessage[z];
+                        // The text follows the address byte; past 12 characters (such as the
+                        // trailing "\r" of a padded message) it is cut.
+                        b[y + 1 + z] = (byte)aMessage.FMessage[z];
                     }
                     y = y + 14;
                 }
