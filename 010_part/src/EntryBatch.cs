@@ -51,20 +51,18 @@ internal class EntryBatch
 				{
 					TMessages current = enumerator.Current;
 					array[offset - 1] = current.FGroup;
-					// Level shares its position with the first Message character, which overwrites
-					// it whenever Message is not empty.
+					// The address is followed by up to 12 Message characters; longer messages
+					// are cut.
 					array[offset] = current.FAddress;
 					int i = 0;
 					if (0 < current.FMessage.Length)
 					{
 						do
 						{
-							// Messages are not truncated, so more than 14 characters spill into
-							// the next entry or past the buffer.
-							array[offset + i] = (byte)current.FMessage[i];
+							array[offset + 1 + i] = (byte)current.FMessage[i];
 							i++;
 						}
-						while (i < current.FMessage.Length);
+						while (i < current.FMessage.Length && i < 12);
 					}
 					offset += 14;
 				}

@@ -35,8 +35,8 @@ internal class ModeRequest
 				array[0] = (byte)unchecked(array[0] + 2);
 			}
 			array[1] = (byte)this.Level;
-			// Only a length of 1 is passed, so the Level byte in array[1] may not be framed.
-			result = holder.FormatSend(35, array, 1);
+			// Both bytes are framed: the mode and the Level byte in array[1].
+			result = holder.FormatSend(35, array, 2);
 			flag = true;
 		}
 		finally

@@ -278,6 +278,7 @@ class PacketDecoder : IDisposable
             this.Reading.FirmwareVersion = readingMajor.ToString() + '.' + readingMinor.ToString().PadLeft(2, '0');
             this.Reading.Ping = false;
             this.Reading.MsgAck = false;
+            this.Reading.UserData = string.Empty;
             if (packet[14] == 2)
                 this.Reading.Ping = true;
             if (packet[14] == 3)
@@ -299,8 +300,8 @@ class PacketDecoder : IDisposable
             {
                 labelIndex = headerLength + 2;
                 int bias = -2 - headerLength;
-                // The label is appended onto whatever Label already holds. It stops at a zero byte
-                // or once the index passes the payload length.
+                // The label, emptied above for each packet, is read up to a zero byte or until the
+                // index passes the payload length.
                 while (packet[labelIndex] != 0)
                 {
                     this.Reading.UserData = this.Reading.UserData + this.encoding.GetString(packet, labelIndex, 1);
@@ -388,7 +389,7 @@ class PacketDecoder : IDisposable
         TKeypadData record;
         this.DeviceInfo = new TBasePropertiesSaved();
         this.Settings = new TBaseProperties();
-        // Label starts empty because reading decoding appends to it.
+        // Label starts empty; each reading packet empties it again before its label is read.
         this.Reading = record = new TKeypadData();
         record.UserData = string.Empty;
         this.StatusInfo = new TBaseAcknowledge();

@@ -335,6 +335,7 @@ internal partial class BaseStationLink : IDisposable
 			{
 				try
 				{
+					tcpSocket?.Close();
 					tcpSocket = null;
 					Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 					tcpSocket = socket;
@@ -357,6 +358,7 @@ internal partial class BaseStationLink : IDisposable
 				}
 				catch (Exception ex)
 				{
+					tcpSocket?.Close();
 					string message;
 					message = "General Error in creating socket and starting TCP thread: " + ex.Message;
 					this.LogError(message, 2);
@@ -385,12 +387,14 @@ internal partial class BaseStationLink : IDisposable
 						status = global::Module1.FT_SetDataCharacteristics(this.usbHandle, 8, 0, 0);
 						if (status != 0u)
 						{
+							global::Module1.FT_Close(this.usbHandle);
 							this.LogError("Set_USB_Device_DataCharacteristics() failed!", (int)status);
 							return null;
 						}
 						status = global::Module1.FT_SetFlowControl(this.usbHandle, 256, 17, 19);
 						if (status != 0u)
 						{
+							global::Module1.FT_Close(this.usbHandle);
 							this.LogError("FT_SetFlowControl() failed!", (int)status);
 							return null;
 						}
@@ -442,10 +446,8 @@ internal partial class BaseStationLink : IDisposable
 					this.tcpThread.Join();
 				}
 
-				if (this.tcpChannel.TCPSocket.Connected)
-				{
-					this.tcpChannel.TCPSocket.Close();
-				}
+				// Closed even when the base has already dropped the connection.
+				this.tcpChannel.TCPSocket.Close();
 
 				this.isConnected = false;
 			}
@@ -556,7 +558,8 @@ internal partial class BaseStationLink : IDisposable
 			data = this.tcpChannel.MessageList.Get();
 		}
 
-		string text = encoding.GetString(data, 0, data.Length);
+		// With nothing queued, or the queue switched off, the text is empty.
+		string text = data == null ? string.Empty : encoding.GetString(data, 0, data.Length);
 		return text;
 	}
 
@@ -576,7 +579,8 @@ internal partial class BaseStationLink : IDisposable
 			}
 		}
 
-		string text = encoding.GetString(data, 0, data.Length);
+		// With nothing queued, or the queue switched off, the text is empty.
+		string text = data == null ? string.Empty : encoding.GetString(data, 0, data.Length);
 		return text;
 	}
 
@@ -596,7 +600,8 @@ internal partial class BaseStationLink : IDisposable
 			}
 		}
 
-		string text = encoding.GetString(data, 0, data.Length);
+		// With nothing queued, or the queue switched off, the text is empty.
+		string text = data == null ? string.Empty : encoding.GetString(data, 0, data.Length);
 		return text;
 	}
 

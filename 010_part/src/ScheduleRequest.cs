@@ -76,10 +76,10 @@ internal class ScheduleRequest
 							offset++;
 							j++;
 						}
-						while (j < current.Message.Length);
+						while (j < current.Message.Length && j < 19);
 					}
 					// Labels shorter than 19 are padded by skipping ahead, so a 5-character label
-					// advances 14 zero bytes. Labels of 19 or more are not truncated.
+					// advances 14 zero bytes. Labels longer than 19 are cut to 19.
 					if (current.Message.Length < 19)
 					{
 						offset = 19 - current.Message.Length + offset;
