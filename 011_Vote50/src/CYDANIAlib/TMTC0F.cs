@@ -22,27 +22,23 @@ namespace CYDANIAlib
         }
         public byte[] GetSendBytes()
         {
- 	        byte[] resultado;
-	        TWRS970 receptorobjeto = null;
-            TWRS970 nuevoreceptor;
-
-            nuevoreceptor = new TWRS970();
+ 	        byte[] result;
+	        TWRS970 formatter = new TWRS970();
 
 	        // The finally disposes the formatter even when FormatSend throws.
 	        try {
-	        	receptorobjeto = nuevoreceptor;
-	        	byte[] arreglo = new byte[ 3];
-				arreglo[ 0] = this.SeqLinkPackets;
-				arreglo[ 1] = this.AnswerPeriod;
-				arreglo[ 2] = this.MessagePeriod;
-				resultado = receptorobjeto.FormatSend(15, arreglo, 3);
+	        	byte[] data = new byte[ 3];
+				data[ 0] = this.SeqLinkPackets;
+				data[ 1] = this.AnswerPeriod;
+				data[ 2] = this.MessagePeriod;
+				result = formatter.FormatSend(15, data, 3);
 	        } finally {
-	        	receptorobjeto.Dispose();
+	        	formatter.Dispose();
 	        }
-	        return resultado;
+	        return result;
         }
         #region IDisposable members
-        private void Dispose1()
+        private void Destroy()
         {
         }
 
@@ -50,7 +46,7 @@ namespace CYDANIAlib
         {
             if (disposing)
             {
-                Dispose1();
+                Destroy();
             }
         }
         #endregion

@@ -19,91 +19,86 @@ namespace CYDANIAlib
         /// </summary>
         public TMTC11()
         {
-            TKeys nuevasteclas = new TKeys();
-            this.Keys = nuevasteclas;
-            nuevasteclas.Key1 = true;
-            nuevasteclas.Key2 = true;
-            nuevasteclas.Key3 = true;
-            nuevasteclas.Key4 = true;
-            nuevasteclas.Key5 = true;
-            nuevasteclas.Key6 = true;
-            nuevasteclas.Key7 = true;
-            nuevasteclas.Key8 = true;
-            nuevasteclas.Key9 = true;
-            nuevasteclas.Key0 = true;
-            nuevasteclas.Sym = true;
-            nuevasteclas.Alert = true;
-            nuevasteclas.SoftLeft = true;
-            nuevasteclas.SoftMid = true;
-            nuevasteclas.SoftRight = true;
-            nuevasteclas.Scan = true;
-            nuevasteclas.Link = true;
+            TKeys keys = new TKeys();
+            this.Keys = keys;
+            keys.Key1 = true;
+            keys.Key2 = true;
+            keys.Key3 = true;
+            keys.Key4 = true;
+            keys.Key5 = true;
+            keys.Key6 = true;
+            keys.Key7 = true;
+            keys.Key8 = true;
+            keys.Key9 = true;
+            keys.Key0 = true;
+            keys.Sym = true;
+            keys.Alert = true;
+            keys.SoftLeft = true;
+            keys.SoftMid = true;
+            keys.SoftRight = true;
+            keys.Scan = true;
+            keys.Link = true;
             this.Answer = "";
             this.SMSEntry = false;
         }
         public byte[] GetSendBytes()
         {
-            byte[] resultado;
-            TWRS970 receptorobjeto = null;
-            TWRS970 nuevoreceptor;
-
-            nuevoreceptor = new TWRS970();
+            byte[] result;
+            TWRS970 formatter = new TWRS970();
 
             try
             {
                 int i, length;
 
-                receptorobjeto = nuevoreceptor;
-                var datos = new byte[18];
-                var indice = 0;
+                var data = new byte[18];
+                var index = 0;
                 do
                 {
-                    datos[indice] = 0;
-                    indice++;
-                } while (indice < 18);
+                    data[index] = 0;
+                    index++;
+                } while (index < 18);
                 // A set bit marks a disallowed key. Key0 to Key7 fill bits 0 to 7 of byte 0, so
                 // Key0 and Key3 off give 1 + 8 = 9.
                 if (Keys.Key0 == false)
-                    datos[0]++;
+                    data[0]++;
                 if (Keys.Key1 == false)
-                    datos[0] += 2;
+                    data[0] += 2;
                 if (Keys.Key2 == false)
-                    datos[0] += 4;
+                    data[0] += 4;
                 if (Keys.Key3 == false)
-                    datos[0] += 8;
+                    data[0] += 8;
                 if (Keys.Key4 == false)
-                    datos[0] += 16;
+                    data[0] += 16;
                 if (Keys.Key5 == false)
-                    datos[0] += 32;
+                    data[0] += 32;
                 if (Keys.Key6 == false)
-                    datos[0] += 64;
+                    data[0] += 64;
                 if (Keys.Key7 == false)
-                    datos[0] += 128;
+                    data[0] += 128;
                 // Key8 through SoftRight fill bits 0 to 6 of byte 1.
                 if (Keys.Key8 == false)
-                    datos[1]++;
+                    data[1]++;
                 if (Keys.Key9 == false)
-                    datos[1] += 2;
+                    data[1] += 2;
                 if (Keys.Sym == false)
-                    datos[1] += 4;
+                    data[1] += 4;
                 if (Keys.Alert == false)
-                    datos[1] += 8;
+                    data[1] += 8;
                 if (Keys.SoftLeft == false)
-                    datos[1] += 16;
+                    data[1] += 16;
                 if (Keys.SoftMid == false)
-                    datos[1] += 32;
+                    data[1] += 32;
                 if (Keys.SoftRight == false)
-                    datos[1] += 64;
-                var teclas = Keys;
+                    data[1] += 64;
                 // Scan and Link share bit 7, and turning off either one sets it.
-                if (teclas.Scan == false || teclas.Link == false)
-                    datos[1] += 128;
+                if (Keys.Scan == false || Keys.Link == false)
+                    data[1] += 128;
                 // SMSEntry is bit 0 of byte 2.
                 if (SMSEntry == true)
-                    datos[2]++;
-                datos[3] = (byte)AnswerType;
-                datos[4] = (byte)LineOne;
-                datos[5] = QuestionNumber;
+                    data[2]++;
+                data[3] = (byte)AnswerType;
+                data[4] = (byte)LineOne;
+                data[5] = QuestionNumber;
                 // Answer must not be null. Text past 12 characters is dropped, and the bytes after
                 // a shorter answer stay zero.
                 length = Answer.Length;
@@ -112,29 +107,29 @@ namespace CYDANIAlib
                 i = 1;
                 if (1 <= length)
                 {
-                    var posicion = i - 1;
+                    var position = i - 1;
                     do
                     {
                         // '@' is sent as a zero byte, and other characters keep only their low 8
                         // bits. "AB@" gives 0x41, 0x42, 0x00.
-                        if (Answer[posicion] != '@')
-                            datos[posicion + 6] = (byte)Answer[posicion];
+                        if (Answer[position] != '@')
+                            data[position + 6] = (byte)Answer[position];
                         else
-                            datos[posicion + 6] = 0;
+                            data[position + 6] = 0;
                         i++;
-                        posicion++;
+                        position++;
                     } while (i <= length);
                 }
-                resultado = receptorobjeto.FormatSend(17, datos, 18);
+                result = formatter.FormatSend(17, data, 18);
             }
             finally
             {
-                receptorobjeto.Dispose();
+                formatter.Dispose();
             }
-            return resultado;
+            return result;
         }
         #region IDisposable members
-        private void Dispose1()
+        private void Destroy()
         {
         }
 
@@ -142,7 +137,7 @@ namespace CYDANIAlib
         {
             if (disposing)
             {
-                Dispose1();
+                Destroy();
             }
         }
         #endregion

@@ -17,65 +17,59 @@ namespace CYDANIAlib
             this.Address = 0;
             this.CustomMessage = "";
         }
-        private void Dispose1()
+        private void Destroy()
         {
         }
 
         public byte[] GetSendBytes()
         {
-            int length2;
-            byte[] resultado;
-            int length1, i;
-            TWRS970 receptorobjeto = null;
-            TWRS970 nuevoreceptor;
-
-            nuevoreceptor = new TWRS970();
+            byte[] result;
+            int length, i;
+            TWRS970 formatter = new TWRS970();
 
             try {
-	        	receptorobjeto = nuevoreceptor;
-                var datos = new byte[24];
-                var indice = 0;
+                var data = new byte[24];
+                var index = 0;
                 do
                 {
-                    datos[indice] = 0;
-                    indice++;
-                } while (indice < 24);
+                    data[index] = 0;
+                    index++;
+                } while (index < 24);
                 // CustomMessage must not be null. Text beyond 22 characters is cut, and a shorter
                 // message leaves the trailing bytes zero, so "HI" fills only bytes 2 and 3.
-                length1 = CustomMessage.Length;
-                if (length1 > 22)
-                    length1 = 22;
-                datos[0] = Group;
-                datos[1] = Address;
-                length2 = length1;
+                length = CustomMessage.Length;
+                if (length > 22)
+                    length = 22;
+                data[0] = Group;
+                data[1] = Address;
                 i = 1;
-                if (1 <= length2)
+                if (1 <= length)
                 {
-                    var posicion = i - 1;
+                    var position = i - 1;
                     do
                     {
                         // '@' becomes a zero byte, and other characters keep only their low 8
                         // bits.
-                        if (CustomMessage[posicion] == '@')
-                            datos[posicion + 2] = 0;
+                        if (CustomMessage[position] == '@')
+                            data[position + 2] = 0;
                         else
-                            datos[posicion + 2] = (byte)CustomMessage[posicion];
+                            data[position + 2] = (byte)CustomMessage[position];
                         i++;
-                        posicion++;
-                    } while (i <= length2);
+                        position++;
+                    } while (i <= length);
                 }
-                resultado = receptorobjeto.FormatSend(20, datos, 24);
+                result = formatter.FormatSend(20, data, 24);
             } finally {
-	        	receptorobjeto.Dispose();
+	        	formatter.Dispose();
 	        }
-	        return resultado;
+	        return result;
         }
         #region IDisposable members
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             if (disposing)
             {
-                this.Dispose1();
+                this.Destroy();
             }
         }
         #endregion

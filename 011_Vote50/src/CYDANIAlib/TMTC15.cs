@@ -18,55 +18,48 @@ namespace CYDANIAlib
 
         public byte[] GetSendBytes()
         {
-            int i, length1, length2;
-            byte[] resultado;
-            TWRS970 receptorobjeto = null;
-            byte[] bytesformateados;
-            TWRS970 nuevoreceptor;
-
-            nuevoreceptor = new TWRS970();
+            int i, length;
+            byte[] result;
+            TWRS970 formatter = new TWRS970();
 
             try {
-	        	receptorobjeto = nuevoreceptor;
-	        	byte[] arreglo = new byte[9];
-                var indice = 0;
+	        	byte[] data = new byte[9];
+                var index = 0;
                 do
                 {
-                    arreglo[indice] = 0;
-                    indice++;
-                } while (indice < 9);
-                arreglo[0] = SessionGroup;
+                    data[index] = 0;
+                    index++;
+                } while (index < 9);
+                data[0] = SessionGroup;
                 // Session must not be null. Longer names are cut to 8 characters, and an empty
                 // name sends the group byte and 8 zero bytes.
-                length1 = Session.Length;
-                if (length1 > 8)
-                    length1 = 8;
-                length2 = length1;
+                length = Session.Length;
+                if (length > 8)
+                    length = 8;
                 i = 1;
-                if (1 <= length2)
+                if (1 <= length)
                 {
-                    int posicion = i - 1;
+                    int position = i - 1;
                     do
                     {
-                        int siguiente;
-                        siguiente = posicion + 1;
+                        int next;
+                        next = position + 1;
                         // Character n goes to byte n + 1, after the group byte. Unlike the other
                         // packets, '@' is copied as is, and each character keeps only its low 8
                         // bits.
-                        arreglo[siguiente] = (byte)Session[posicion];
-                        i = siguiente;
-                        posicion = i;
-                    } while (i < length2);
+                        data[next] = (byte)Session[position];
+                        i = next;
+                        position = i;
+                    } while (i < length);
                 }
-	        	bytesformateados = receptorobjeto.FormatSend(21, arreglo, 9);
+	        	result = formatter.FormatSend(21, data, 9);
 			} finally {
-	        	receptorobjeto.Dispose();
+	        	formatter.Dispose();
 	        }
-	        resultado = bytesformateados;
-	        return resultado;
+	        return result;
         }
         #region IDisposable members
-        private void Dispose1()
+        private void Destroy()
         {
         }
 
@@ -74,7 +67,7 @@ namespace CYDANIAlib
         {
             if (disposing)
             {
-                Dispose1();
+                Destroy();
             }
         }
         #endregion
