@@ -105,7 +105,7 @@ namespace CYDANIA
         /// </summary>
         public unsafe void* Connect(TCommType cType)
         {            
-            uint btsReturned;
+            uint status;
             if (!Connected)
             {
                 // Queues from an earlier session are emptied before the new connection starts
@@ -124,9 +124,8 @@ namespace CYDANIA
                     {
                         ConnectSocket?.Close();
                         ConnectSocket = null;
-                        Socket NewSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                        ConnectSocket = NewSocket;
-                        NewSocket.Connect(TCPAddress, TCPPort);
+                        ConnectSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                        ConnectSocket.Connect(TCPAddress, TCPPort);
                         Connected = ConnectSocket.Connected;
 
                         if (!ConnectSocket.Connected)
@@ -142,9 +141,8 @@ namespace CYDANIA
                             TCP.DebugEventsEnabled = DebugEventsEnabled;
                             TCP.ErrorEventsEnabled = ErrorEventsEnabled;
 
-                            Thread ListenerThread = new Thread(new ThreadStart(TCP.Run));
-                            TCPThread = ListenerThread;
-                            ListenerThread.Start();
+                            TCPThread = new Thread(new ThreadStart(TCP.Run));
+                            TCPThread.Start();
                             // A non-null marker for success, because a TCP connection has no
                             // device handle.
                             return (void*)1;
@@ -162,41 +160,41 @@ namespace CYDANIA
                     try
                     {
                         IntPtr ptrSerialNum = Marshal.StringToHGlobalAnsi(SerialNumber);
-                        sbyte* ptrTest = (sbyte*)ptrSerialNum.ToPointer();
+                        sbyte* serialChars = (sbyte*)ptrSerialNum.ToPointer();
                         // Flag 1 is FT_OPEN_BY_SERIAL_NUMBER in D2XX, so SerialNumber must name
                         // the adapter to open.
-                        btsReturned = Module1.FT_OpenEx((void*)ptrTest, 1u, ref DeviceHandle);
+                        status = Module1.FT_OpenEx(serialChars, FT_OPEN_BY_SERIAL_NUMBER, ref DeviceHandle);
                         // Re-read from the native buffer before that buffer is freed.
-                        SerialNumber = new string(ptrTest);
-                        Marshal.FreeHGlobal((IntPtr)ptrTest);                        
+                        SerialNumber = new string(serialChars);
+                        Marshal.FreeHGlobal((IntPtr)serialChars);                        
                                                 
-                        if ((DeviceHandle != null) && (btsReturned == 0u))
+                        if ((DeviceHandle != null) && (status == 0u))
                         {
                             //Set baud rate to 115200
-                            btsReturned = Module1.FT_SetBaudRate(DeviceHandle, 115200u);
-                            if (btsReturned != 0u)
+                            status = Module1.FT_SetBaudRate(DeviceHandle, 115200u);
+                            if (status != 0u)
                             {
                                 Module1.FT_Close(DeviceHandle);
-                                ErrorMessage("SetBaudRate() failed!", (int)btsReturned);
+                                ErrorMessage("SetBaudRate() failed!", (int)status);
                                 return null;
                             }
 
                             //Set the 8 databits, no parity and 1 stop bit
-                            btsReturned = Module1.FT_SetDataCharacteristics(DeviceHandle, 8, 0, 0);
-                            if (btsReturned != 0u)
+                            status = Module1.FT_SetDataCharacteristics(DeviceHandle, 8, 0, 0);
+                            if (status != 0u)
                             {
                                 Module1.FT_Close(DeviceHandle);
-                                ErrorMessage("Set_USB_Device_DataCharacteristics() failed!", (int)btsReturned);
+                                ErrorMessage("Set_USB_Device_DataCharacteristics() failed!", (int)status);
                                 return null;
                             }
 
                             // 256 is FT_FLOW_RTS_CTS, the hardware handshake. 17 and 19 are the
                             // XON and XOFF characters, which D2XX uses only in XON/XOFF mode.
-                            btsReturned = Module1.FT_SetFlowControl(DeviceHandle, 256, 17, 19);
-                            if (btsReturned != 0u)
+                            status = Module1.FT_SetFlowControl(DeviceHandle, 256, 17, 19);
+                            if (status != 0u)
                             {
                                 Module1.FT_Close(DeviceHandle);
-                                ErrorMessage("FT_SetFlowControl() failed!", (int)btsReturned);
+                                ErrorMessage("FT_SetFlowControl() failed!", (int)status);
                                 return null;
                             }
 
@@ -209,14 +207,13 @@ namespace CYDANIA
                             USB.CommTimeout = CommunicationTimeout;
                             USB.Terminated = false;
                             
-                            Thread ListenerThread = new Thread(new ThreadStart(USB.Run));
-                            USBThread = ListenerThread;
-                            ListenerThread.Start();
+                            USBThread = new Thread(new ThreadStart(USB.Run));
+                            USBThread.Start();
                         }
                         else
                         {
                             Connected = false;
-                            ErrorMessage("FT_OpenEx() failed", (int)btsReturned);
+                            ErrorMessage("FT_OpenEx() failed", (int)status);
                             return null;
                         }
                     }
@@ -232,7 +229,7 @@ namespace CYDANIA
 
         public unsafe void Disconnect()
         {
-            uint btsReturned;
+            uint status;
             try
             {
                 if (CommunicationType == TCommType.TCP_IP)
@@ -263,9 +260,9 @@ namespace CYDANIA
                     
                     if (DeviceHandle != null)
                     {
-                        btsReturned = Module1.FT_Close(DeviceHandle);
-                        if (btsReturned != 0u)
-                            ErrorMessage("FT_Close failed!", (int)btsReturned);
+                        status = Module1.FT_Close(DeviceHandle);
+                        if (status != 0u)
+                            ErrorMessage("FT_Close failed!", (int)status);
                         
                         // Cleared so that a second Disconnect does not close the same handle
                         // again.
@@ -307,9 +304,8 @@ namespace CYDANIA
 
             // Example: rndStart 5 and sCommand[2] = 4 give a 10-byte frame, where bytes 1..9 take
             // sCommand[0..8] with keys 5..13. Keys above 255 wrap in the byte cast.
-            int loopTo = sCommandLength - 1;
-            for (i = 0; i < loopTo; i++)
-                sFinalCommand[i + 1] = Utilities.EncryptByte(sCommand[i], (byte)((rndStart - 1) + (i + 1)));
+            for (i = 0; i < sCommandLength - 1; i++)
+                sFinalCommand[i + 1] = Utilities.EncryptByte(sCommand[i], (byte)(rndStart + i));
 
             // Nothing is sent while disconnected, and the failure goes to the error queue.
             if (!Connected)
@@ -472,9 +468,9 @@ namespace CYDANIA
         /// <summary>
         /// Disconnect closes the socket or the FTDI handle, so disposal releases the connection.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (b)
+            if (disposing)
             {
                 if (Connected)
                     Disconnect();
