@@ -14,9 +14,9 @@ namespace CYDANIA.Net
         {
         }
 
-        protected virtual void Dispose(bool b)
+        protected virtual void Dispose(bool disposing)
         {
-            if (b)
+            if (disposing)
             {
                 this.InitializeComponent();
             }
@@ -275,12 +275,12 @@ namespace CYDANIA.Net
                     LoginRequest = true;
                     KeypadResponse = false;
                 }
-                KeypadData.SerialNumber = (uint)((((UInt32)dataPointer[4] * 256) + dataPointer[5]) * 256) + dataPointer[6];
+                KeypadData.SerialNumber = ((((UInt32)dataPointer[4] * 256) + dataPointer[5]) * 256) + dataPointer[6];
                 KeypadData.KeypadGroup = dataPointer[7];
                 KeypadData.KeypadAddress = dataPointer[8];
                 // Two big-endian bytes are scaled by 50. For example, 0x01,0x02 gives 258, which
                 // becomes 12900.
-                KeypadData.TimeStamp = (int)(dataPointer[9] * 256) + dataPointer[10];
+                KeypadData.TimeStamp = (dataPointer[9] * 256) + dataPointer[10];
                 KeypadData.TimeStamp = KeypadData.TimeStamp * 50;
                 KeypadData.BatteryLevel = dataPointer[11];
                 KeypadData.FirmwareVersion = dataPointer[12].ToString() + "." + (dataPointer[13].ToString().PadLeft(2, '0'));
@@ -308,7 +308,7 @@ namespace CYDANIA.Net
                     //Packet Number bits 0-6 packet number bit 7 = last packet <<<CURRENTLY NO LOGGING OF PACKTE NUMBER>>>!!!!!
                     KeypadData.PacketNumber = (byte)(dataPointer[16] & 0x7f);
                     KeypadData.LastTransmission = false;
-                    if ((byte)(dataPointer[16] & (byte)0x80) == (byte)0x80) KeypadData.LastTransmission = true; //Probbaly not needed
+                    if ((dataPointer[16] & 0x80) == 0x80) KeypadData.LastTransmission = true; //Probbaly not needed
                     KeypadData.KeypadType = dataPointer[17];
                     i = 17;
                 }
@@ -413,9 +413,9 @@ namespace CYDANIA.Net
         {
         }
 
-        protected virtual void Dispose(bool b)
+        protected virtual void Dispose(bool disposing)
         {
-            if (b)
+            if (disposing)
             {
                 this.InitializeComponent();
             }
@@ -466,9 +466,9 @@ namespace CYDANIA.Net
         {
         }
 
-        protected virtual void Dispose(bool b)
+        protected virtual void Dispose(bool disposing)
         {
-            if (b)
+            if (disposing)
             {
                 this.InitializeComponent();
             }
