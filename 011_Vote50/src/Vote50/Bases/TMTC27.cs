@@ -20,7 +20,7 @@ namespace Vote50.Bases
         {
             TMessages tm = null;
             if ( index<FPadMessages.Count) 
-                tm = (TMessages) FPadMessages[index];
+                tm = FPadMessages[index];
             return tm;
         }
 
@@ -33,7 +33,6 @@ namespace Vote50.Bases
             
             int y;
             int z;
-            TMessages aMessage;
             using (TWRS970 w = new TWRS970())
             {
                 byte[] b;
@@ -44,9 +43,8 @@ namespace Vote50.Bases
 
                 // Starting y at 2 places the first group at index 1, right after the count byte.
                 y = 2;
-                foreach (TMessages aTMessage in FPadMessages)
+                foreach (TMessages aMessage in FPadMessages)
                 {
-                    aMessage = (TMessages)aTMessage;
                     b[y - 1] = aMessage.FGroup;
                     b[y] = aMessage.FAddress;
                     for (z = 0; z < aMessage.FMessage.Length && z < 12; z++)
