@@ -455,9 +455,9 @@ namespace CYDANIA.Net
         /// </summary>
         public byte[] GetSendBytes()
         {
-            using (TWRS970 DataPtr = new TWRS970())
+            using (TWRS970 formatter = new TWRS970())
             {
-                return DataPtr.FormatSend(1,null,0);
+                return formatter.FormatSend(1,null,0);
             }
 
         }
