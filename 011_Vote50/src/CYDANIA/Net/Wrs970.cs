@@ -10,7 +10,7 @@ namespace CYDANIA.Net
     partial class TWRS970 : IDisposable
     {
 
-        private void InitializeComponent()
+        private void Destroy()
         {
         }
 
@@ -18,7 +18,7 @@ namespace CYDANIA.Net
         {
             if (disposing)
             {
-                this.InitializeComponent();
+                this.Destroy();
             }
         }
 
@@ -409,7 +409,7 @@ namespace CYDANIA.Net
             }
         }
 
-        private void InitializeComponent()
+        private void Destroy()
         {
         }
 
@@ -417,7 +417,7 @@ namespace CYDANIA.Net
         {
             if (disposing)
             {
-                this.InitializeComponent();
+                this.Destroy();
             }
         }
 
@@ -462,7 +462,7 @@ namespace CYDANIA.Net
 
         }
 
-        private void InitializeComponent()
+        private void Destroy()
         {
         }
 
@@ -470,7 +470,7 @@ namespace CYDANIA.Net
         {
             if (disposing)
             {
-                this.InitializeComponent();
+                this.Destroy();
             }
         }
 
