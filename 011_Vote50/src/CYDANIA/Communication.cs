@@ -124,8 +124,9 @@ namespace CYDANIA
                     {
                         ConnectSocket?.Close();
                         ConnectSocket = null;
-                        ConnectSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                        ConnectSocket.Connect(TCPAddress, TCPPort);
+                        Socket NewSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                        ConnectSocket = NewSocket;
+                        NewSocket.Connect(TCPAddress, TCPPort);
                         Connected = ConnectSocket.Connected;
 
                         if (!ConnectSocket.Connected)
@@ -141,8 +142,9 @@ namespace CYDANIA
                             TCP.DebugEventsEnabled = DebugEventsEnabled;
                             TCP.ErrorEventsEnabled = ErrorEventsEnabled;
 
-                            TCPThread = new Thread(new ThreadStart(TCP.Run));
-                            TCPThread.Start();
+                            Thread ListenerThread = new Thread(new ThreadStart(TCP.Run));
+                            TCPThread = ListenerThread;
+                            ListenerThread.Start();
                             // A non-null marker for success, because a TCP connection has no
                             // device handle.
                             return (void*)1;
@@ -207,8 +209,9 @@ namespace CYDANIA
                             USB.CommTimeout = CommunicationTimeout;
                             USB.Terminated = false;
                             
-                            USBThread = new Thread(new ThreadStart(USB.Run));
-                            USBThread.Start();
+                            Thread ListenerThread = new Thread(new ThreadStart(USB.Run));
+                            USBThread = ListenerThread;
+                            ListenerThread.Start();
                         }
                         else
                         {
@@ -304,7 +307,8 @@ namespace CYDANIA
 
             // Example: rndStart 5 and sCommand[2] = 4 give a 10-byte frame, where bytes 1..9 take
             // sCommand[0..8] with keys 5..13. Keys above 255 wrap in the byte cast.
-            for (i = 0; i < sCommandLength - 1; i++)
+            int loopTo = sCommandLength - 1;
+            for (i = 0; i < loopTo; i++)
                 sFinalCommand[i + 1] = Utilities.EncryptByte(sCommand[i], (byte)(rndStart + i));
 
             // Nothing is sent while disconnected, and the failure goes to the error queue.

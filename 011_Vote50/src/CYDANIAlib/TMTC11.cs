@@ -44,7 +44,9 @@ namespace CYDANIAlib
         public byte[] GetSendBytes()
         {
             byte[] result;
-            TWRS970 formatter = new TWRS970();
+            TWRS970 formatter;
+
+            formatter = new TWRS970();
 
             try
             {

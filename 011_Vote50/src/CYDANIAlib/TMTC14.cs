@@ -25,7 +25,9 @@ namespace CYDANIAlib
         {
             byte[] result;
             int length, i;
-            TWRS970 formatter = new TWRS970();
+            TWRS970 formatter;
+
+            formatter = new TWRS970();
 
             try {
                 var data = new byte[24];

@@ -20,7 +20,9 @@ namespace CYDANIAlib
         {
             int i, length;
             byte[] result;
-            TWRS970 formatter = new TWRS970();
+            TWRS970 formatter;
+
+            formatter = new TWRS970();
 
             try {
 	        	byte[] data = new byte[9];
