@@ -74,15 +74,15 @@ class LabelCommand : IDisposable
     {
     }
 
-    protected virtual void Dispose12([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool flag)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
-        if (flag)
+        if (disposing)
             this.ReleaseManaged();
     }
 
     public void Dispose()
     {
-        this.Dispose12(true);
+        this.Dispose(true);
         GC.SuppressFinalize(this);
     }
 }

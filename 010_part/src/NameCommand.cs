@@ -82,15 +82,15 @@ class NameCommand : IDisposable
     {
     }
 
-    protected virtual void Dispose6([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool flag)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
-        if (flag)
+        if (disposing)
             this.ReleaseManaged();
     }
 
     public void Dispose()
     {
-        this.Dispose6(true);
+        this.Dispose(true);
         GC.SuppressFinalize(this);
     }
 }

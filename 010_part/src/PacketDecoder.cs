@@ -404,15 +404,15 @@ class PacketDecoder : IDisposable
     {
     }
 
-    protected virtual void Dispose8([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool flag)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
-        if (flag)
+        if (disposing)
             this.ReleaseManaged();
     }
 
     public void Dispose()
     {
-        this.Dispose8(true);
+        this.Dispose(true);
         GC.SuppressFinalize(this);
     }
 }

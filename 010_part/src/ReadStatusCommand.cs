@@ -14,15 +14,15 @@ class ReadStatusCommand : IDisposable
     {
     }
 
-    protected virtual void Dispose11([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool flag)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
-        if (flag)
+        if (disposing)
             this.ReleaseManaged();
     }
 
     public void Dispose()
     {
-        this.Dispose11(true);
+        this.Dispose(true);
         GC.SuppressFinalize(this);
     }
 

@@ -172,7 +172,7 @@ internal class ThreadSafeResponseList : IDisposable
 	/// <summary>
 	/// Only a call with disposing set to true empties the list.
 	/// </summary>
-	protected virtual void Dispose4([MarshalAs(UnmanagedType.U1)] bool disposing)
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		if (disposing)
 		{
@@ -182,7 +182,7 @@ internal class ThreadSafeResponseList : IDisposable
 
 	public void Dispose()
 	{
-		this.Dispose4(true);
+		this.Dispose(true);
 		GC.SuppressFinalize(this);
 	}
 }

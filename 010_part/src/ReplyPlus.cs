@@ -181,7 +181,7 @@ internal class ByteQueue : IDisposable
 		return result;
 	}
 
-	protected virtual void Dispose5([MarshalAs(UnmanagedType.U1)] bool disposing)
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		if (disposing)
 		{
@@ -191,7 +191,7 @@ internal class ByteQueue : IDisposable
 
 	public void Dispose()
 	{
-		Dispose5(true);
+		Dispose(true);
 		GC.SuppressFinalize(this);
 	}
 }
@@ -315,7 +315,7 @@ internal partial class BaseStationLink : IDisposable
 	{
 		if (isConnected)
 		{
-			Disconnect2();
+			Disconnect();
 		}
 	}
 
@@ -426,7 +426,7 @@ internal partial class BaseStationLink : IDisposable
 		return this.usbHandle;
 	}
 
-	public unsafe void Disconnect2()
+	public unsafe void Disconnect()
 	{
 		try
 		{
@@ -664,20 +664,20 @@ internal partial class BaseStationLink : IDisposable
 		}
 	}
 
-	protected virtual void Dispose9([MarshalAs(UnmanagedType.U1)] bool disposing)
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		if (disposing)
 		{
 			if (this.isConnected)
 			{
-				this.Disconnect2();
+				this.Disconnect();
 			}
 		}
 	}
 
 	public void Dispose()
 	{
-		Dispose9(true);
+		Dispose(true);
 		GC.SuppressFinalize(this);
 	}
 }
@@ -738,7 +738,7 @@ internal class DisposableCollection : IDisposable
 		}
 	}
 
-	protected virtual void Dispose10([MarshalAs(UnmanagedType.U1)] bool disposing)
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		if (disposing)
 		{
@@ -748,7 +748,7 @@ internal class DisposableCollection : IDisposable
 
 	public void Dispose()
 	{
-		Dispose10(true);
+		Dispose(true);
 		GC.SuppressFinalize(this);
 	}
 }
@@ -775,7 +775,7 @@ internal class NativeStringHolder : ResourceBase, IDisposable
 		}
 	}
 
-	protected virtual unsafe void Dispose7([MarshalAs(UnmanagedType.U1)] bool disposing)
+	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		if (disposing)
 		{
@@ -793,7 +793,7 @@ internal class NativeStringHolder : ResourceBase, IDisposable
 
 	public void Dispose()
 	{
-		Dispose7(true);
+		Dispose(true);
 		GC.SuppressFinalize(this);
 	}
 }
@@ -825,7 +825,7 @@ internal class NativeUnicodeString : ResourceBase, IDisposable
 		}
 	}
 
-	protected virtual void Dispose13([MarshalAs(UnmanagedType.U1)] bool disposing)
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		if (disposing)
 		{
@@ -842,7 +842,7 @@ internal class NativeUnicodeString : ResourceBase, IDisposable
 
 	public void Dispose()
 	{
-		Dispose13(true);
+		Dispose(true);
 		GC.SuppressFinalize(this);
 	}
 }
@@ -1023,7 +1023,7 @@ internal class ResourceHolder : IDisposable
 
 	}
 
-	protected virtual void Dispose3([MarshalAs(UnmanagedType.U1)] bool disposing)
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		if (disposing)
 		{
@@ -1033,7 +1033,7 @@ internal class ResourceHolder : IDisposable
 
 	public void Dispose()
 	{
-		Dispose3(true);
+		Dispose(true);
 		GC.SuppressFinalize(this);
 	}
 }

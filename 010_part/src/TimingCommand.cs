@@ -48,15 +48,15 @@ class TimingCommand : IDisposable
     {
     }
 
-    protected virtual void Dispose2([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool flag)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
-        if (flag)
+        if (disposing)
             this.ReleaseManaged();
     }
 
     public void Dispose()
     {
-        this.Dispose2(true);
+        this.Dispose(true);
         GC.SuppressFinalize(this);
     }
 }
