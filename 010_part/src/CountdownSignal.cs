@@ -19,9 +19,9 @@ internal class CountdownSignal
 	public void Signal(object param)
 	{
 		AutoResetEvent autoResetEvent = param as AutoResetEvent;
-		int num = this.count + 1;
-		this.count = num;
-		if (num == this.target)
+		int next = this.count + 1;
+		this.count = next;
+		if (next == this.target)
 		{
 			this.count = 0;
 			autoResetEvent.Set();

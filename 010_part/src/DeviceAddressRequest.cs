@@ -30,7 +30,7 @@ internal class DeviceAddressRequest
 		TWRS970 holder = null;
 		byte[] result;
 		TWRS970 created = new TWRS970();
-		bool flag = false;
+		bool success = false;
 		try
 		{
 			holder = created;
@@ -45,11 +45,11 @@ internal class DeviceAddressRequest
 			array[4] = this.Channel;
 			array[5] = (byte)(this.Active ? 1 : 0);
 			result = holder.FormatSend(34, array, 6);
-			flag = true;
+			success = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!success)
 			{
 				((IDisposable)holder).Dispose();
 			}

@@ -20,7 +20,7 @@ internal class EnableRequest
 		TWRS970 holder = null;
 		byte[] array;
 		TWRS970 created = new TWRS970();
-		bool flag = false;
+		bool success = false;
 		byte[] result;
 		try
 		{
@@ -33,11 +33,11 @@ internal class EnableRequest
 			}
 			// The holder is disposed on both the success and failure paths.
 			result = holder.FormatSend(22, array, 1);
-			flag = true;
+			success = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!success)
 			{
 				((IDisposable)holder).Dispose();
 			}

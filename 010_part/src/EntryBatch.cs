@@ -35,7 +35,7 @@ internal class EntryBatch
 		TWRS970 holder = null;
 		byte[] result;
 		TWRS970 created = new TWRS970();
-		bool flag = false;
+		bool success = false;
 		try
 		{
 			holder = created;
@@ -69,11 +69,11 @@ internal class EntryBatch
 				while (enumerator.MoveNext());
 			}
 			result = holder.FormatSend(27, array, length);
-			flag = true;
+			success = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!success)
 			{
 				((IDisposable)holder).Dispose();
 			}

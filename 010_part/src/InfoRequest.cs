@@ -12,16 +12,16 @@ internal class InfoRequest
 		TWRS970 holder = null;
 		byte[] result;
 		TWRS970 created = new TWRS970();
-		bool flag = false;
+		bool success = false;
 		try
 		{
 			holder = created;
 			result = holder.FormatSend(32, null, 0);
-			flag = true;
+			success = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!success)
 			{
 				((IDisposable)holder).Dispose();
 			}

@@ -18,10 +18,9 @@ class LabelCommand : IDisposable
     {
         int theIndex;
         int theCount;
-        int l;
+        int length;
         byte[] msgData;
         int thePosition;
-        byte[] @out;
         TWRS970 holder = null;
         byte[] msgbytes;
         TWRS970 created = new TWRS970();
@@ -40,13 +39,13 @@ class LabelCommand : IDisposable
             }
             while (theCount < 9);
             msgData[0] = this.Index;
-            l = this.Text.Length;
-            if (l > 8)
+            length = this.Text.Length;
+            if (length > 8)
             {
-                l = 8;
+                length = 8;
             }
             theIndex = 0;
-            if (0 < l)
+            if (0 < length)
             {
                 do
                 {
@@ -55,10 +54,9 @@ class LabelCommand : IDisposable
                     msgData[thePosition] = (byte) this.Text[theIndex];
                     theIndex = thePosition;
                 }
-                while (theIndex < l);
+                while (theIndex < length);
             }
-            @out = holder.FormatSend((byte) 0x15, msgData, 9);
-            msgbytes = @out;
+            msgbytes = holder.FormatSend((byte) 0x15, msgData, 9);
             success = true;
         }
         finally

@@ -19,7 +19,7 @@ internal class ModeRequest
 		TWRS970 holder = null;
 		byte[] result;
 		TWRS970 created = new TWRS970();
-		bool flag = false;
+		bool success = false;
 		try
 		{
 			holder = created;
@@ -37,11 +37,11 @@ internal class ModeRequest
 			array[1] = (byte)this.Level;
 			// Both bytes are framed: the mode and the Level byte in array[1].
 			result = holder.FormatSend(35, array, 2);
-			flag = true;
+			success = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!success)
 			{
 				((IDisposable)holder).Dispose();
 			}

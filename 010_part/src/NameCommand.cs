@@ -19,9 +19,8 @@ class NameCommand : IDisposable
     public byte[] ToBytes()
     {
         int theIndex;
-        byte[] @out;
         byte[] msgData;
-        int l;
+        int length;
         int theCount;
         TWRS970 holder = null;
         byte[] msgbytes;
@@ -40,15 +39,15 @@ class NameCommand : IDisposable
                 theCount = theCount + 1;
             }
             while (theCount < 0x18);
-            l = this.DeviceName.Length;
-            if (l > 22)
+            length = this.DeviceName.Length;
+            if (length > 22)
             {
-                l = 22;
+                length = 22;
             }
             msgData[0] = this.Group;
             msgData[1] = this.Index;
             theIndex = 0;
-            if (0 < l)
+            if (0 < length)
             {
                 do
                 {
@@ -63,10 +62,9 @@ class NameCommand : IDisposable
                     }
                     theIndex = theIndex + 1;
                 }
-                while (theIndex < l);
+                while (theIndex < length);
             }
-            @out = holder.FormatSend((byte) 0x14, msgData, 0x18);
-            msgbytes = @out;
+            msgbytes = holder.FormatSend((byte) 0x14, msgData, 0x18);
             success = true;
         }
         finally

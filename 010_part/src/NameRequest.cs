@@ -13,15 +13,15 @@ internal class NameRequest
 	public byte[] Encode()
 	{
 		TWRS970 holder = null;
-		byte[] result;
+		byte[] data;
 		TWRS970 created = new TWRS970();
-		bool flag = false;
-		byte[] result2;
+		bool success = false;
+		byte[] result;
 		try
 		{
 			holder = created;
-			result = new byte[13];
-			result[0] = 0;
+			data = new byte[13];
+			data[0] = 0;
 			// Longer names are cut to 12 characters; a null Name throws here.
 			int count = this.Name.Length;
 			if (count > 12)
@@ -36,7 +36,7 @@ internal class NameRequest
 					int next = i + 1;
 					// Characters are written from index 1 onward because index 0 stays 0. Each
 					// char is truncated to its low byte.
-					result[next] = (byte)this.Name[i];
+					data[next] = (byte)this.Name[i];
 					i = next;
 					if (i >= count)
 					{
@@ -44,17 +44,17 @@ internal class NameRequest
 					}
 				}
 			}
-			result2 = holder.FormatSend(25, result, 13);
-			flag = true;
+			result = holder.FormatSend(25, data, 13);
+			success = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!success)
 			{
 				((IDisposable)holder).Dispose();
 			}
 		}
 		((IDisposable)holder).Dispose();
-		return result2;
+		return result;
 	}
 }

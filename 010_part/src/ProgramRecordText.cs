@@ -38,23 +38,23 @@ internal class ProgramRecordText
 		// The title is left-padded with '0' to six characters and uppercased. The stored field is
 		// also changed, so repeated calls are stable.
 		this.title = this.title.PadLeft(6, '0').ToUpper();
-		string str = "|";
+		string separator = "|";
 		return string.Concat(new string[]
 		{
 			this.title,
-			str,
+			separator,
 			this.firstId.ToString(),
-			str,
+			separator,
 			this.secondId.ToString(),
-			str,
+			separator,
 			this.description,
-			str,
+			separator,
 			this.code.ToString(),
-			str,
+			separator,
 			this.label,
-			str,
+			separator,
 			this.offset.ToString(),
-			str,
+			separator,
 			this.length.ToString()
 		});
 	}

@@ -33,13 +33,13 @@ class ReadStatusCommand : IDisposable
     public byte[] ToBytes()
     {
         TWRS970 holder = null;
-        byte[] @out;
+        byte[] messageBytes;
         TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
             holder = created;
-            @out = holder.FormatSend((byte)0x1, null, 0);
+            messageBytes = holder.FormatSend((byte)0x1, null, 0);
             success = true;
         }
         finally
@@ -48,6 +48,6 @@ class ReadStatusCommand : IDisposable
                 ((IDisposable)holder).Dispose();
         }
         ((IDisposable)holder).Dispose();
-        return @out;
+        return messageBytes;
     }
 }

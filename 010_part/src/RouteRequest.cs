@@ -31,7 +31,7 @@ internal class RouteRequest
 		TWRS970 holder = null;
 		byte[] result;
 		TWRS970 created = new TWRS970();
-		bool flag = false;
+		bool success = false;
 		try
 		{
 			holder = created;
@@ -44,11 +44,11 @@ internal class RouteRequest
 			array[4] = this.Channel;
 			array[5] = this.Priority;
 			result = holder.FormatSend(36, array, 6);
-			flag = true;
+			success = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!success)
 			{
 				((IDisposable)holder).Dispose();
 			}

@@ -26,7 +26,7 @@ internal class ScheduleRequest
 		TWRS970 holder = null;
 		byte[] result;
 		TWRS970 created = new TWRS970();
-		bool flag = false;
+		bool success = false;
 		try
 		{
 			holder = created;
@@ -102,11 +102,11 @@ internal class ScheduleRequest
 				while (enumerator.MoveNext());
 			}
 			result = holder.FormatSend(29, array, length);
-			flag = true;
+			success = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!success)
 			{
 				((IDisposable)holder).Dispose();
 			}

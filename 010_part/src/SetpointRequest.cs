@@ -19,7 +19,7 @@ internal class SetpointRequest
 		TWRS970 holder = null;
 		byte[] array;
 		TWRS970 created = new TWRS970();
-		bool flag = false;
+		bool success = false;
 		byte[] result;
 		try
 		{
@@ -56,11 +56,11 @@ internal class SetpointRequest
 				array[2] = 0;
 			}
 			result = holder.FormatSend(33, array, 3);
-			flag = true;
+			success = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!success)
 			{
 				((IDisposable)holder).Dispose();
 			}

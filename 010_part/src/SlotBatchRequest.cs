@@ -23,7 +23,7 @@ internal class SlotBatchRequest
 		byte[] result;
 		TWRS970 holder = null;
 		TWRS970 created = new TWRS970();
-		bool flag = false;
+		bool success = false;
 		try
 		{
 			holder = created;
@@ -97,11 +97,11 @@ internal class SlotBatchRequest
 				while (slot < count);
 			}
 			result = holder.FormatSend(28, array, length);
-			flag = true;
+			success = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!success)
 			{
 				((IDisposable)holder).Dispose();
 			}

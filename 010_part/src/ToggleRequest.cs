@@ -19,7 +19,7 @@ internal class ToggleRequest
 		TWRS970 holder = null;
 		byte[] array;
 		TWRS970 created = new TWRS970();
-		bool flag = false;
+		bool success = false;
 		byte[] result;
 		try
 		{
@@ -31,11 +31,11 @@ internal class ToggleRequest
 				array[0] = 1;
 			}
 			result = holder.FormatSend(23, array, 1);
-			flag = true;
+			success = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!success)
 			{
 				((IDisposable)holder).Dispose();
 			}

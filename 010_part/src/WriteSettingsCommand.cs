@@ -42,9 +42,9 @@ class WriteSettingsCommand : IDisposable
 
     public byte[] ToBytes()
     {
-        byte[] btxt;
+        byte[] data;
         int thePosition;
-        int l;
+        int length;
         int theIndex;
         TWRS970 holder = null;
         FeatureFlags features;
@@ -54,11 +54,11 @@ class WriteSettingsCommand : IDisposable
         try
         {
             holder = created;
-            btxt = new byte[0x12];
+            data = new byte[0x12];
             theIndex = 0;
             do
             {
-                btxt[theIndex] = 0;
+                data[theIndex] = 0;
                 theIndex = theIndex + 1;
             }
             while (theIndex < 0x12);
@@ -66,103 +66,103 @@ class WriteSettingsCommand : IDisposable
             // take bits 1-7, so the order is not numeric.
             if (!this.Features.Option10)
             {
-                btxt[0] = (byte) (btxt[0] + 1);
+                data[0] = (byte) (data[0] + 1);
             }
             if (!this.Features.Option1)
             {
-                btxt[0] = (byte) (btxt[0] + 2);
+                data[0] = (byte) (data[0] + 2);
             }
             if (!this.Features.Option2)
             {
-                btxt[0] = (byte) (btxt[0] + 4);
+                data[0] = (byte) (data[0] + 4);
             }
             if (!this.Features.Option3)
             {
-                btxt[0] = (byte) (btxt[0] + 8);
+                data[0] = (byte) (data[0] + 8);
             }
             if (!this.Features.Option4)
             {
-                btxt[0] = (byte) (btxt[0] + 0x10);
+                data[0] = (byte) (data[0] + 0x10);
             }
             if (!this.Features.Option5)
             {
-                btxt[0] = (byte) (btxt[0] + 0x20);
+                data[0] = (byte) (data[0] + 0x20);
             }
             if (!this.Features.Option6)
             {
-                btxt[0] = (byte) (btxt[0] + 0x40);
+                data[0] = (byte) (data[0] + 0x40);
             }
             if (!this.Features.Option7)
             {
-                btxt[0] = (byte) (btxt[0] + 0x80);
+                data[0] = (byte) (data[0] + 0x80);
             }
             // Byte 1 holds Options 8, 9 and 11-15 in bits 0-6.
             if (!this.Features.Option8)
             {
-                btxt[1] = (byte) (btxt[1] + 1);
+                data[1] = (byte) (data[1] + 1);
             }
             if (!this.Features.Option9)
             {
-                btxt[1] = (byte) (btxt[1] + 2);
+                data[1] = (byte) (data[1] + 2);
             }
             if (!this.Features.Option11)
             {
-                btxt[1] = (byte) (btxt[1] + 4);
+                data[1] = (byte) (data[1] + 4);
             }
             if (!this.Features.Option12)
             {
-                btxt[1] = (byte) (btxt[1] + 8);
+                data[1] = (byte) (data[1] + 8);
             }
             if (!this.Features.Option13)
             {
-                btxt[1] = (byte) (btxt[1] + 0x10);
+                data[1] = (byte) (data[1] + 0x10);
             }
             if (!this.Features.Option14)
             {
-                btxt[1] = (byte) (btxt[1] + 0x20);
+                data[1] = (byte) (data[1] + 0x20);
             }
             if (!this.Features.Option15)
             {
-                btxt[1] = (byte) (btxt[1] + 0x40);
+                data[1] = (byte) (data[1] + 0x40);
             }
             features = this.Features;
             // Options 16 and 17 share bit 7, which is set if either one is disabled.
             if (!features.Option16 || !features.Option17)
             {
-                btxt[1] = (byte) (btxt[1] + 0x80);
+                data[1] = (byte) (data[1] + 0x80);
             }
             if (this.extended)
             {
-                btxt[2] = (byte) (btxt[2] + 1);
+                data[2] = (byte) (data[2] + 1);
             }
-            btxt[3] = (byte) this.Timing;
-            btxt[4] = (byte) this.Quality;
-            btxt[5] = this.Level;
+            data[3] = (byte) this.Timing;
+            data[4] = (byte) this.Quality;
+            data[5] = this.Level;
             // Up to 12 label chars go into bytes 6-17. An '@' becomes a zero byte, and bytes past
             // the label stay zero.
-            l = this.Label.Length;
-            if (l > 12)
+            length = this.Label.Length;
+            if (length > 12)
             {
-                l = 12;
+                length = 12;
             }
             thePosition = 0;
-            if (0 < l)
+            if (0 < length)
             {
                 do
                 {
                     if (this.Label[thePosition] != '@')
                     {
-                        btxt[thePosition + 6] = (byte) this.Label[thePosition];
+                        data[thePosition + 6] = (byte) this.Label[thePosition];
                     }
                     else
                     {
-                        btxt[thePosition + 6] = 0;
+                        data[thePosition + 6] = 0;
                     }
                     thePosition = thePosition + 1;
                 }
-                while (thePosition < l);
+                while (thePosition < length);
             }
-            msgbytes = holder.FormatSend((byte) 0x11, btxt, 0x12);
+            msgbytes = holder.FormatSend((byte) 0x11, data, 0x12);
             success = true;
         }
         finally
