@@ -5,17 +5,17 @@ using System;
 /// </summary>
 class ConfigureCommand
 {
-    public TBasePowerLevel Channel;
-    public TAddressMode Switch;
-    public TBand SampleRate;
-    public TMenuAccess Level;
-    public bool autoRange;
-    public bool filterEnabled;
-    public bool outputEnabled;
-    public bool testMode;
-    public TPingTimer Filter;
-    public bool lowPower;
-    public bool sleepEnabled;
+    public TBasePowerLevel PowerLevel;
+    public TAddressMode Addressing;
+    public TBand AvoidWifi;
+    public TMenuAccess MenuAccessLevel;
+    public bool receiveArrow;
+    public bool showReceived;
+    public bool showSending;
+    public bool autoConnect;
+    public TPingTimer PingTimer;
+    public bool hideBatteryIcon;
+    public bool hideAntennaIcon;
 
     public byte[] ToBytes()
     {
@@ -28,45 +28,46 @@ class ConfigureCommand
         {
             holder = created;
             data = new byte[8];
-            data[0] = (byte) this.Channel;
-            data[1] = (byte) this.Switch;
-            data[2] = (byte) this.Level;
-            // Byte 3 flags: auto range 1, filter enabled 2, output 4, test mode 8, filter level in
-            // bits 4-5 (0x10 low, 0x20 medium, 0x30 high), low power 0x40, sleep 0x80.
+            data[0] = (byte) this.PowerLevel;
+            data[1] = (byte) this.Addressing;
+            data[2] = (byte) this.MenuAccessLevel;
+            // Byte 3 flags: receive arrow 1, show received 2, show sending 4, auto connect 8, ping
+            // timer in bits 4-5 (0x10 2 s, 0x20 5 s, 0x30 10 s), hide battery icon 0x40, hide
+            // antenna icon 0x80.
             data[3] = 0;
-            if (this.autoRange)
+            if (this.receiveArrow)
             {
                 data[3] = (byte) (data[3] + 1);
             }
-            if (this.filterEnabled)
+            if (this.showReceived)
             {
                 data[3] = (byte) (data[3] + 2);
             }
-            if (this.outputEnabled)
+            if (this.showSending)
             {
                 data[3] = (byte) (data[3] + 4);
             }
-            if (this.testMode)
+            if (this.autoConnect)
             {
                 data[3] = (byte) (data[3] + 8);
             }
-            if (this.Filter == TPingTimer.pt2Secs)
+            if (this.PingTimer == TPingTimer.pt2Secs)
             {
                 data[3] = (byte) (data[3] + 0x10);
             }
-            if (this.Filter == TPingTimer.pt5Secs)
+            if (this.PingTimer == TPingTimer.pt5Secs)
             {
                 data[3] = (byte) (data[3] + 0x20);
             }
-            if (this.Filter == TPingTimer.pt10Secs)
+            if (this.PingTimer == TPingTimer.pt10Secs)
             {
                 data[3] = (byte) (data[3] + 0x30);
             }
-            if (this.lowPower)
+            if (this.hideBatteryIcon)
             {
                 data[3] = (byte) (data[3] + 0x40);
             }
-            if (this.sleepEnabled)
+            if (this.hideAntennaIcon)
             {
                 data[3] = (byte) (data[3] + 0x80);
             }
@@ -76,7 +77,7 @@ class ConfigureCommand
             data[7] = 0;
             // Bytes 4-7 are two low/high pairs that the decoder matches back into a preset. Custom
             // sends the same 1/75 pairs as Full. A value with no case sends zeros.
-            switch (this.SampleRate)
+            switch (this.AvoidWifi)
             {
                 case TBand.b74_76:
                     data[4] = 1;
@@ -147,21 +148,21 @@ class ConfigureCommand
     }
 
     /// <summary>
-    /// Defaults to all channels, switch on, the Full pairs, normal level, and auto range, filter
-    /// and output enabled.
+    /// Defaults to high power, static addressing, the b74_76 pairs, limited menu access, and the
+    /// receive arrow, received and sending shown.
     /// </summary>
     public ConfigureCommand()
     {
-        this.Channel = TBasePowerLevel.plHigh75mW;
-        this.Switch = TAddressMode.amStatic;
-        this.SampleRate = TBand.b74_76;
-        this.Level = TMenuAccess.maLimited;
-        this.autoRange = true;
-        this.filterEnabled = true;
-        this.outputEnabled = true;
-        this.testMode = false;
-        this.Filter = 0;
-        this.lowPower = false;
-        this.sleepEnabled = false;
+        this.PowerLevel = TBasePowerLevel.plHigh75mW;
+        this.Addressing = TAddressMode.amStatic;
+        this.AvoidWifi = TBand.b74_76;
+        this.MenuAccessLevel = TMenuAccess.maLimited;
+        this.receiveArrow = true;
+        this.showReceived = true;
+        this.showSending = true;
+        this.autoConnect = false;
+        this.PingTimer = 0;
+        this.hideBatteryIcon = false;
+        this.hideAntennaIcon = false;
     }
 }
