@@ -3,21 +3,21 @@
 /// </summary>
 class FeatureFlags
 {
-    public bool Option1;
-    public bool Option2;
-    public bool Option3;
-    public bool Option4;
-    public bool Option5;
-    public bool Option6;
-    public bool Option7;
-    public bool Option8;
-    public bool Option9;
-    public bool Option10;
-    public bool Option11;
-    public bool Option12;
-    public bool Option13;
-    public bool Option14;
-    public bool Option15;
-    public bool Option16;
-    public bool Option17;
+    public bool Key1;
+    public bool Key2;
+    public bool Key3;
+    public bool Key4;
+    public bool Key5;
+    public bool Key6;
+    public bool Key7;
+    public bool Key8;
+    public bool Key9;
+    public bool Key0;
+    public bool Sym;
+    public bool Alert;
+    public bool SoftLeft;
+    public bool SoftMid;
+    public bool SoftRight;
+    public bool Scan;
+    public bool Link;
 }

@@ -6,11 +6,11 @@ using System;
 class WriteSettingsCommand : IDisposable
 {
     public FeatureFlags Features;
-    public TAnswerType Timing;
-    public TLineOnePrompt Quality;
-    public byte Level;
-    public string Label;
-    public bool extended;
+    public TAnswerType AnswerType;
+    public TLineOnePrompt LineOnePrompt;
+    public byte QuestionNumber;
+    public string Answer;
+    public bool smsEntry;
 
     /// <summary>
     /// Every feature starts enabled, so byte 0 and byte 1 start as zero.
@@ -19,25 +19,25 @@ class WriteSettingsCommand : IDisposable
     {
         FeatureFlags features = new FeatureFlags();
         this.Features = features;
-        features.Option1 = true;
-        features.Option2 = true;
-        features.Option3 = true;
-        features.Option4 = true;
-        features.Option5 = true;
-        features.Option6 = true;
-        features.Option7 = true;
-        features.Option8 = true;
-        features.Option9 = true;
-        features.Option10 = true;
-        features.Option11 = true;
-        features.Option12 = true;
-        features.Option13 = true;
-        features.Option14 = true;
-        features.Option15 = true;
-        features.Option16 = true;
-        features.Option17 = true;
-        this.Label = "";
-        this.extended = false;
+        features.Key1 = true;
+        features.Key2 = true;
+        features.Key3 = true;
+        features.Key4 = true;
+        features.Key5 = true;
+        features.Key6 = true;
+        features.Key7 = true;
+        features.Key8 = true;
+        features.Key9 = true;
+        features.Key0 = true;
+        features.Sym = true;
+        features.Alert = true;
+        features.SoftLeft = true;
+        features.SoftMid = true;
+        features.SoftRight = true;
+        features.Scan = true;
+        features.Link = true;
+        this.Answer = "";
+        this.smsEntry = false;
     }
 
     public byte[] ToBytes()
@@ -62,85 +62,85 @@ class WriteSettingsCommand : IDisposable
                 theIndex = theIndex + 1;
             }
             while (theIndex < 0x12);
-            // Bits are inverted, so a set bit means disabled. Option10 takes bit 0 and Options 1-7
-            // take bits 1-7, so the order is not numeric.
-            if (!this.Features.Option10)
+            // Bits are inverted, so a set bit means disabled. Key0 takes bit 0 and Keys 1-7
+            // take bits 1-7.
+            if (!this.Features.Key0)
             {
                 data[0] = (byte) (data[0] + 1);
             }
-            if (!this.Features.Option1)
+            if (!this.Features.Key1)
             {
                 data[0] = (byte) (data[0] + 2);
             }
-            if (!this.Features.Option2)
+            if (!this.Features.Key2)
             {
                 data[0] = (byte) (data[0] + 4);
             }
-            if (!this.Features.Option3)
+            if (!this.Features.Key3)
             {
                 data[0] = (byte) (data[0] + 8);
             }
-            if (!this.Features.Option4)
+            if (!this.Features.Key4)
             {
                 data[0] = (byte) (data[0] + 0x10);
             }
-            if (!this.Features.Option5)
+            if (!this.Features.Key5)
             {
                 data[0] = (byte) (data[0] + 0x20);
             }
-            if (!this.Features.Option6)
+            if (!this.Features.Key6)
             {
                 data[0] = (byte) (data[0] + 0x40);
             }
-            if (!this.Features.Option7)
+            if (!this.Features.Key7)
             {
                 data[0] = (byte) (data[0] + 0x80);
             }
-            // Byte 1 holds Options 8, 9 and 11-15 in bits 0-6.
-            if (!this.Features.Option8)
+            // Byte 1 holds Key8, Key9, Sym, Alert and the three soft keys in bits 0-6.
+            if (!this.Features.Key8)
             {
                 data[1] = (byte) (data[1] + 1);
             }
-            if (!this.Features.Option9)
+            if (!this.Features.Key9)
             {
                 data[1] = (byte) (data[1] + 2);
             }
-            if (!this.Features.Option11)
+            if (!this.Features.Sym)
             {
                 data[1] = (byte) (data[1] + 4);
             }
-            if (!this.Features.Option12)
+            if (!this.Features.Alert)
             {
                 data[1] = (byte) (data[1] + 8);
             }
-            if (!this.Features.Option13)
+            if (!this.Features.SoftLeft)
             {
                 data[1] = (byte) (data[1] + 0x10);
             }
-            if (!this.Features.Option14)
+            if (!this.Features.SoftMid)
             {
                 data[1] = (byte) (data[1] + 0x20);
             }
-            if (!this.Features.Option15)
+            if (!this.Features.SoftRight)
             {
                 data[1] = (byte) (data[1] + 0x40);
             }
             features = this.Features;
-            // Options 16 and 17 share bit 7, which is set if either one is disabled.
-            if (!features.Option16 || !features.Option17)
+            // Scan and Link share bit 7, which is set if either one is disabled.
+            if (!features.Scan || !features.Link)
             {
                 data[1] = (byte) (data[1] + 0x80);
             }
-            if (this.extended)
+            if (this.smsEntry)
             {
                 data[2] = (byte) (data[2] + 1);
             }
-            data[3] = (byte) this.Timing;
-            data[4] = (byte) this.Quality;
-            data[5] = this.Level;
-            // Up to 12 label chars go into bytes 6-17. An '@' becomes a zero byte, and bytes past
-            // the label stay zero.
-            length = this.Label.Length;
+            data[3] = (byte) this.AnswerType;
+            data[4] = (byte) this.LineOnePrompt;
+            data[5] = this.QuestionNumber;
+            // Up to 12 answer chars go into bytes 6-17. An '@' becomes a zero byte, and bytes past
+            // the answer stay zero.
+            length = this.Answer.Length;
             if (length > 12)
             {
                 length = 12;
@@ -150,9 +150,9 @@ class WriteSettingsCommand : IDisposable
             {
                 do
                 {
-                    if (this.Label[thePosition] != '@')
+                    if (this.Answer[thePosition] != '@')
                     {
-                        data[thePosition + 6] = (byte) this.Label[thePosition];
+                        data[thePosition + 6] = (byte) this.Answer[thePosition];
                     }
                     else
                     {
