@@ -1,24 +1,24 @@
 using System;
 
 /// <summary>
-/// Command 0x10. Byte 0 is the profile, byte 1 is always zero, and byte 2 packs the options as 1, 2
-/// and 4.
+/// Command 0x10. Byte 0 is the polling groups, byte 1 is always zero, and byte 2 packs the options
+/// as 1, 2 and 4.
 /// </summary>
 class FlagsCommand
 {
-    public byte Profile;
-    public bool optionOne;
-    public bool optionTwo;
-    public bool optionThree;
+    public byte PollingGroups;
+    public bool keypadsOn;
+    public bool powerKeyDisabled;
+    public bool scrollFaster;
 
     /// <summary>
-    /// Profile is left at its default of zero.
+    /// PollingGroups is left at its default of zero.
     /// </summary>
     public FlagsCommand()
     {
-        this.optionOne = false;
-        this.optionTwo = false;
-        this.optionThree = false;
+        this.keypadsOn = false;
+        this.powerKeyDisabled = false;
+        this.scrollFaster = false;
     }
 
     public byte[] ToBytes()
@@ -33,18 +33,18 @@ class FlagsCommand
         {
             holder = created;
             data = new byte[3];
-            data[0] = this.Profile;
+            data[0] = this.PollingGroups;
             data[1] = 0;
             data[2] = 0;
-            if (this.optionOne)
+            if (this.keypadsOn)
             {
                 data[2] = 1;
             }
-            if (this.optionTwo)
+            if (this.powerKeyDisabled)
             {
                 data[2] = (byte) (data[2] + 2);
             }
-            if (this.optionThree)
+            if (this.scrollFaster)
             {
                 data[2] = (byte) (data[2] + 4);
             }
