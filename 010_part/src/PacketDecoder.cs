@@ -10,21 +10,21 @@ class PacketDecoder : IDisposable
 {
     ASCIIEncoding encoding;
     public bool hasStatus;
-    public bool hasVersion;
+    public bool hasDeviceInfo;
     public bool hasSettings;
     public bool hasReading;
     public bool hasExtendedReading;
-    public bool isModeOne;
+    public bool isJoinRequest;
     public bool hasError;
-    public bool isModeTwo;
-    public bool hasPortData;
-    public bool hasQueueData;
+    public bool isLoginRequest;
+    public bool hasTrainingData;
+    public bool hasTrainingAck;
     public TBasePropertiesSaved DeviceInfo;
     public TBaseProperties Settings;
     public TKeypadData Reading;
     public TBaseAcknowledge StatusInfo;
-    public TTrainingData PortData;
-    public TTrainingAck QueueData;
+    public TTrainingData TrainingData;
+    public TTrainingAck TrainingAck;
     public TError ErrorInfo;
     public bool ReservedFlagA;
     public bool ReservedFlagB;
@@ -37,7 +37,7 @@ class PacketDecoder : IDisposable
         int position;
         int flagIndex;
         int length;
-        int size;
+        int keypadId;
         int count;
         char[] chars = null;
         byte current;
@@ -46,15 +46,15 @@ class PacketDecoder : IDisposable
         // Every flag is cleared first so nothing from the previous packet survives, even when this
         // one throws.
         this.hasStatus = false;
-        this.hasVersion = false;
+        this.hasDeviceInfo = false;
         this.hasSettings = false;
         this.hasReading = false;
-        this.isModeOne = false;
-        this.isModeTwo = false;
+        this.isJoinRequest = false;
+        this.isLoginRequest = false;
         this.hasError = false;
         this.hasExtendedReading = false;
-        this.hasPortData = false;
-        this.hasQueueData = false;
+        this.hasTrainingData = false;
+        this.hasTrainingAck = false;
         // Reply directives are the request code plus 128. For example, 0x81 (129) is the version
         // reply and 0xFF (255) is an error.
         directive = packet[1];
@@ -65,7 +65,7 @@ class PacketDecoder : IDisposable
                 break;
 
             case 1:
-                this.hasVersion = true;
+                this.hasDeviceInfo = true;
                 break;
 
             case 2:
@@ -81,11 +81,11 @@ class PacketDecoder : IDisposable
                 break;
 
             case 18:
-                this.hasPortData = true;
+                this.hasTrainingData = true;
                 break;
 
             case 19:
-                this.hasQueueData = true;
+                this.hasTrainingAck = true;
                 break;
 
             case 127:
@@ -103,14 +103,14 @@ class PacketDecoder : IDisposable
             this.StatusInfo.lastMTC = packet[3];
             this.StatusInfo.acceptedMsgs = packet[4];
         }
-        if (this.hasVersion)
+        if (this.hasDeviceInfo)
         {
             this.DeviceInfo.productID = packet[3];
             // Three big-endian bytes form a 24-bit serial. For example, 0x01 0x02 0x0A gives
             // 0x01020A, shown as "01020A". PadLeft keeps the six digits when the high byte is
             // zero.
-            uint versionSerial = ((((uint) packet[4]) << 8) | packet[5]) << 8 | packet[6];
-            this.DeviceInfo.BaseSerial = versionSerial.ToString("X").PadLeft(6, '0');
+            uint deviceSerial = ((((uint) packet[4]) << 8) | packet[5]) << 8 | packet[6];
+            this.DeviceInfo.BaseSerial = deviceSerial.ToString("X").PadLeft(6, '0');
             this.DeviceInfo.BaseName = "";
             // The payload holds the kind byte and three serial bytes ahead of the text, hence
             // length - 4. A length below 4 makes this allocation throw.
@@ -251,14 +251,14 @@ class PacketDecoder : IDisposable
             reading = this.Reading;
             if (reading.PacketType == 1)
             {
-                // Kinds 1 and 2 are reported through isModeOne or isModeTwo instead of hasReading.
-                // hasExtendedReading is left as it was.
-                this.isModeOne = true;
+                // Kinds 1 and 2 are reported through isJoinRequest or isLoginRequest instead of
+                // hasReading. hasExtendedReading is left as it was.
+                this.isJoinRequest = true;
                 this.hasReading = false;
             }
             if (reading.PacketType == 2)
             {
-                this.isModeTwo = true;
+                this.isLoginRequest = true;
                 this.hasReading = false;
             }
             uint readingSerial = ((((uint) packet[4]) << 8) | packet[5]) << 8 | packet[6];
@@ -311,37 +311,37 @@ class PacketDecoder : IDisposable
                 }
             }
         }
-        // Only port and queue decoding is guarded. A failure shows a message box and parsing goes
-        // on to the error block.
+        // Only training data and acknowledgement decoding is guarded. A failure shows a message
+        // box and parsing goes on to the error block.
         try
         {
-            if (this.hasPortData)
+            if (this.hasTrainingData)
             {
-                uint portSerial = ((((uint) packet[3]) << 8) | packet[4]) << 8 | packet[5];
-                this.PortData.SerialNumber = portSerial.ToString("X").PadLeft(6, '0');
-                this.PortData.BatteryLevel = packet[6];
-                byte portMinor = (byte) packet[8];
-                byte portMajor = (byte) packet[7];
-                this.PortData.FirmwareVersion = portMajor.ToString() + '.' + portMinor.ToString().PadLeft(2, '0');
-                this.PortData.RequestedBaseID = packet[9];
-                this.PortData.CurrentBaseID = packet[10];
-                this.PortData.Group = packet[11];
-                this.PortData.Address = packet[12];
+                uint trainingSerial = ((((uint) packet[3]) << 8) | packet[4]) << 8 | packet[5];
+                this.TrainingData.SerialNumber = trainingSerial.ToString("X").PadLeft(6, '0');
+                this.TrainingData.BatteryLevel = packet[6];
+                byte trainingMinor = (byte) packet[8];
+                byte trainingMajor = (byte) packet[7];
+                this.TrainingData.FirmwareVersion = trainingMajor.ToString() + '.' + trainingMinor.ToString().PadLeft(2, '0');
+                this.TrainingData.RequestedBaseID = packet[9];
+                this.TrainingData.CurrentBaseID = packet[10];
+                this.TrainingData.Group = packet[11];
+                this.TrainingData.Address = packet[12];
             }
-            if (this.hasQueueData)
+            if (this.hasTrainingAck)
             {
-                uint queueSerial = ((((uint) packet[3]) << 8) | packet[4]) << 8 | packet[5];
-                this.QueueData.SerialNumber = queueSerial.ToString("X").PadLeft(6, '0');
-                this.QueueData.BatteryLevel = packet[6];
-                byte queueMinor = (byte) packet[8];
-                byte queueMajor = (byte) packet[7];
-                this.QueueData.FirmwareVersion = queueMajor.ToString() + '.' + queueMinor.ToString().PadLeft(2, '0');
-                this.QueueData.BaseID = packet[9];
-                // Queue size is decimal-weighted, byte 10 as hundreds plus byte 11. For example, 3
+                uint ackSerial = ((((uint) packet[3]) << 8) | packet[4]) << 8 | packet[5];
+                this.TrainingAck.SerialNumber = ackSerial.ToString("X").PadLeft(6, '0');
+                this.TrainingAck.BatteryLevel = packet[6];
+                byte ackMinor = (byte) packet[8];
+                byte ackMajor = (byte) packet[7];
+                this.TrainingAck.FirmwareVersion = ackMajor.ToString() + '.' + ackMinor.ToString().PadLeft(2, '0');
+                this.TrainingAck.BaseID = packet[9];
+                // The keypad id is decimal-weighted, byte 10 as hundreds plus byte 11. For example, 3
                 // and 7 give 307, not 0x0307.
-                size = packet[10] * 100;
-                size = packet[11] + size;
-                this.QueueData.KeypadID = size;
+                keypadId = packet[10] * 100;
+                keypadId = packet[11] + keypadId;
+                this.TrainingAck.KeypadID = keypadId;
             }
         }
         catch (Exception caught)
@@ -393,8 +393,8 @@ class PacketDecoder : IDisposable
         this.Reading = record = new TKeypadData();
         record.UserData = string.Empty;
         this.StatusInfo = new TBaseAcknowledge();
-        this.PortData = new TTrainingData();
-        this.QueueData = new TTrainingAck();
+        this.TrainingData = new TTrainingData();
+        this.TrainingAck = new TTrainingAck();
         this.ErrorInfo = new TError();
         this.Settings.PollingGroup = new bool[5];
         this.encoding = new ASCIIEncoding();
