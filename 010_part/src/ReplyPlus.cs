@@ -213,8 +213,7 @@ internal partial class ReadUSB
 		{
 			string text;
 			byte[] bytes;
-			int errorCode = code;
-			text = message + "  Error: " + errorCode.ToString();
+			text = message + "  Error: " + code.ToString();
 			bytes = new byte[text.Length];
 			encoding.GetBytes(text, 0, text.Length, bytes, 0);
 			ErrorList.Add(bytes);
@@ -256,8 +255,7 @@ internal partial class BaseStationLink : IDisposable
 		{
 			byte[] bytes;
 			string text;
-			int errorCode = code;
-			text = message + "  Error: " + errorCode.ToString();
+			text = message + "  Error: " + code.ToString();
 			bytes = new byte[text.Length];
 			encoding.GetBytes(text, 0, text.Length, bytes, 0);
 			if (linkType == TCommType.USB)
@@ -287,9 +285,7 @@ internal partial class BaseStationLink : IDisposable
 		}
 		catch (Exception ex)
 		{
-			string message;
-			message = "SendTCPMessage() failed: " + ex.Message;
-			this.LogError(message, -1);
+			this.LogError("SendTCPMessage() failed: " + ex.Message, -1);
 		}
 
 		return sent;
@@ -359,9 +355,7 @@ internal partial class BaseStationLink : IDisposable
 				catch (Exception ex)
 				{
 					tcpSocket?.Close();
-					string message;
-					message = "General Error in creating socket and starting TCP thread: " + ex.Message;
-					this.LogError(message, 2);
+					this.LogError("General Error in creating socket and starting TCP thread: " + ex.Message, 2);
 					return null;
 				}
 			}
@@ -371,9 +365,9 @@ internal partial class BaseStationLink : IDisposable
 				{
 					IntPtr nativeName = Marshal.StringToHGlobalAnsi(this.deviceName);
 					sbyte* namePointer = (sbyte*)(nativeName.ToPointer());
-					status = global::Module1.FT_OpenEx((void*)namePointer, 1u, ref this.usbHandle);
+					status = global::Module1.FT_OpenEx(namePointer, 1u, ref this.usbHandle);
 					this.deviceName = new string(namePointer);
-					Marshal.FreeHGlobal((IntPtr)((void*)namePointer));
+					Marshal.FreeHGlobal(nativeName);
 					void* handle = this.usbHandle;
 					if (handle != null && status == 0u)
 					{
@@ -415,9 +409,7 @@ internal partial class BaseStationLink : IDisposable
 				}
 				catch (Exception ex)
 				{
-					string message;
-					message = "Error, failed to connect to the base: " + ex.Message;
-					this.LogError(message, -1);
+					this.LogError("Error, failed to connect to the base: " + ex.Message, -1);
 					return null;
 				}
 			}
@@ -466,9 +458,7 @@ internal partial class BaseStationLink : IDisposable
 					status = (int)global::Module1.FT_Close(handle);
 					if (status != 0)
 					{
-						string message;
-						message = "FT_Close failed!";
-						this.LogError(message, status);
+						this.LogError("FT_Close failed!", status);
 					}
 
 					this.usbHandle = null;
@@ -479,11 +469,8 @@ internal partial class BaseStationLink : IDisposable
 		}
 		catch (Exception ex)
 		{
-			string reason = ex.Message;
-			string message;
-			message = "Disconnect() failed: " + reason;
 			this.isConnected = false;
-			this.LogError(message, -1);
+			this.LogError("Disconnect() failed: " + ex.Message, -1);
 		}
 	}
 
@@ -535,13 +522,11 @@ internal partial class BaseStationLink : IDisposable
 	{
 		if (linkType == TCommType.USB)
 		{
-			int count = this.usbChannel.MessageList.Count();
-			return count;
+			return this.usbChannel.MessageList.Count();
 		}
 		else 
 		{
-			int count2 = this.tcpChannel.MessageList.Count();
-			return count2;
+			return this.tcpChannel.MessageList.Count();
 		}
 	}
 
@@ -559,8 +544,7 @@ internal partial class BaseStationLink : IDisposable
 		}
 
 		// With nothing queued, or the queue switched off, the text is empty.
-		string text = data == null ? string.Empty : encoding.GetString(data, 0, data.Length);
-		return text;
+		return data == null ? string.Empty : encoding.GetString(data, 0, data.Length);
 	}
 
 	public string ReadLog()
@@ -580,8 +564,7 @@ internal partial class BaseStationLink : IDisposable
 		}
 
 		// With nothing queued, or the queue switched off, the text is empty.
-		string text = data == null ? string.Empty : encoding.GetString(data, 0, data.Length);
-		return text;
+		return data == null ? string.Empty : encoding.GetString(data, 0, data.Length);
 	}
 
 	public string ReadEvents()
@@ -601,8 +584,7 @@ internal partial class BaseStationLink : IDisposable
 		}
 
 		// With nothing queued, or the queue switched off, the text is empty.
-		string text = data == null ? string.Empty : encoding.GetString(data, 0, data.Length);
-		return text;
+		return data == null ? string.Empty : encoding.GetString(data, 0, data.Length);
 	}
 
 	public byte[] ReadPacketAt(int index)
@@ -804,8 +786,7 @@ internal class NativeUnicodeString : ResourceBase, IDisposable
 	private IntPtr buffer;
 	public unsafe NativeUnicodeString(char** target, string text)
 	{
-		IntPtr allocated = Marshal.StringToHGlobalUni(text);
-		buffer = allocated;
+		buffer = Marshal.StringToHGlobalUni(text);
 		*target = (char*)buffer.ToPointer();
 	}
 
