@@ -17,7 +17,7 @@ class TMTC1A
             holder = new TWRS970();
             byte[] txBytes = new byte[1];
             txBytes[0] = (byte)Symbol;
-            messageBytes = holder.FormatSend((byte)0x1a, txBytes, (int)txBytes.Length);
+            messageBytes = holder.FormatSend((byte)0x1a, txBytes, txBytes.Length);
             success = true;
         }
         finally

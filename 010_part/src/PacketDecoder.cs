@@ -97,7 +97,7 @@ class PacketDecoder : IDisposable
                 // false.
                 throw new Exception("Invalid directive received: " + directive);
         }
-        length = (int) packet[2];
+        length = packet[2];
         if (this.hasStatus)
         {
             this.StatusInfo.lastMTC = packet[3];
@@ -141,8 +141,8 @@ class PacketDecoder : IDisposable
         {
             this.Settings.BaseID = packet[3];
             this.Settings.BaseAddress = packet[4];
-            byte settingsMinor = (byte) packet[6];
-            byte settingsMajor = (byte) packet[5];
+            byte settingsMinor = packet[6];
+            byte settingsMajor = packet[5];
             // Version label is major.minor, with minor padded to two digits. For example, 1 and 5
             // give "1.05".
             this.Settings.FirmwareVersion = settingsMajor.ToString() + '.' + settingsMinor.ToString().PadLeft(2, '0');
@@ -273,8 +273,8 @@ class PacketDecoder : IDisposable
             reading = this.Reading;
             reading.TimeStamp = reading.TimeStamp * 50;
             this.Reading.BatteryLevel = packet[11];
-            byte readingMinor = (byte) packet[13];
-            byte readingMajor = (byte) packet[12];
+            byte readingMinor = packet[13];
+            byte readingMajor = packet[12];
             this.Reading.FirmwareVersion = readingMajor.ToString() + '.' + readingMinor.ToString().PadLeft(2, '0');
             this.Reading.Ping = false;
             this.Reading.MsgAck = false;
@@ -320,8 +320,8 @@ class PacketDecoder : IDisposable
                 uint trainingSerial = ((((uint) packet[3]) << 8) | packet[4]) << 8 | packet[5];
                 this.TrainingData.SerialNumber = trainingSerial.ToString("X").PadLeft(6, '0');
                 this.TrainingData.BatteryLevel = packet[6];
-                byte trainingMinor = (byte) packet[8];
-                byte trainingMajor = (byte) packet[7];
+                byte trainingMinor = packet[8];
+                byte trainingMajor = packet[7];
                 this.TrainingData.FirmwareVersion = trainingMajor.ToString() + '.' + trainingMinor.ToString().PadLeft(2, '0');
                 this.TrainingData.RequestedBaseID = packet[9];
                 this.TrainingData.CurrentBaseID = packet[10];
@@ -333,8 +333,8 @@ class PacketDecoder : IDisposable
                 uint ackSerial = ((((uint) packet[3]) << 8) | packet[4]) << 8 | packet[5];
                 this.TrainingAck.SerialNumber = ackSerial.ToString("X").PadLeft(6, '0');
                 this.TrainingAck.BatteryLevel = packet[6];
-                byte ackMinor = (byte) packet[8];
-                byte ackMajor = (byte) packet[7];
+                byte ackMinor = packet[8];
+                byte ackMajor = packet[7];
                 this.TrainingAck.FirmwareVersion = ackMajor.ToString() + '.' + ackMinor.ToString().PadLeft(2, '0');
                 this.TrainingAck.BaseID = packet[9];
                 // The keypad id is decimal-weighted, byte 10 as hundreds plus byte 11. For example, 3

@@ -51,9 +51,9 @@ internal class ScheduleRequest
 				do
 				{
 					TLongMessages current = enumerator.Current;
-					array[offset] = (byte)current.KeypadGroup;
+					array[offset] = current.KeypadGroup;
 					offset++;
-					array[offset] = (byte)current.KeypadAddress;
+					array[offset] = current.KeypadAddress;
 					offset++;
 					int j = 0;
 					if (0 < current.Message.Length)
@@ -84,7 +84,7 @@ internal class ScheduleRequest
 					{
 						offset = 19 - current.Message.Length + offset;
 					}
-					array[offset] = (byte)current.MessageCounter;
+					array[offset] = current.MessageCounter;
 					offset++;
 					// The low 5 bits come from PacketNumber, bit 6 marks MorePackets and bit 7 marks
 					// CodePacketNumber.

@@ -47,9 +47,9 @@ internal class SlotBatchRequest
 			{
 				do
 				{
-					array[offset] = (byte)this.Slots[slot].KeypadGroup;
+					array[offset] = this.Slots[slot].KeypadGroup;
 					offset++;
-					array[offset] = (byte)this.Slots[slot].KeypadAddress;
+					array[offset] = this.Slots[slot].KeypadAddress;
 					offset++;
 					int j = 0;
 					if (0 < this.Slots[slot].Message.Length)
@@ -80,7 +80,7 @@ internal class SlotBatchRequest
 					{
 						offset = 19 - this.Slots[slot].Message.Length + offset;
 					}
-					array[offset] = (byte)this.Slots[slot].MessageCounter;
+					array[offset] = this.Slots[slot].MessageCounter;
 					offset++;
 					array[offset] = (byte)(this.Slots[slot].PacketNumber & 0x1F);
 					if (this.Slots[slot].MorePackets)
