@@ -214,8 +214,8 @@ class PacketDecoder : IDisposable
                 this.Settings.KeylockFeedBack = true;
             else
                 this.Settings.KeylockFeedBack = false;
-            // Bits 4-5 of byte 18 hold a 2-bit value, the same layout MeasureCommand uses for its
-            // Mode bits in data[4].
+            // Bits 4-5 of byte 18 hold a 2-bit value, the same layout TMTC3 uses for its PadTimer
+            // bits in data[4].
             this.Settings.PadPowerTimer = (TPowerTimer) ((packet[18] >> 4) & 3);
             if ((packet[19] & 1) == 1)
                 this.Settings.ReceiveArrowFlash = true;
