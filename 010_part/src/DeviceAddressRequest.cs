@@ -4,24 +4,24 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 /// <summary>
-/// Six-byte payload: a 3-byte address, then group, channel and an active flag, sent under code 34.
+/// Six-byte payload: a 3-byte serial, then group, address and a login flag, sent under code 34.
 /// </summary>
 internal class DeviceAddressRequest
 {
-	public string HexAddress;
+	public string Serial;
 
 	public byte Group;
 
-	public byte Channel;
+	public byte Address;
 
-	public bool Active;
+	public bool Login;
 
 	public DeviceAddressRequest()
 	{
-		this.HexAddress = "";
+		this.Serial = "";
 		this.Group = 0;
-		this.Channel = 0;
-		this.Active = false;
+		this.Address = 0;
+		this.Login = false;
 	}
 
 	public byte[] Encode()
@@ -35,15 +35,15 @@ internal class DeviceAddressRequest
 		{
 			holder = created;
 			array = new byte[6];
-			// HexAddress must be valid hex or int.Parse throws. Only its low 24 bits are sent,
+			// Serial must be valid hex or int.Parse throws. Only its low 24 bits are sent,
 			// most significant byte first.
-			int address = int.Parse(this.HexAddress, NumberStyles.HexNumber);
-			array[0] = (byte)(address >> 16);
-			array[1] = (byte)(address >> 8);
-			array[2] = (byte)address;
+			int serial = int.Parse(this.Serial, NumberStyles.HexNumber);
+			array[0] = (byte)(serial >> 16);
+			array[1] = (byte)(serial >> 8);
+			array[2] = (byte)serial;
 			array[3] = this.Group;
-			array[4] = this.Channel;
-			array[5] = (byte)(this.Active ? 1 : 0);
+			array[4] = this.Address;
+			array[5] = (byte)(this.Login ? 1 : 0);
 			result = holder.FormatSend(34, array, 6);
 			success = true;
 		}

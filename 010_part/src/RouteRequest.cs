@@ -4,25 +4,25 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 /// <summary>
-/// Same address layout as DeviceAddressRequest, except the last byte carries Priority. Sent under
+/// Same serial layout as DeviceAddressRequest, except the last byte carries BaseID. Sent under
 /// code 36.
 /// </summary>
 internal class RouteRequest
 {
-	public string HexAddress;
+	public string Serial;
 
 	public byte Group;
 
-	public byte Channel;
+	public byte Address;
 
-	public byte Priority;
+	public byte BaseID;
 
 	public RouteRequest()
 	{
-		this.HexAddress = string.Empty;
+		this.Serial = string.Empty;
 		this.Group = 0;
-		this.Channel = 0;
-		this.Priority = 0;
+		this.Address = 0;
+		this.BaseID = 0;
 	}
 
 	public byte[] Encode()
@@ -36,13 +36,13 @@ internal class RouteRequest
 		{
 			holder = created;
 			array = new byte[6];
-			int address = int.Parse(this.HexAddress, NumberStyles.HexNumber);
-			array[0] = (byte)(address >> 16);
-			array[1] = (byte)(address >> 8);
-			array[2] = (byte)address;
+			int serial = int.Parse(this.Serial, NumberStyles.HexNumber);
+			array[0] = (byte)(serial >> 16);
+			array[1] = (byte)(serial >> 8);
+			array[2] = (byte)serial;
 			array[3] = this.Group;
-			array[4] = this.Channel;
-			array[5] = this.Priority;
+			array[4] = this.Address;
+			array[5] = this.BaseID;
 			result = holder.FormatSend(36, array, 6);
 			success = true;
 		}

@@ -4,14 +4,14 @@ using System.Windows.Forms;
 
 internal class SetpointRequest
 {
-	public int Temperature;
+	public int Address;
 
-	public bool Override;
+	public bool LoggedIn;
 
 	public SetpointRequest()
 	{
-		this.Temperature = 0;
-		this.Override = false;
+		this.Address = 0;
+		this.LoggedIn = false;
 	}
 
 	public byte[] Encode()
@@ -24,30 +24,30 @@ internal class SetpointRequest
 		try
 		{
 			holder = created;
-			// Temperature is split into a hundreds byte and a remainder. For example, 250 gives 2
+			// Address is split into a hundreds byte and a remainder. For example, 250 gives 2
 			// and 50. The boundaries are strict, so exactly 200 gives 1 and 100.
 			array = new byte[3];
 			byte hundreds = 0;
-			int temperature = this.Temperature;
-			if (temperature > 100)
+			int address = this.Address;
+			if (address > 100)
 			{
 				hundreds = 1;
 			}
-			if (temperature > 200)
+			if (address > 200)
 			{
 				hundreds = 2;
 			}
-			if (temperature > 300)
+			if (address > 300)
 			{
 				hundreds = 3;
 			}
-			if (temperature > 400)
+			if (address > 400)
 			{
 				hundreds = 4;
 			}
 			array[0] = hundreds;
-			array[1] = (byte)(this.Temperature - hundreds * 100);
-			if (this.Override)
+			array[1] = (byte)(this.Address - hundreds * 100);
+			if (this.LoggedIn)
 			{
 				array[2] = 1;
 			}
