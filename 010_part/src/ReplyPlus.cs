@@ -744,7 +744,7 @@ internal class NativeStringHolder : ResourceBase, IDisposable
 		sbyte* pointer = buffer;
 		if (pointer != null)
 		{
-			global::Module1.e((void*)pointer);
+			global::Module1.e(pointer);
 		}
 	}
 
@@ -753,7 +753,7 @@ internal class NativeStringHolder : ResourceBase, IDisposable
 		sbyte* pointer = buffer;
 		if (pointer != null)
 		{
-			global::Module1.e((void*)pointer);
+			global::Module1.e(pointer);
 		}
 	}
 
@@ -764,7 +764,7 @@ internal class NativeStringHolder : ResourceBase, IDisposable
 			sbyte* pointer = buffer;
 			if (pointer != null)
 			{
-				global::Module1.e((void*)pointer);
+				global::Module1.e(pointer);
 			}
 		}
 		else
