@@ -47,7 +47,7 @@ namespace DSII970Lib
 				0x1b, 0xcc, 0xc0, 0x59, 0x50, 0xac });
 			IConnectionPoint pConnectionPoint = null;
 			m_ConnectionPointContainer.FindConnectionPoint(ref  guid, out  pConnectionPoint);
-			m_ConnectionPoint = (IConnectionPoint )pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 
 			// Create the collection of client event sink helpers
 			m_aEventSinkHelpers = new ArrayList();
