@@ -8,7 +8,7 @@ namespace DSII970Lib
 	/// </summary>
 	[Guid("F97DC840-BE7A-42B9-AABB-1BCCC05950AC")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	[TypeLibType(4112)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface _DDsii970Events
 	{
