@@ -12,9 +12,9 @@ namespace DSIGRAPHLib
         private void Init()
         {
             IConnectionPoint pCP = null;
-            Guid tmp = new Guid(new byte[]{249, 54, 86, 103, 215, 246, 226, 77, 146, 96, 11, 240, 164, 174, 147, 207});
+            Guid eventsIid = new Guid(new byte[]{249, 54, 86, 103, 215, 246, 226, 77, 146, 96, 11, 240, 164, 174, 147, 207});
             // FindConnectionPoint takes the GUID by ref, so it is held in a local first.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out pCP);
             m_ConnectionPoint = (IConnectionPoint)pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
