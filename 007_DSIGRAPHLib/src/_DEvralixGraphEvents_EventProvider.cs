@@ -15,7 +15,7 @@ namespace DSIGRAPHLib
             Guid eventsIid = new Guid(new byte[]{249, 54, 86, 103, 215, 246, 226, 77, 146, 96, 11, 240, 164, 174, 147, 207});
             // FindConnectionPoint takes the GUID by ref, so it is held in a local first.
             m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public _DEvralixGraphEvents_EventProvider(object pUnk_ConnectionPointContainer)
