@@ -8,7 +8,7 @@ namespace DSIGRAPHLib
     /// </summary>
     [Guid("675636F9-F6D7-4DE2-9260-0BF0A4AE93CF")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibType(4112)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface _DEvralixGraphEvents
     {

@@ -6,7 +6,7 @@ namespace DSIGRAPHLib
     /// empty like the dispinterface.
     /// </summary>
     [ComEventInterface(typeof(_DEvralixGraphEvents), typeof(_DEvralixGraphEvents_EventProvider))]
-    [TypeLibType(16)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public interface _DEvralixGraphEvents_Event
     {
