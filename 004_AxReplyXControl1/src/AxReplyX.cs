@@ -777,9 +777,7 @@ namespace AxReplyXControl1
 			if (this.ocx == null) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CheckForAnyReplyDevice", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool ret_CheckForAnyReplyDevice = this.ocx.CheckForAnyReplyDevice(port);
-
-			return ret_CheckForAnyReplyDevice;
+			return this.ocx.CheckForAnyReplyDevice(port);
 		}
 
 		public virtual ReplyXControl1.TxrstReplyModel CheckForReplyDevice(int port, ReplyXControl1.TxrstReplyModel model)
@@ -787,9 +785,7 @@ namespace AxReplyXControl1
 			if (this.ocx == null) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CheckForReplyDevice", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ReplyXControl1.TxrstReplyModel ret_CheckForReplyDevice = this.ocx.CheckForReplyDevice(port, model);
-
-			return ret_CheckForReplyDevice;
+			return this.ocx.CheckForReplyDevice(port, model);
 		}
 
 		public virtual void SetSubComponent(bool isSubComponent)
@@ -806,9 +802,7 @@ namespace AxReplyXControl1
 			if (this.ocx == null) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsKeypadInList", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool ret_IsKeypadInList = this.ocx.IsKeypadInList(keypadID);
-
-			return ret_IsKeypadInList;
+			return this.ocx.IsKeypadInList(keypadID);
 		}
 
 		public virtual void ClearLastError()
@@ -965,9 +959,7 @@ namespace AxReplyXControl1
 			if (this.ocx == null) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsKeyLocked", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool ret_IsKeyLocked = this.ocx.IsKeyLocked(sKey);
-
-			return ret_IsKeyLocked;
+			return this.ocx.IsKeyLocked(sKey);
 		}
 
 		public virtual void LockKey(string sKey)
@@ -1013,9 +1005,7 @@ namespace AxReplyXControl1
 			}
 			// The result of the control's Connect call is returned unchanged. Connection state can
 			// later be read through the Connected property.
-			bool ret_Connect = this.ocx.Connect();
-
-			return ret_Connect;
+			return this.ocx.Connect();
 		}
 
 		public virtual void Disconnect()
