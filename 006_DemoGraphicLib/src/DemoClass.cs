@@ -274,7 +274,7 @@ namespace DemoGraphicLib
                 {
                     Rectangle r1 = new Rectangle(xLeft+wAnswer+nDemo*xW,yTop+yHeight+
                         nAnswer*yH,xW,yH);
-                    float per = total != 0 ? demoData[nDemo,nAnswer]/(float)total*100.0f : 0.0f;
+                    float per = total != 0 ? demoData[nDemo,nAnswer]/total*100.0f : 0.0f;
                     DrawOneData(g, r1, per);
                     if (showBorder) { g.DrawRectangle(Pens.Black, r1); }
                 }
@@ -326,7 +326,7 @@ namespace DemoGraphicLib
                 {
                     Rectangle r2 = new Rectangle(xLeft+wDemo+nAnswer*xW,yTop+
                         yHeight+ i* yH, xW, yH);
-                    float per = total != 0 ? demoData[i, nAnswer] / (float)total * 100.0f : 0.0f;
+                    float per = total != 0 ? demoData[i, nAnswer] / total * 100.0f : 0.0f;
                     DrawOneData(g, r2, per);
                 }
             }
