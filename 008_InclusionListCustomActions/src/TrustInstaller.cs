@@ -228,11 +228,11 @@ namespace InclusionListCustomActions
             string mainFileExd = Environment.GetEnvironmentVariable("TMP") + @"\PPT11.0\DSII970Lib.exd";
             if (File.Exists(mainFileExd))
             {
-                FileInfo fineInfo = new FileInfo(mainFileExd);
+                FileInfo fileInfo = new FileInfo(mainFileExd);
 
                 // Only a cache file created before the fixed cutoff is deleted; a newer one is
                 // kept.
-                if (fineInfo.CreationTime < Convert.ToDateTime("2011-11-26"))
+                if (fileInfo.CreationTime < Convert.ToDateTime("2011-11-26"))
                 {
                     File.Delete(mainFileExd);
                 }
