@@ -34,7 +34,7 @@ namespace CYDANIA
             {
                 keyField.SetValue(KeypadQuestionOptions.Keys, FromUnlock);
             }
-            responseType[2] = false;
+            responseType[(int)TResponseType.rtAcknowledge] = false;
             byte[] sendBytes = KeypadQuestionOptions.GetSendBytes();
             if (sendToBase(sendBytes))
             {
@@ -72,7 +72,7 @@ namespace CYDANIA
             KeypadSession.KeypadsOn = !keypadsPowerDown;
             KeypadSession.PowerKeyDisabled = powerKeyDisabled;
             KeypadSession.ScrollFaster = scrollFaster;
-            responseType[2] = false;
+            responseType[(int)TResponseType.rtAcknowledge] = false;
             byte[] sendBytes = KeypadSession.GetSendBytes();
             if (!sendToBase(sendBytes))
             {
@@ -162,7 +162,7 @@ namespace CYDANIA
             numberOfMessages = messages.KeypadMessages.Count;
             if (numberOfMessages > 0)
             {
-                responseType[2] = false;
+                responseType[(int)TResponseType.rtAcknowledge] = false;
                 byte[] sendBytes = messages.GetSendBytes(numberOfMessages, 0);
                 if (sendToBase(sendBytes) && checkForResponse(TResponseType.rtAcknowledge) == TSendResult.srSuccess)
                 {

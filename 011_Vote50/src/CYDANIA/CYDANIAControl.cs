@@ -778,7 +778,7 @@ namespace CYDANIA
                 if (KeepAliveTries != 2)
                 {
                     byte[] sendBytes = new TMTC18().GetSendBytes();
-                    responseType[2] = false;
+                    responseType[(int)TResponseType.rtAcknowledge] = false;
                     sendToBase(sendBytes);
                     checkForResponse(TResponseType.rtAcknowledge);
                 }
@@ -973,7 +973,7 @@ namespace CYDANIA
             trainCommand.Group = group;
             trainCommand.Address = (byte)(keypadID - group * 100);
             trainCommand.BaseID = baseID;
-            responseType[2] = false;
+            responseType[(int)TResponseType.rtAcknowledge] = false;
             byte[] sendBytes = trainCommand.GetSendBytes();
             if (!sendToBase(sendBytes))
             {
@@ -1216,7 +1216,7 @@ namespace CYDANIA
                     KeypadQuestionOptions.Keys.SoftMid = false;
                 }
 
-                responseType[2] = false;
+                responseType[(int)TResponseType.rtAcknowledge] = false;
                 byte[] sendBytes = KeypadQuestionOptions.GetSendBytes();
                 KeypadQuestionOptions.Keys.SoftMid = softMid;
                 if (sendToBase(sendBytes))
@@ -1235,7 +1235,7 @@ namespace CYDANIA
             }
 
             TMTC21 logout = new TMTC21();
-            responseType[2] = false;
+            responseType[(int)TResponseType.rtAcknowledge] = false;
             logout.Address = address;
             byte[] sendBytes = logout.GetSendBytes();
             bool sent = sendToBase(sendBytes);
@@ -1254,7 +1254,7 @@ namespace CYDANIA
                 return;
             }
 
-            responseType[2] = false;
+            responseType[(int)TResponseType.rtAcknowledge] = false;
             TMTC20 logoutAll = new TMTC20();
             byte[] sendBytes = logoutAll.GetSendBytes();
             if (!sendToBase(sendBytes))
@@ -1429,7 +1429,7 @@ namespace CYDANIA
                     sessionName = CenterString(sessionName, 8);
                 }
 
-                responseType[2] = false;
+                responseType[(int)TResponseType.rtAcknowledge] = false;
                 TMTC15 sessionCommand = new TMTC15();
                 // The cached session changes before the base acknowledges, so it is kept even if
                 // the send fails.
@@ -2478,7 +2478,7 @@ namespace CYDANIA
                 FireError("Connection not established.");
                 return false;
             }
-            responseType[2] = false;
+            responseType[(int)TResponseType.rtAcknowledge] = false;
             TMTC0F packetControl = new TMTC0F();
             packetControl.AnswerPeriod = (byte)answerPackets;
             packetControl.MessagePeriod = (byte)messagePackets;
@@ -2531,7 +2531,7 @@ namespace CYDANIA
         private string requestBaseSettings(string serial)
         {
             FireDebug("requestBaseSettings(" + serial + ")");
-            responseType[1] = false;
+            responseType[(int)TResponseType.rtSavedBaseProperties] = false;
             byte[] sendBytes = new TMTC2().GetSendBytes();
             if (!sendToBase(sendBytes))
             {
@@ -2678,7 +2678,7 @@ namespace CYDANIA
             }
             else
             {
-                responseType[2] = false;
+                responseType[(int)TResponseType.rtAcknowledge] = false;
                 byte[] sendBytes = messages.GetSendBytes(pending);
                 if (sendToBase(sendBytes))
                 {
@@ -2786,7 +2786,7 @@ namespace CYDANIA
                             if (message[1] == 128)
                             {
                                 WaitingForAcknowledge = false;
-                                responseType[2] = true;
+                                responseType[(int)TResponseType.rtAcknowledge] = true;
                                 BaseToPC.BaseAcknowledge.lastMTC = message[3];
                                 BaseToPC.BaseAcknowledge.acceptedMsgs = message[4];
                                 Communicator.DeleteMessage(index);
@@ -2876,13 +2876,13 @@ namespace CYDANIA
                         // GetAvailableBases check the product ID right after this reply arrives.
                         productID = BaseToPC.BasePropsSaved.productID;
                         baseSerial = BaseToPC.BasePropsSaved.BaseSerial;
-                        responseType[1] = true;
+                        responseType[(int)TResponseType.rtSavedBaseProperties] = true;
                         GotBaseProperties = true;
                     }
                     if (BaseToPC.BaseProperties)
                     {
                         FireDebug("Received base properties.");
-                        responseType[0] = true;
+                        responseType[(int)TResponseType.rtBaseProperties] = true;
                         // A base-properties reply overwrites every cached setting, so the property
                         // getters reflect the base and not earlier local assignments.
                         baseChannel = BaseToPC.BaseProps.BaseID;
@@ -2941,7 +2941,7 @@ namespace CYDANIA
                             logout.Address = keypadID;
                             logout.LoggedIn = false;
                             byte[] logoutBytes = logout.GetSendBytes();
-                            responseType[2] = false;
+                            responseType[(int)TResponseType.rtAcknowledge] = false;
                             sendToBase(logoutBytes);
                             if (checkForResponse(TResponseType.rtAcknowledge) == TSendResult.srSuccess)
                             {
@@ -3596,7 +3596,7 @@ namespace CYDANIA
             {
                 return false;
             }
-            responseType[0] = false;
+            responseType[(int)TResponseType.rtBaseProperties] = false;
             TMTC5 request = new TMTC5();
             byte[] sendBytes = request.GetSendBytes();
             bool sent = sendToBase(sendBytes);
