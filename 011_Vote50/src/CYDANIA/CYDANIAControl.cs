@@ -1439,7 +1439,7 @@ namespace CYDANIA
                 sessionCommand.SessionGroup = (byte)baseGroup;
                 byte[] sendBytes = sessionCommand.GetSendBytes();
                 bool sent = sendToBase(sendBytes);
-                ((IDisposable)sessionCommand).Dispose();
+                sessionCommand.Dispose();
                 if (sent)
                 {
                     checkForResponse(TResponseType.rtAcknowledge);
@@ -2485,7 +2485,7 @@ namespace CYDANIA
             packetControl.SeqLinkPackets = (byte)seqLinkPackets;
             byte[] sendBytes = packetControl.GetSendBytes();
             bool sent = sendToBase(sendBytes);
-            ((IDisposable)packetControl).Dispose();
+            packetControl.Dispose();
             bool acknowledged = checkForResponse(TResponseType.rtAcknowledge) == TSendResult.srSuccess;
             return acknowledged && sent;
         }
