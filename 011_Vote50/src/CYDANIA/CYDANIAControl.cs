@@ -3359,17 +3359,17 @@ namespace CYDANIA
         }
 
         /// <summary>
-        /// Pads sData with spaces to width lData. When there is an odd space left over, the extra
+        /// Pads text with spaces to width. When there is an odd space left over, the extra
         /// space goes on the right. For example, "ABC" at width 8 gives 2 spaces, "ABC" and 3
-        /// spaces. "ABCD" gives 2 spaces each side. The odd-length test uses sData.Length, so this
+        /// spaces. "ABCD" gives 2 spaces each side. The odd-length test uses text.Length, so this
         /// holds exactly only for even widths such as 8.
         /// </summary>
-        private string CenterString(string sData, int lData)
+        private string CenterString(string text, int width)
         {
             string result = string.Empty;
-            int leftPadding = (lData - sData.Length) / 2;
+            int leftPadding = (width - text.Length) / 2;
             int rightPadding = leftPadding;
-            if (sData.Length % 2 != 0)
+            if (text.Length % 2 != 0)
             {
                 rightPadding++;
             }
@@ -3377,7 +3377,7 @@ namespace CYDANIA
             {
                 result = result + " ";
             }
-            result = result + sData;
+            result = result + text;
             for (int index = 0; index < rightPadding; index++)
             {
                 result = result + " ";
