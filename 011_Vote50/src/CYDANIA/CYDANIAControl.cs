@@ -288,7 +288,7 @@ namespace CYDANIA
         private System.Threading.Timer CommTimer;
         private System.Threading.Timer TCPKeepAlive;
         private AutoResetEvent reset;
-        private System.Threading.Timer stateTimer;
+        private System.Threading.Timer KeypadDataTimer;
         private TimerCallback timerDelegate;
         private DateTime InitTime;
         private TMTC10 KeypadSession;
@@ -2743,7 +2743,7 @@ namespace CYDANIA
         /// <summary>
         /// Drains every queued base message and dispatches each by kind: join or login requests,
         /// base properties, training, errors, keypad votes, pings, message acks, alerts and
-        /// moment-to-moment data. The state timer is stopped on entry. Every exit path must
+        /// moment-to-moment data. KeypadDataTimer is stopped on entry. Every exit path must
         /// restart it at 200 ms, or incoming data stops being processed.
         /// </summary>
         private void drainKeypadData(object sender)
@@ -2757,7 +2757,7 @@ namespace CYDANIA
             }
 
             int acknowledgedMessages = 0;
-            stateTimer.Change(-1, -1);
+            KeypadDataTimer.Change(-1, -1);
             while (Communicator.GetCount() > 0)
             {
                 FireDebug("processKeypadData()");
@@ -2804,14 +2804,14 @@ namespace CYDANIA
                                 break;
                             }
                         }
-                        stateTimer.Change(200, 200);
+                        KeypadDataTimer.Change(200, 200);
                         return;
                     }
 
                     byte[] data = Communicator.ReadNextMessage();
                     if (data == null)
                     {
-                        stateTimer.Change(200, 200);
+                        KeypadDataTimer.Change(200, 200);
                         return;
                     }
                     // BaseToPC holds only one decoded message at a time. Everything below reads
@@ -2824,7 +2824,7 @@ namespace CYDANIA
                     // The message that could not be decoded is dropped, so that the next pass goes
                     // on with the messages behind it.
                     Communicator.DeleteMessage(0);
-                    stateTimer.Change(200, 200);
+                    KeypadDataTimer.Change(200, 200);
                     try
                     {
                         FireError("ProcessKeypadData() Error: " + ex.Message);
@@ -3058,7 +3058,7 @@ namespace CYDANIA
                                     raise_OnSMSVoteTimeout(baseSerial, serial, BaseToPC.KeypadData.QuestionNumber, match.Data);
                                     MultiVotes.Remove(match);
                                     clearKeypadVote();
-                                    stateTimer.Change(200, 200);
+                                    KeypadDataTimer.Change(200, 200);
                                     return;
                                 }
                                 // The finished vote takes the timestamp and keypad type stored
@@ -3165,7 +3165,7 @@ namespace CYDANIA
                     }
                 }
             }
-            stateTimer.Change(200, 200);
+            KeypadDataTimer.Change(200, 200);
         }
 
         /// <summary>
@@ -3651,7 +3651,7 @@ namespace CYDANIA
             SendDataTimer = new System.Threading.Timer(SendDataTimerDelegate, reset, -1, -1);
             reset = new AutoResetEvent(false);
             timerDelegate = new TimerCallback(processKeypadData);
-            stateTimer = new System.Threading.Timer(timerDelegate, reset, 200, 200);
+            KeypadDataTimer = new System.Threading.Timer(timerDelegate, reset, 200, 200);
             CommTimerDelegate = new TimerCallback(processCommMessages);
             CommTimer = new System.Threading.Timer(CommTimerDelegate, reset, 10, -1);
             timerDelegate = new TimerCallback(processTCPKeepAlive);
