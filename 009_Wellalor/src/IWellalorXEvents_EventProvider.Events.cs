@@ -1,7 +1,7 @@
 namespace Wellalor {
     /// <summary>
     /// The events of IWellalorXEvents_Event, each routed to the add_/remove_ method of the same
-    /// name in _IWellalorXEvents_EventProvider.cs.
+    /// name in IWellalorXEvents_EventProvider.cs.
     /// </summary>
     internal sealed partial class IWellalorXEvents_EventProvider {
         event IWellalorXEvents_OnDebugEventHandler IWellalorXEvents_Event.OnDebug { add { add_OnDebug(value); } remove { remove_OnDebug(value); } }
