@@ -57,13 +57,13 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
+                int cookie = 0;
                 // Each handler gets its own sink and its own Advise call. N subscriptions mean N
                 // advised sinks, and the source calls each one for every event it raises.
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
                 // The cookie is the only handle Unadvise accepts, so it must be stored with the
                 // helper that was advised.
-                _SinkHelper.m_dwCookie = num2;
+                _SinkHelper.m_dwCookie = cookie;
                 // The delegate is set only after Advise has succeeded. If Advise throws, no helper
                 // reaches the list and nothing needs undoing.
                 _SinkHelper.m_OnDebugDelegate = handler;
@@ -88,14 +88,14 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     // With an empty list there is nothing to match. A handler that was never added
                     // also falls through the loop with no change.
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Every helper has exactly one delegate field set. The null test
                             // therefore skips helpers that belong to other events before the
                             // Equals comparison runs.
@@ -103,7 +103,7 @@ namespace Wellalor {
                             {
                                 // RemoveAt shifts later items down, but the loop breaks right
                                 // after a match, so the stale index is never used.
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 // The helper is taken out of the list before Unadvise runs. If
                                 // Unadvise throws, the helper stays removed from the list, and the
                                 // lock is still released by the finally block.
@@ -128,8 +128,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
@@ -152,11 +152,11 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
+                int cookie = 0;
                 // A separate Advise per error handler, so each cookie maps to exactly one
                 // delegate.
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
-                _SinkHelper.m_dwCookie = num2;
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
+                _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnErrorDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
@@ -175,16 +175,16 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Only helpers created by add_OnError have this field set.
                             if (_SinkHelper.m_OnErrorDelegate != null && _SinkHelper.m_OnErrorDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
                                 // count is the size before removal; only the last remaining helper
                                 // of any type releases the point.
@@ -197,8 +197,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
@@ -220,9 +220,9 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
-                _SinkHelper.m_dwCookie = num2;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
+                _SinkHelper.m_dwCookie = cookie;
                 // Only this delegate field is set on this helper.
                 _SinkHelper.m_OnKeypadDataReceivedDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
@@ -242,17 +242,17 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Matches by delegate equality, so the same method and target passed
                             // to add will match.
                             if (_SinkHelper.m_OnKeypadDataReceivedDelegate != null && _SinkHelper.m_OnKeypadDataReceivedDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
                                 // Keeps the shared connection point while other helpers remain.
                                 if (count > 1)
@@ -264,8 +264,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
@@ -287,9 +287,9 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
-                _SinkHelper.m_dwCookie = num2;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
+                _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnKeypadAlertDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
@@ -308,16 +308,16 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Skips helpers created for other events.
                             if (_SinkHelper.m_OnKeypadAlertDelegate != null && _SinkHelper.m_OnKeypadAlertDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
                                 // Releases the point only when this was the last helper in the
                                 // list.
@@ -330,8 +330,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
@@ -353,9 +353,9 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
-                _SinkHelper.m_dwCookie = num2;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
+                _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnKeypadPingDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
@@ -374,16 +374,16 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Skips helpers created for other events.
                             if (_SinkHelper.m_OnKeypadPingDelegate != null && _SinkHelper.m_OnKeypadPingDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
                                 // Keeps the point while other helpers remain.
                                 if (count > 1)
@@ -395,8 +395,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
@@ -418,9 +418,9 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
-                _SinkHelper.m_dwCookie = num2;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
+                _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnDuplicateIDDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
@@ -439,16 +439,16 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Skips helpers created for other events.
                             if (_SinkHelper.m_OnDuplicateIDDelegate != null && _SinkHelper.m_OnDuplicateIDDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
                                 // Releases the point only when this was the last helper.
                                 if (count > 1)
@@ -460,8 +460,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
@@ -483,9 +483,9 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
-                _SinkHelper.m_dwCookie = num2;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
+                _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnKeypadLoginDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
@@ -504,16 +504,16 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Skips helpers created for other events.
                             if (_SinkHelper.m_OnKeypadLoginDelegate != null && _SinkHelper.m_OnKeypadLoginDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
                                 if (count > 1)
                                 {
@@ -524,8 +524,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
@@ -547,9 +547,9 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
-                _SinkHelper.m_dwCookie = num2;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
+                _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnMessageAckDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
@@ -568,16 +568,16 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Skips helpers created for other events.
                             if (_SinkHelper.m_OnMessageAckDelegate != null && _SinkHelper.m_OnMessageAckDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
                                 if (count > 1)
                                 {
@@ -588,8 +588,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
@@ -611,9 +611,9 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
-                _SinkHelper.m_dwCookie = num2;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
+                _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnKeypadMsgTimeoutDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
@@ -632,16 +632,16 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Skips helpers created for other events.
                             if (_SinkHelper.m_OnKeypadMsgTimeoutDelegate != null && _SinkHelper.m_OnKeypadMsgTimeoutDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
                                 if (count > 1)
                                 {
@@ -652,8 +652,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
@@ -675,9 +675,9 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
-                _SinkHelper.m_dwCookie = num2;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
+                _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnKeypadNotAuthorizedDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
@@ -696,16 +696,16 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Skips helpers created for other events.
                             if (_SinkHelper.m_OnKeypadNotAuthorizedDelegate != null && _SinkHelper.m_OnKeypadNotAuthorizedDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
                                 if (count > 1)
                                 {
@@ -716,8 +716,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
@@ -739,9 +739,9 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
-                _SinkHelper.m_dwCookie = num2;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
+                _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnNewKeypadDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
@@ -760,16 +760,16 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Skips helpers created for other events.
                             if (_SinkHelper.m_OnNewKeypadDelegate != null && _SinkHelper.m_OnNewKeypadDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
                                 if (count > 1)
                                 {
@@ -780,8 +780,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
@@ -803,9 +803,9 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
-                _SinkHelper.m_dwCookie = num2;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
+                _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnMessageFromKeypadDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
@@ -824,16 +824,16 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Skips helpers created for other events.
                             if (_SinkHelper.m_OnMessageFromKeypadDelegate != null && _SinkHelper.m_OnMessageFromKeypadDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
                                 if (count > 1)
                                 {
@@ -844,8 +844,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
@@ -866,9 +866,9 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
-                _SinkHelper.m_dwCookie = num2;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
+                _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnMicLoginDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
@@ -887,16 +887,16 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Skips helpers created for other events.
                             if (_SinkHelper.m_OnMicLoginDelegate != null && _SinkHelper.m_OnMicLoginDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
                                 if (count > 1)
                                 {
@@ -907,8 +907,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
@@ -930,9 +930,9 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
-                _SinkHelper.m_dwCookie = num2;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
+                _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnMicQueueDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
@@ -951,16 +951,16 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Skips helpers created for other events.
                             if (_SinkHelper.m_OnMicQueueDelegate != null && _SinkHelper.m_OnMicQueueDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
                                 if (count > 1)
                                 {
@@ -971,8 +971,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
@@ -994,9 +994,9 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
-                _SinkHelper.m_dwCookie = num2;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
+                _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnMicTimeoutDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
@@ -1015,16 +1015,16 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Skips helpers created for other events.
                             if (_SinkHelper.m_OnMicTimeoutDelegate != null && _SinkHelper.m_OnMicTimeoutDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
                                 if (count > 1)
                                 {
@@ -1035,8 +1035,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
@@ -1058,9 +1058,9 @@ namespace Wellalor {
                     Init();
                 }
                 _SinkHelper = new IWellalorXEvents_SinkHelper();
-                int num2 = 0;
-                m_ConnectionPoint.Advise(_SinkHelper, out num2);
-                _SinkHelper.m_dwCookie = num2;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
+                _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnShareholderVoteDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
@@ -1079,16 +1079,16 @@ namespace Wellalor {
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[num2];
+                            _SinkHelper = (IWellalorXEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Skips helpers created for other events.
                             if (_SinkHelper.m_OnShareholderVoteDelegate != null && _SinkHelper.m_OnShareholderVoteDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num2);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
                                 // Keeps the point while other helpers remain; the last removal
                                 // releases it and nulls both fields.
@@ -1101,8 +1101,8 @@ namespace Wellalor {
                                 m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                        } while (num2 < count);
+                            index++;
+                        } while (index < count);
                     }
                 }
             }
