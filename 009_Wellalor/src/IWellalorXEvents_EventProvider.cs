@@ -37,7 +37,7 @@ namespace Wellalor {
             // If the container does not expose this interface, the COM error surfaces here as an
             // exception. The caller's add then fails before any sink is advised.
             m_ConnectionPointContainer.FindConnectionPoint(ref uuid, out connectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             // A new list replaces any earlier one. This only happens when no helpers remain, so no
             // live cookie can be lost.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
