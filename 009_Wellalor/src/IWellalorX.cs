@@ -9,48 +9,48 @@ namespace Wellalor
 	/// registered type library, and reordering members here does not change dispatch but altering a
 	/// DispId breaks the call.
 	/// </summary>
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	[Guid("E0CF77F9-5557-4B4A-8322-283A1341A0EF")]
 	[ComImport]
 	public partial interface IWellalorX
 	{
 		/// <summary>
-		/// TypeLibFunc(64) marks these members hidden in the type library; they are control
+		/// TypeLibFunc(FHidden) marks these members hidden in the type library; they are control
 		/// plumbing rather than base-station operations.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(203)]
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		void SetDesignVisible([In] bool Value);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(208)]
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		int DrawTextBiDiModeFlagsReadingOnly();
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(209)]
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		void InitiateAction();
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(210)]
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		bool IsRightToLeft();
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(211)]
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		bool UseRightToLeftReading();
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(212)]
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		bool UseRightToLeftScrollBar();
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(219)]
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		void SetSubComponent([In] bool IsSubComponent);
 
 		/// <summary>

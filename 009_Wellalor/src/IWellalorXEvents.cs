@@ -10,7 +10,7 @@ namespace Wellalor
 	/// </summary>
 	[Guid("F8A8E509-180F-4828-9D3D-C63B98078908")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	[TypeLibType(4096)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface IWellalorXEvents
 	{

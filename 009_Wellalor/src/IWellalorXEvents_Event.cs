@@ -7,7 +7,7 @@ namespace Wellalor
 	/// object goes to IWellalorXEvents_EventProvider, which advises a sink for it.
 	/// </summary>
 	[ComEventInterface(typeof(IWellalorXEvents), typeof(IWellalorXEvents_EventProvider))]
-	[TypeLibType(16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ComVisible(false)]
 	public interface IWellalorXEvents_Event
 	{
