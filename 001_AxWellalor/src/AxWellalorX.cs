@@ -1275,8 +1275,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetBackgroundImageNumber", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetBackgroundImageNumber(imageNumber);
-			return _retVal;
+			return this.ocx.SetBackgroundImageNumber(imageNumber);
 		}
 
 		public virtual void MicLoginResult(
@@ -1300,8 +1299,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetKeypadQuestionNumber", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetKeypadQuestionNumber(serialNumber, questionNumber);
-			return _retVal;
+			return this.ocx.SetKeypadQuestionNumber(serialNumber, questionNumber);
 		}
 
 		public virtual bool SendAuctionData(
@@ -1312,8 +1310,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SendAuctionData", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SendAuctionData(keypadMask, bidInfo);
-			return _retVal;
+			return this.ocx.SendAuctionData(keypadMask, bidInfo);
 		}
 
 		public virtual bool RemoveScreenItem(
@@ -1323,8 +1320,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("RemoveScreenItem", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.RemoveScreenItem(itemIndex);
-			return _retVal;
+			return this.ocx.RemoveScreenItem(itemIndex);
 		}
 
 		public virtual bool SetEnableCardAudit(
@@ -1334,8 +1330,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetEnableCardAudit", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetEnableCardAudit(value);
-			return _retVal;
+			return this.ocx.SetEnableCardAudit(value);
 		}
 
 		public virtual bool SetMemoryCardOptions(
@@ -1347,8 +1342,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetMemoryCardOptions", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetMemoryCardOptions(cardRequired, loginFromCard, authFromCard);
-			return _retVal;
+			return this.ocx.SetMemoryCardOptions(cardRequired, loginFromCard, authFromCard);
 		}
 
 		public virtual void Connect(
@@ -1396,8 +1390,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetClearingMessageList", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetClearingMessageList(clearMessages);
-			return _retVal;
+			return this.ocx.SetClearingMessageList(clearMessages);
 		}
 
 		public virtual bool SendKeypadMsg(
@@ -1408,8 +1401,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SendKeypadMsg", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SendKeypadMsg(serialNumber, message);
-			return _retVal;
+			return this.ocx.SendKeypadMsg(serialNumber, message);
 		}
 
 		public virtual bool ForceMenu(
@@ -1420,8 +1412,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("ForceMenu", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.ForceMenu(menuTab, options);
-			return _retVal;
+			return this.ocx.ForceMenu(menuTab, options);
 		}
 
 		public virtual bool SetKeypadIcons(
@@ -1431,8 +1422,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetKeypadIcons", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetKeypadIcons(keypadIcons);
-			return _retVal;
+			return this.ocx.SetKeypadIcons(keypadIcons);
 		}
 
 		public virtual bool SetPollingGroups(
@@ -1442,8 +1432,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetPollingGroups", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetPollingGroups(groups);
-			return _retVal;
+			return this.ocx.SetPollingGroups(groups);
 		}
 
 		/// <summary>
@@ -1457,8 +1446,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("GetTCPBases", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			object _retVal = this.ocx.GetTCPBases(withDescription);
-			return _retVal;
+			return this.ocx.GetTCPBases(withDescription);
 		}
 
 		public virtual bool PowerDownSpecificKeypad(
@@ -1468,8 +1456,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("PowerDownSpecificKeypad", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.PowerDownSpecificKeypad(serialNumber);
-			return _retVal;
+			return this.ocx.PowerDownSpecificKeypad(serialNumber);
 		}
 
 		/// <summary>
@@ -1492,8 +1479,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetSession", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetSession(sessionName, sessionGroup);
-			return _retVal;
+			return this.ocx.SetSession(sessionName, sessionGroup);
 		}
 
 		public virtual bool SetBaseID(
@@ -1503,8 +1489,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetBaseID", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetBaseID(baseID);
-			return _retVal;
+			return this.ocx.SetBaseID(baseID);
 		}
 
 		public virtual bool SetBaseName(
@@ -1514,8 +1499,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetBaseName", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetBaseName(baseName);
-			return _retVal;
+			return this.ocx.SetBaseName(baseName);
 		}
 
 		public virtual bool SetPowerLevel(
@@ -1525,8 +1509,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetPowerLevel", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetPowerLevel(powerLevel);
-			return _retVal;
+			return this.ocx.SetPowerLevel(powerLevel);
 		}
 
 		public virtual bool SetAvoidWifi(
@@ -1536,8 +1519,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetAvoidWifi", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetAvoidWifi(avoidWifi);
-			return _retVal;
+			return this.ocx.SetAvoidWifi(avoidWifi);
 		}
 
 		public virtual bool SetLoginOptions(
@@ -1549,8 +1531,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetLoginOptions", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetLoginOptions(enabled, secure, alpha);
-			return _retVal;
+			return this.ocx.SetLoginOptions(enabled, secure, alpha);
 		}
 
 		public virtual bool SetBacklightControls(
@@ -1561,8 +1542,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetBacklightControls", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetBacklightControls(opMethod, onTimer);
-			return _retVal;
+			return this.ocx.SetBacklightControls(opMethod, onTimer);
 		}
 
 		public virtual bool SetMenuAccess(
@@ -1572,8 +1552,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetMenuAccess", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetMenuAccess(menuTabs);
-			return _retVal;
+			return this.ocx.SetMenuAccess(menuTabs);
 		}
 
 		public virtual bool SetKeypadOperation(
@@ -1584,8 +1563,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetKeypadOperation", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetKeypadOperation(autoConnect, pingSetting);
-			return _retVal;
+			return this.ocx.SetKeypadOperation(autoConnect, pingSetting);
 		}
 
 		public virtual bool SetKeypadAdvancedOptions(
@@ -1597,8 +1575,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetKeypadAdvancedOptions", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetKeypadAdvancedOptions(returnReminder, rFPowerTimeout, powerKeyDisable);
-			return _retVal;
+			return this.ocx.SetKeypadAdvancedOptions(returnReminder, rFPowerTimeout, powerKeyDisable);
 		}
 
 		public virtual bool SetQuestionAdditionalOptions(
@@ -1611,8 +1588,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetQuestionAdditionalOptions", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetQuestionAdditionalOptions(transparentPromptBox, disablePromptBox, lockAllKeys, hideKeyDisplay);
-			return _retVal;
+			return this.ocx.SetQuestionAdditionalOptions(transparentPromptBox, disablePromptBox, lockAllKeys, hideKeyDisplay);
 		}
 
 		public virtual bool ShowCorrectIncorrect(
@@ -1645,8 +1621,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("ShowCorrectIncorrect", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.ShowCorrectIncorrect(displayAnswer, answer);
-			return _retVal;
+			return this.ocx.ShowCorrectIncorrect(displayAnswer, answer);
 		}
 
 		public virtual bool SetResultsChart(
@@ -1657,8 +1632,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetResultsChart", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetResultsChart(charts, reloadItemData);
-			return _retVal;
+			return this.ocx.SetResultsChart(charts, reloadItemData);
 		}
 
 		public virtual bool SetGlobalMessage(
@@ -1668,8 +1642,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("SetGlobalMessage", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.SetGlobalMessage(message);
-			return _retVal;
+			return this.ocx.SetGlobalMessage(message);
 		}
 
 		public virtual bool AddScreenItem(
@@ -1679,8 +1652,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("AddScreenItem", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.AddScreenItem(item);
-			return _retVal;
+			return this.ocx.AddScreenItem(item);
 		}
 
 		public virtual void ClearScreenItems()
@@ -1699,8 +1671,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("PowerDownKeypads", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.PowerDownKeypads(onOff);
-			return _retVal;
+			return this.ocx.PowerDownKeypads(onOff);
 		}
 
 		public virtual bool ForceKeypadPing(
@@ -1710,8 +1681,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("ForceKeypadPing", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.ForceKeypadPing(forcePing);
-			return _retVal;
+			return this.ocx.ForceKeypadPing(forcePing);
 		}
 
 		public virtual void Disconnect()
@@ -1730,8 +1700,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("AddKeypad", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.AddKeypad(serialNumber);
-			return _retVal;
+			return this.ocx.AddKeypad(serialNumber);
 		}
 
 		public virtual void ClearKeypadList()
@@ -1790,8 +1759,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("IsKeypadInList", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.IsKeypadInList(serialNumber);
-			return _retVal;
+			return this.ocx.IsKeypadInList(serialNumber);
 		}
 
 		public virtual void BeginQuestion(
@@ -1877,8 +1845,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("DrawTextBiDiModeFlagsReadingOnly", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int _retVal = this.ocx.DrawTextBiDiModeFlagsReadingOnly();
-			return _retVal;
+			return this.ocx.DrawTextBiDiModeFlagsReadingOnly();
 		}
 
 		public virtual void InitiateAction()
@@ -1896,8 +1863,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("IsRightToLeft", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.IsRightToLeft();
-			return _retVal;
+			return this.ocx.IsRightToLeft();
 		}
 
 		public virtual bool UseRightToLeftReading()
@@ -1906,8 +1872,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("UseRightToLeftReading", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.UseRightToLeftReading();
-			return _retVal;
+			return this.ocx.UseRightToLeftReading();
 		}
 
 		public virtual bool UseRightToLeftScrollBar()
@@ -1916,8 +1881,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("UseRightToLeftScrollBar", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool _retVal = this.ocx.UseRightToLeftScrollBar();
-			return _retVal;
+			return this.ocx.UseRightToLeftScrollBar();
 		}
 
 		public virtual void SetSubComponent(
@@ -1937,8 +1901,7 @@ namespace AxWellalor
 			{
 				throw new AxHost.InvalidActiveXStateException("GetAvailableBases", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string _retVal = this.ocx.GetAvailableBases(withDescription);
-			return _retVal;
+			return this.ocx.GetAvailableBases(withDescription);
 		}
 
 		/// <summary>
