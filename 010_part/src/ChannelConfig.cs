@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// Channel options packed into TMTC3 data[3].
+/// Backlight options packed into TMTC3 data[3].
 /// </summary>
 class ChannelConfig
 {

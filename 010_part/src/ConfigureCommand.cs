@@ -75,8 +75,8 @@ class ConfigureCommand
             data[5] = 0;
             data[6] = 0;
             data[7] = 0;
-            // Bytes 4-7 are two low/high pairs that the decoder matches back into a preset. Custom
-            // sends the same 1/75 pairs as Full. A value with no case sends zeros.
+            // Bytes 4-7 are two low/high pairs that the decoder matches back into a band. No band
+            // sends 1/75 pairs, which the decoder reads back as none. A value with no case sends zeros.
             switch (this.AvoidWifi)
             {
                 case TBand.b74_76:

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Packet whose single data byte is 1 when Enabled is set and 0 otherwise, framed by
-/// TWRS970.a under code 22.
+/// TWRS970.FormatSend under code 22.
 /// </summary>
 internal class EnableRequest
 {

@@ -23,7 +23,7 @@ internal class ModeRequest
 		try
 		{
 			holder = created;
-			// Byte 0 is 1 for On_Debit, 2 for On_Deposit and otherwise 0.
+			// Byte 0 is 1 for tmTerminate, 2 for tmGoTraining and otherwise 0.
 			array = new byte[2];
 			array[0] = 0;
 			if (this.Mode == TTrainingMode.tmTerminate)

@@ -165,8 +165,8 @@ class PacketDecoder : IDisposable
             if ((packet[7] & 16) == 16)
                 this.Settings.PollingGroup[4] = true;
             this.Settings.AvoidWifi = TBand.PMB_BAND_NONE;
-            // Bytes 9 to 12 are two low/high pairs. Each known pair pattern maps to one preset,
-            // and any other combination stays Full. These patterns must match the ones
+            // Bytes 9 to 12 are two low/high pairs. Each known pair pattern maps to one band,
+            // and any other combination stays PMB_BAND_NONE. These patterns must match the ones
             // ConfigureCommand sends.
             if ((packet[9] == 50 && packet[10] == 75) && (packet[11] == 50 && packet[12] == 75))
                 this.Settings.AvoidWifi = TBand.PMB_LOWER_BAND;
@@ -234,7 +234,7 @@ class PacketDecoder : IDisposable
             else
                 this.Settings.AutoConnect = false;
             this.Settings.PingTimer = (TPingTimer) ((packet[19] >> 4) & 3);
-            // The trailer holds a version byte and an 8-byte ASCII title at bytes 21-28. It is
+            // The trailer holds the base group byte and an 8-byte ASCII session name at bytes 21-28. It is
             // read only when the payload is longer than 20.
             if (length > 20)
             {
@@ -267,7 +267,7 @@ class PacketDecoder : IDisposable
             this.Reading.KeypadAddress = packet[8];
             this.Reading.TimeStamp = packet[10];
             reading = this.Reading;
-            // Size is big-endian bytes 9-10 times 50. For example, 0x01 0x02 gives 258 * 50 =
+            // The timestamp is big-endian bytes 9-10 times 50. For example, 0x01 0x02 gives 258 * 50 =
             // 12900.
             reading.TimeStamp = (packet[9] * 256) + reading.TimeStamp;
             reading = this.Reading;
@@ -353,7 +353,7 @@ class PacketDecoder : IDisposable
         {
             this.ErrorInfo.LastMTC = packet[3];
             this.ErrorInfo.ErrorCode = packet[4];
-            // Error codes are 0x10-0x14 and 0x20. Any other code leaves Text holding its previous
+            // Error codes are 0x10-0x14 and 0x20. Any other code leaves ErrorDescription holding its previous
             // value.
             switch (packet[4] - 16)
             {

@@ -5,7 +5,7 @@ class TMTC1A
     public TStartSymbol Symbol;
 
     /// <summary>
-    /// Mode request 0x1A with a one-byte payload holding the mode value.
+    /// Start symbol request 0x1A with a one-byte payload holding the symbol.
     /// </summary>
     public byte[] GetSendBytes()
     {

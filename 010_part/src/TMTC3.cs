@@ -2,8 +2,8 @@ using System;
 using System.Linq;
 
 /// <summary>
-/// Measure command 0x03. The payload is channel, a fixed 1, an invert byte, channel config bits and
-/// enable/mode bits.
+/// System setup command 0x03. The payload is the base ID, a fixed 1, the login byte, backlight bits and
+/// keypad option bits.
 /// </summary>
 class TMTC3
 {
@@ -55,8 +55,8 @@ class TMTC3
             {
                 data[3] = 1;
             }
-            // Bit 0 is enabled, bits 1-2 are polarity (2 positive, 4 negative) and bits 3-4 are
-            // range (8 low, 0x10 medium, 0x18 high). Other enum values add nothing.
+            // Bit 0 is backlight on, bits 1-2 are the method (2 on keypress, 4 on acknowledged) and bits 3-4
+            // the on timer (8 three, 0x10 four, 0x18 five seconds). Other enum values add nothing.
             if (this.BackLight.OpMethod == TOpMethod.omOnKeypress)
             {
                 data[3] = (byte) (data[3] + 2);
@@ -78,7 +78,8 @@ class TMTC3
                 data[3] = (byte) (data[3] + 0x18);
             }
             data[4] = 0;
-            // The enable bits are not in declaration order: A is 1, C is 2, B is 4 and D is 8.
+            // The option bits are not in declaration order: digit echo is 1, secure login 2, out of range 4
+            // and locked key display 8.
             if (this.DigitEcho)
             {
                 data[4] = 1;
