@@ -20,13 +20,11 @@ class ConfigureCommand
     public byte[] ToBytes()
     {
         byte[] data;
-        TWRS970 holder = null;
+        TWRS970 holder = new TWRS970();
         byte[] messageBytes;
-        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
-            holder = created;
             data = new byte[8];
             data[0] = (byte) this.PowerLevel;
             data[1] = (byte) this.Addressing;
@@ -141,9 +139,9 @@ class ConfigureCommand
         finally
         {
             if (!success && (holder != null))
-                ((IDisposable)holder).Dispose();
+                holder.Dispose();
         }
-        ((IDisposable)holder).Dispose();
+        holder.Dispose();
         return messageBytes;
     }
 

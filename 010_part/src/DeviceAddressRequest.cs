@@ -27,13 +27,11 @@ internal class DeviceAddressRequest
 	public byte[] Encode()
 	{
 		byte[] array;
-		TWRS970 holder = null;
+		TWRS970 holder = new TWRS970();
 		byte[] result;
-		TWRS970 created = new TWRS970();
 		bool success = false;
 		try
 		{
-			holder = created;
 			array = new byte[6];
 			// Serial must be valid hex or int.Parse throws. Only its low 24 bits are sent,
 			// most significant byte first.
@@ -51,10 +49,10 @@ internal class DeviceAddressRequest
 		{
 			if (!success)
 			{
-				((IDisposable)holder).Dispose();
+				holder.Dispose();
 			}
 		}
-		((IDisposable)holder).Dispose();
+		holder.Dispose();
 		return result;
 	}
 }

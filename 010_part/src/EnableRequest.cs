@@ -17,14 +17,12 @@ internal class EnableRequest
 
 	public byte[] Encode()
 	{
-		TWRS970 holder = null;
+		TWRS970 holder = new TWRS970();
 		byte[] array;
-		TWRS970 created = new TWRS970();
 		bool success = false;
 		byte[] result;
 		try
 		{
-			holder = created;
 			array = new byte[1];
 			array[0] = 0;
 			if (this.Enabled)
@@ -39,10 +37,10 @@ internal class EnableRequest
 		{
 			if (!success)
 			{
-				((IDisposable)holder).Dispose();
+				holder.Dispose();
 			}
 		}
-		((IDisposable)holder).Dispose();
+		holder.Dispose();
 		return result;
 	}
 }

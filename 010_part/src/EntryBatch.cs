@@ -32,13 +32,11 @@ internal class EntryBatch
 
 	public byte[] Encode(int count)
 	{
-		TWRS970 holder = null;
+		TWRS970 holder = new TWRS970();
 		byte[] result;
-		TWRS970 created = new TWRS970();
 		bool success = false;
 		try
 		{
-			holder = created;
 			// The buffer is one count byte followed by 14-byte entries, so count 2 gives 29 bytes.
 			int length = count * 14 + 1;
 			byte[] array = new byte[length];
@@ -75,10 +73,10 @@ internal class EntryBatch
 		{
 			if (!success)
 			{
-				((IDisposable)holder).Dispose();
+				holder.Dispose();
 			}
 		}
-		((IDisposable)holder).Dispose();
+		holder.Dispose();
 		return result;
 	}
 }

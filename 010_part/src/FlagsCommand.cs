@@ -24,14 +24,12 @@ class FlagsCommand
     public byte[] ToBytes()
     {
         byte[] data;
-        TWRS970 holder = null;
+        TWRS970 holder = new TWRS970();
 
         byte[] messageBytes;
-        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
-            holder = created;
             data = new byte[3];
             data[0] = this.PollingGroups;
             data[1] = 0;
@@ -54,9 +52,9 @@ class FlagsCommand
         finally
         {
             if (!success && (holder != null))
-                ((IDisposable)holder).Dispose();
+                holder.Dispose();
         }
-        ((IDisposable)holder).Dispose();
+        holder.Dispose();
         return messageBytes;
     }
 }

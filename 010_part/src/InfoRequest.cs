@@ -9,13 +9,11 @@ internal class InfoRequest
 {
 	public byte[] Encode()
 	{
-		TWRS970 holder = null;
+		TWRS970 holder = new TWRS970();
 		byte[] result;
-		TWRS970 created = new TWRS970();
 		bool success = false;
 		try
 		{
-			holder = created;
 			result = holder.FormatSend(32, null, 0);
 			success = true;
 		}
@@ -23,10 +21,10 @@ internal class InfoRequest
 		{
 			if (!success)
 			{
-				((IDisposable)holder).Dispose();
+				holder.Dispose();
 			}
 		}
-		((IDisposable)holder).Dispose();
+		holder.Dispose();
 		return result;
 	}
 }

@@ -21,13 +21,11 @@ class LabelCommand : IDisposable
         int length;
         byte[] msgData;
         int thePosition;
-        TWRS970 holder = null;
+        TWRS970 holder = new TWRS970();
         byte[] msgbytes;
-        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
-            holder = created;
             // Byte 0 is the index and bytes 1-8 hold up to 8 chars. Shorter text is zero-padded.
             // Longer text is cut to 8 characters.
             msgData = new byte[9];
@@ -62,9 +60,9 @@ class LabelCommand : IDisposable
         finally
         {
             if (!success && (holder != null))
-                ((IDisposable)holder).Dispose();
+                holder.Dispose();
         }
-        ((IDisposable)holder).Dispose();
+        holder.Dispose();
         return msgbytes;
     }
 

@@ -16,13 +16,11 @@ internal class ModeRequest
 	public byte[] Encode()
 	{
 		byte[] array;
-		TWRS970 holder = null;
+		TWRS970 holder = new TWRS970();
 		byte[] result;
-		TWRS970 created = new TWRS970();
 		bool success = false;
 		try
 		{
-			holder = created;
 			// Byte 0 is 1 for tmTerminate, 2 for tmGoTraining and otherwise 0.
 			array = new byte[2];
 			array[0] = 0;
@@ -43,10 +41,10 @@ internal class ModeRequest
 		{
 			if (!success)
 			{
-				((IDisposable)holder).Dispose();
+				holder.Dispose();
 			}
 		}
-		((IDisposable)holder).Dispose();
+		holder.Dispose();
 		return result;
 	}
 }

@@ -22,13 +22,11 @@ class NameCommand : IDisposable
         byte[] msgData;
         int length;
         int theCount;
-        TWRS970 holder = null;
+        TWRS970 holder = new TWRS970();
         byte[] msgbytes;
-        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
-            holder = created;
             // The payload is group, index and then up to 22 name bytes, zero-filled. Since 2 + 22
             // = 24, a full name leaves no terminator.
             msgData = new byte[0x18];
@@ -70,9 +68,9 @@ class NameCommand : IDisposable
         finally
         {
             if (!success && (holder != null))
-                ((IDisposable)holder).Dispose();
+                holder.Dispose();
         }
-        ((IDisposable)holder).Dispose();
+        holder.Dispose();
         return msgbytes;
     }
 

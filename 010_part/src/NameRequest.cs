@@ -12,14 +12,12 @@ internal class NameRequest
 	/// </summary>
 	public byte[] Encode()
 	{
-		TWRS970 holder = null;
+		TWRS970 holder = new TWRS970();
 		byte[] data;
-		TWRS970 created = new TWRS970();
 		bool success = false;
 		byte[] result;
 		try
 		{
-			holder = created;
 			data = new byte[13];
 			data[0] = 0;
 			// Longer names are cut to 12 characters; a null Name throws here.
@@ -51,10 +49,10 @@ internal class NameRequest
 		{
 			if (!success)
 			{
-				((IDisposable)holder).Dispose();
+				holder.Dispose();
 			}
 		}
-		((IDisposable)holder).Dispose();
+		holder.Dispose();
 		return result;
 	}
 }

@@ -20,9 +20,9 @@ class ReadConfigCommand
         finally
         {
             if (!success && (holder != null))
-                ((IDisposable)holder).Dispose();
+                holder.Dispose();
         }
-        ((IDisposable)holder).Dispose();
+        holder.Dispose();
         return messageBytes;
     }
 }

@@ -19,9 +19,9 @@ class ReadDeviceCommand
         finally
         {
             if (!success && (holder != null))
-                ((IDisposable)holder).Dispose();
+                holder.Dispose();
         }
-        ((IDisposable)holder).Dispose();
+        holder.Dispose();
         return messageBytes;
     }
 }

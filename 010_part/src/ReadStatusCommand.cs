@@ -32,22 +32,20 @@ class ReadStatusCommand : IDisposable
     /// </summary>
     public byte[] ToBytes()
     {
-        TWRS970 holder = null;
+        TWRS970 holder = new TWRS970();
         byte[] messageBytes;
-        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
-            holder = created;
             messageBytes = holder.FormatSend((byte)0x1, null, 0);
             success = true;
         }
         finally
         {
             if (!success && (holder != null))
-                ((IDisposable)holder).Dispose();
+                holder.Dispose();
         }
-        ((IDisposable)holder).Dispose();
+        holder.Dispose();
         return messageBytes;
     }
 }

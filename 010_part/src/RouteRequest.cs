@@ -28,13 +28,11 @@ internal class RouteRequest
 	public byte[] Encode()
 	{
 		byte[] array;
-		TWRS970 holder = null;
+		TWRS970 holder = new TWRS970();
 		byte[] result;
-		TWRS970 created = new TWRS970();
 		bool success = false;
 		try
 		{
-			holder = created;
 			array = new byte[6];
 			int serial = int.Parse(this.Serial, NumberStyles.HexNumber);
 			array[0] = (byte)(serial >> 16);
@@ -50,10 +48,10 @@ internal class RouteRequest
 		{
 			if (!success)
 			{
-				((IDisposable)holder).Dispose();
+				holder.Dispose();
 			}
 		}
-		((IDisposable)holder).Dispose();
+		holder.Dispose();
 		return result;
 	}
 }

@@ -23,13 +23,11 @@ internal class ScheduleRequest
 	/// </summary>
 	public byte[] Encode(int count)
 	{
-		TWRS970 holder = null;
+		TWRS970 holder = new TWRS970();
 		byte[] result;
-		TWRS970 created = new TWRS970();
 		bool success = false;
 		try
 		{
-			holder = created;
 			int length = count * 23 + 2;
 			byte[] array = new byte[length];
 			int i = 0;
@@ -108,10 +106,10 @@ internal class ScheduleRequest
 		{
 			if (!success)
 			{
-				((IDisposable)holder).Dispose();
+				holder.Dispose();
 			}
 		}
-		((IDisposable)holder).Dispose();
+		holder.Dispose();
 		return result;
 	}
 }

@@ -16,14 +16,12 @@ internal class SetpointRequest
 
 	public byte[] Encode()
 	{
-		TWRS970 holder = null;
+		TWRS970 holder = new TWRS970();
 		byte[] array;
-		TWRS970 created = new TWRS970();
 		bool success = false;
 		byte[] result;
 		try
 		{
-			holder = created;
 			// Address is split into a hundreds byte and a remainder. For example, 250 gives 2
 			// and 50. The boundaries are strict, so exactly 200 gives 1 and 100.
 			array = new byte[3];
@@ -62,10 +60,10 @@ internal class SetpointRequest
 		{
 			if (!success)
 			{
-				((IDisposable)holder).Dispose();
+				holder.Dispose();
 			}
 		}
-		((IDisposable)holder).Dispose();
+		holder.Dispose();
 		return result;
 	}
 }

@@ -21,12 +21,10 @@ internal class SlotBatchRequest
 	public byte[] Encode(int count, int unused)
 	{
 		byte[] result;
-		TWRS970 holder = null;
-		TWRS970 created = new TWRS970();
+		TWRS970 holder = new TWRS970();
 		bool success = false;
 		try
 		{
-			holder = created;
 			int length = count * 23 + 2;
 			byte[] array = new byte[length];
 			int i = 0;
@@ -103,10 +101,10 @@ internal class SlotBatchRequest
 		{
 			if (!success)
 			{
-				((IDisposable)holder).Dispose();
+				holder.Dispose();
 			}
 		}
-		((IDisposable)holder).Dispose();
+		holder.Dispose();
 		return result;
 	}
 }

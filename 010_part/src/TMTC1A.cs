@@ -25,9 +25,9 @@ class TMTC1A
             // The holder is disposed here only if building failed. On success it is disposed after
             // the finally block, so it is disposed once on either path.
             if (!success && (holder != null))
-                ((IDisposable)holder).Dispose();
+                holder.Dispose();
         }
-        ((IDisposable)holder).Dispose();
+        holder.Dispose();
         return messageBytes;
     }
 

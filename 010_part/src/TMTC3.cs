@@ -35,13 +35,11 @@ class TMTC3
     public byte[] GetSendBytes()
     {
         byte[] data;
-        TWRS970 holder = null;
+        TWRS970 holder = new TWRS970();
         byte[] messageBytes;
-        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
-            holder = created;
             data = new byte[5];
             data[0] = this.BaseID;
             data[1] = 1;
@@ -117,9 +115,9 @@ class TMTC3
         finally
         {
             if (!success && (holder != null))
-                ((IDisposable)holder).Dispose();
+                holder.Dispose();
         }
-        ((IDisposable)holder).Dispose();
+        holder.Dispose();
         return messageBytes;
     }
 }

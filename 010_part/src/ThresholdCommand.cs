@@ -8,13 +8,11 @@ class ThresholdCommand
     /// </summary>
     public byte[] ToBytes(string value)
     {
-        TWRS970 holder = null;
+        TWRS970 holder = new TWRS970();
         byte[] result;
-        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
-            holder = created;
             byte[] data = new byte[1];
             if (float.Parse(value, System.Globalization.CultureInfo.InvariantCulture) >= 3f)
             {
@@ -26,9 +24,9 @@ class ThresholdCommand
         finally
         {
             if (!success && (holder != null))
-                ((IDisposable)holder).Dispose();
+                holder.Dispose();
         }
-        ((IDisposable)holder).Dispose();
+        holder.Dispose();
         return result;
     }
 }

@@ -20,14 +20,12 @@ class TimingCommand : IDisposable
     public byte[] ToBytes()
     {
         byte[] data;
-        TWRS970 holder = null;
+        TWRS970 holder = new TWRS970();
 
         byte[] messageBytes;
-        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
-            holder = created;
             data = new byte[3];
             data[0] = this.Count;
             data[1] = this.Divisor;
@@ -38,9 +36,9 @@ class TimingCommand : IDisposable
         finally
         {
             if (!success && (holder != null))
-                ((IDisposable)holder).Dispose();
+                holder.Dispose();
         }
-        ((IDisposable)holder).Dispose();
+        holder.Dispose();
         return messageBytes;
     }
 

@@ -46,14 +46,12 @@ class WriteSettingsCommand : IDisposable
         int thePosition;
         int length;
         int theIndex;
-        TWRS970 holder = null;
+        TWRS970 holder = new TWRS970();
         FeatureFlags features;
         byte[] msgbytes;
-        TWRS970 created = new TWRS970();
         bool success = false;
         try
         {
-            holder = created;
             data = new byte[0x12];
             theIndex = 0;
             do
@@ -168,9 +166,9 @@ class WriteSettingsCommand : IDisposable
         finally
         {
             if (!success && (holder != null))
-                ((IDisposable)holder).Dispose();
+                holder.Dispose();
         }
-        ((IDisposable)holder).Dispose();
+        holder.Dispose();
         return msgbytes;
     }
 
